@@ -14,7 +14,7 @@ namespace Quest.Tuning.Oracle.UIA {
         public int FocusRowHandle;
         public BreadCrumbItemSourceType ItemSourceType;
 
-        public BreadcrumbTag(UIAControl aContentPage, Object aTag, BreadCrumbItemSourceType aItemSourceType) {
+        public BreadcrumbTag(UIAControl aContentPage, Object aTag = null, BreadCrumbItemSourceType aItemSourceType = default(BreadCrumbItemSourceType)) {
             Tag = aTag;
             ContentPage = aContentPage;
             ItemSourceType = aItemSourceType;

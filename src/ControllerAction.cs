@@ -26,6 +26,11 @@ namespace Quest.Tuning.Oracle.UIA
         NewSetForWorkflow,
         CloseAllOpenedSet,
         UpdateSetID,
-        UpdateErrorMessage
+        UpdateErrorMessage,
+        PutEndPage,
+        UpdatePhase,
+        PutGenPage,
+        PutAdvicePage,
+        UpdateIndexSQLInCurrentGen
     }
 }

@@ -53,5 +53,8 @@ namespace Quest.Tuning.Oracle.UIA
         GAPausingIndexes,
         GAErrorFillingIndexes,
         GAErrorFillingIndexesStillScheduling,
+        SCNoSQLError,
+        SCFilledAimedSQLError,
+        TLPartialFillingError,
     }
 }

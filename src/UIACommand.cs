@@ -51,6 +51,12 @@ namespace Quest.Tuning.Oracle.UIA
         StopSchedule,
         ClearVirtualIndex,
         SaveUserData,
+        CreateWorkload,
+        LoadWorkload,
+        ReCreateWorkload,
+        StartAdvise,
+        CollectSQLCounters,
+        ComputeDeadEnds,
 
     }
 }

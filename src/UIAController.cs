@@ -663,7 +663,7 @@ namespace Quest.Tuning.Oracle.UIA
         private void UpdateSetState(Set aSet)
         {
             // None means the state was not sent, so nothing is pushed.
-            if (aSet.State != TUIASetState.None)
+            if (aSet.State != SetState.None)
             {
                 ExecuteInUI(new TCommandWithCallerID(ControllerAction.UpdateSetState, UIAControl.Tab), aSet);
                 ExecuteInUI(new TCommandWithCallerID(ControllerAction.UpdateSetState, UIAControl.CollectCriteria), aSet);
@@ -677,7 +677,7 @@ namespace Quest.Tuning.Oracle.UIA
         {
             // Manual mode is the default and is not pushed. Only other run modes update the
             // screens.
-            if (aSet.RunMode != TRunMode.ManualMode)
+            if (aSet.RunMode != RunMode.None)
             {
                 ExecuteInUI(new TCommandWithCallerID(ControllerAction.UpdateSetRunMode, UIAControl.Desc), aSet);
                 ExecuteInUI(new TCommandWithCallerID(ControllerAction.UpdateSetRunMode, UIAControl.Collect), aSet);
@@ -766,9 +766,6 @@ namespace Quest.Tuning.Oracle.UIA
         /// </summary>
         public override void ProcessOnCompleteHandle(ref object aCommand, ref object aMessage, string aXMLReturn, TActionInDispatcher DispatcherAction)
         {
-            aCommand = null;
-            aMessage = null;
-
             if (TOracleCommonUtil.IsCommand<UIACommand>(aCommand))
             {
                 UIACommand command = (UIACommand)(aCommand as TCommandWithCallerID).ActionCommand;
@@ -779,6 +776,10 @@ namespace Quest.Tuning.Oracle.UIA
                     case UIACommand.Pause:
                         aCommand = null;
                         aMessage = null;
+                        break;
+                    default:
+                        // Any other command tells its caller that it has ended.
+                        aCommand = CommandReturnHeader(command, ReturnType.Return, (aCommand as TCommandWithCallerID).UserControlID, aMessage);
                         break;
                 }
             }

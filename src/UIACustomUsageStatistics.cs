@@ -209,7 +209,7 @@ namespace Quest.Tuning.Oracle.UIA
         /// Reports the number of used statements in the current set as a size bucket. For example,
         /// 1,250 used statements gives "1,000 ~ 1,999".
         /// </summary>
-        public static IDictionary<string, string> UsageStatistics_Custom_OptimizeIndexes_SQL_Workload_Size()
+        public static Dictionary<string, string> UsageStatistics_Custom_OptimizeIndexes_SQL_Workload_Size()
         {
             TLogMessage.SendLog(Tuning.Common.Business.DebugLog.LogCategory.LC_DEBUG_USAGE_STATISTICS, "Begin - UsageStatistics_Custom_OptimizeIndexes_SQL_Workload_Size");
             Dictionary<string, string> rv = new Dictionary<string, string>();
@@ -244,7 +244,7 @@ namespace Quest.Tuning.Oracle.UIA
         /// Maps the set's goal to a fixed label. Any goal not listed here produces no entry, not a
         /// generic label.
         /// </summary>
-        public static IDictionary<string, string> UsageStatistics_Custom_OptimizeIndexes_Primary_Goal()
+        public static Dictionary<string, string> UsageStatistics_Custom_OptimizeIndexes_Primary_Goal()
         {
             TLogMessage.SendLog(Tuning.Common.Business.DebugLog.LogCategory.LC_DEBUG_USAGE_STATISTICS, "Begin - UsageStatistics_Custom_OptimizeIndexes_Primary_Goal");
             Dictionary<string, string> rv = new Dictionary<string, string>();
@@ -281,7 +281,7 @@ namespace Quest.Tuning.Oracle.UIA
         /// mode is None. A mode not listed in the switch leaves the value empty, and no entry is
         /// added.
         /// </summary>
-        public static IDictionary<string, string> UsageStatistics_Custom_OptimizeIndexes_Start_or_Schedule()
+        public static Dictionary<string, string> UsageStatistics_Custom_OptimizeIndexes_Start_or_Schedule()
         {
             TLogMessage.SendLog(Tuning.Common.Business.DebugLog.LogCategory.LC_DEBUG_USAGE_STATISTICS, "Begin - UsageStatistics_Custom_OptimizeIndexes_Start_or_Schedule");
             Dictionary<string, string> rv = new Dictionary<string, string>();
@@ -323,7 +323,7 @@ namespace Quest.Tuning.Oracle.UIA
         /// empty, with no entry, when CurrentSet is null. Otherwise it falls through to "No stop
         /// condition".
         /// </summary>
-        public static IDictionary<string, string> UsageStatistics_Custom_OptimizeIndexes_StopConditions()
+        public static Dictionary<string, string> UsageStatistics_Custom_OptimizeIndexes_StopConditions()
         {
             TLogMessage.SendLog(Tuning.Common.Business.DebugLog.LogCategory.LC_DEBUG_USAGE_STATISTICS, "Begin - UsageStatistics_Custom_OptimizeIndexes_StopConditions");
             Dictionary<string, string> rv = new Dictionary<string, string>();
@@ -402,7 +402,7 @@ namespace Quest.Tuning.Oracle.UIA
         /// Buckets the maximum composite-index length from the advanced options. For example, 4
         /// gives "4 (default)" and 13 gives "11 ~ 15".
         /// </summary>
-        public static IDictionary<string, string> UsageStatistics_Custom_OptimizeIndexes_Advanced_Options_ConcatIndexMaxLength()
+        public static Dictionary<string, string> UsageStatistics_Custom_OptimizeIndexes_Advanced_Options_ConcatIndexMaxLength()
         {
             TLogMessage.SendLog(Tuning.Common.Business.DebugLog.LogCategory.LC_DEBUG_USAGE_STATISTICS, "Begin - UsageStatistics_Custom_OptimizeIndexes_Advanced_Options_ConcatIndexMaxLength");
             Dictionary<string, string> rv = new Dictionary<string, string>();
@@ -433,7 +433,7 @@ namespace Quest.Tuning.Oracle.UIA
         /// Buckets the maximum number of indexes from the advanced options. For example, 50 gives
         /// "50 (default)" and 250 gives "100 ~ 499".
         /// </summary>
-        public static IDictionary<string, string> UsageStatistics_Custom_OptimizeIndexes_Advanced_Options_MaxNumberOfIndexes()
+        public static Dictionary<string, string> UsageStatistics_Custom_OptimizeIndexes_Advanced_Options_MaxNumberOfIndexes()
         {
             TLogMessage.SendLog(Tuning.Common.Business.DebugLog.LogCategory.LC_DEBUG_USAGE_STATISTICS, "Begin - UsageStatistics_Custom_OptimizeIndexes_Advanced_Options_MaxNumberOfIndexes");
             Dictionary<string, string> rv = new Dictionary<string, string>();
@@ -464,7 +464,7 @@ namespace Quest.Tuning.Oracle.UIA
         /// Always yields one of the two labels whenever the advanced options are present. The flag
         /// has no empty case.
         /// </summary>
-        public static IDictionary<string, string> UsageStatistics_Custom_OptimizeIndexes_Advanced_Options_FunctionBasedIndexes()
+        public static Dictionary<string, string> UsageStatistics_Custom_OptimizeIndexes_Advanced_Options_FunctionBasedIndexes()
         {
             TLogMessage.SendLog(Tuning.Common.Business.DebugLog.LogCategory.LC_DEBUG_USAGE_STATISTICS, "Begin - UsageStatistics_Custom_OptimizeIndexes_Advanced_Options_FunctionBasedIndexes");
             Dictionary<string, string> rv = new Dictionary<string, string>();
@@ -498,7 +498,7 @@ namespace Quest.Tuning.Oracle.UIA
         /// Auto and NoBitmap map straight to labels. The user-defined case is reported through its
         /// OLTP share, and any other type gives no entry.
         /// </summary>
-        public static IDictionary<string, string> UsageStatistics_Custom_OptimizeIndexes_Advanced_Options_BitmapIndexes()
+        public static Dictionary<string, string> UsageStatistics_Custom_OptimizeIndexes_Advanced_Options_BitmapIndexes()
         {
             TLogMessage.SendLog(Tuning.Common.Business.DebugLog.LogCategory.LC_DEBUG_USAGE_STATISTICS, "Begin - UsageStatistics_Custom_OptimizeIndexes_Advanced_Options_BitmapIndexes");
             Dictionary<string, string> rv = new Dictionary<string, string>();
@@ -562,7 +562,7 @@ namespace Quest.Tuning.Oracle.UIA
         /// Buckets NumberOfTableToRecommendIndexes. For example, 42 tables gives "40 ~ 49". Very
         /// large counts fall into the open-ended last row.
         /// </summary>
-        public static IDictionary<string, string> UsageStatistics_Custom_OptimizeIndexes_Number_of_Tables_in_Workload()
+        public static Dictionary<string, string> UsageStatistics_Custom_OptimizeIndexes_Number_of_Tables_in_Workload()
         {
             TLogMessage.SendLog(Tuning.Common.Business.DebugLog.LogCategory.LC_DEBUG_USAGE_STATISTICS, "Begin - UsageStatistics_Custom_OptimizeIndexes_Number_of_Tables_in_Workload");
             Dictionary<string, string> rv = new Dictionary<string, string>();
@@ -594,7 +594,7 @@ namespace Quest.Tuning.Oracle.UIA
         /// For example, 30 SELECT statements out of 120 used statements is 25%, which gives "25% ~
         /// 49%".
         /// </summary>
-        public static IDictionary<string, string> UsageStatistics_Custom_OptimizeIndexes_SELECT_Statements_Percentage()
+        public static Dictionary<string, string> UsageStatistics_Custom_OptimizeIndexes_SELECT_Statements_Percentage()
         {
             TLogMessage.SendLog(Tuning.Common.Business.DebugLog.LogCategory.LC_DEBUG_USAGE_STATISTICS, "Begin - UsageStatistics_Custom_OptimizeIndexes_SELECT_Statements_Percentage");
             Dictionary<string, string> rv = new Dictionary<string, string>();
@@ -631,7 +631,7 @@ namespace Quest.Tuning.Oracle.UIA
         /// Reports the reduction of the viewed generation, measured against the set's current goal,
         /// as a percentage bucket.
         /// </summary>
-        public static IDictionary<string, string> UsageStatistics_Custom_OptimizeIndexes_Percentage_Improvement_of_Viewed_Result()
+        public static Dictionary<string, string> UsageStatistics_Custom_OptimizeIndexes_Percentage_Improvement_of_Viewed_Result()
         {
             TLogMessage.SendLog(Tuning.Common.Business.DebugLog.LogCategory.LC_DEBUG_USAGE_STATISTICS, "Begin - UsageStatistics_Custom_OptimizeIndexes_Percentage_Improvement_of_Viewed_Result");
             Dictionary<string, string> rv = new Dictionary<string, string>();
@@ -664,7 +664,7 @@ namespace Quest.Tuning.Oracle.UIA
             return rv;
         }
 
-        public static IDictionary<string, string> UsageStatistics_Custom_OptimizeIndexes_Percentage_of_Affected_SQL_in_Viewed_Result()
+        public static Dictionary<string, string> UsageStatistics_Custom_OptimizeIndexes_Percentage_of_Affected_SQL_in_Viewed_Result()
         {
             TLogMessage.SendLog(Tuning.Common.Business.DebugLog.LogCategory.LC_DEBUG_USAGE_STATISTICS, "Begin - UsageStatistics_Custom_OptimizeIndexes_Percentage_of_Affected_SQL_in_Viewed_Result");
             Dictionary<string, string> rv = new Dictionary<string, string>();
@@ -697,7 +697,7 @@ namespace Quest.Tuning.Oracle.UIA
             return rv;
         }
 
-        public static IDictionary<string, string> UsageStatistics_Custom_OptimizeIndexes_Percentage_of_Improved_SQL_in_Viewed_Result()
+        public static Dictionary<string, string> UsageStatistics_Custom_OptimizeIndexes_Percentage_of_Improved_SQL_in_Viewed_Result()
         {
             TLogMessage.SendLog(Tuning.Common.Business.DebugLog.LogCategory.LC_DEBUG_USAGE_STATISTICS, "Begin - UsageStatistics_Custom_OptimizeIndexes_Percentage_of_Improved_SQL_in_Viewed_Result");
             Dictionary<string, string> rv = new Dictionary<string, string>();
@@ -730,7 +730,7 @@ namespace Quest.Tuning.Oracle.UIA
             return rv;
         }
 
-        public static IDictionary<string, string> UsageStatistics_Custom_OptimizeIndexes_Indexes_Recommended_in_Viewed_Result()
+        public static Dictionary<string, string> UsageStatistics_Custom_OptimizeIndexes_Indexes_Recommended_in_Viewed_Result()
         {
             TLogMessage.SendLog(Tuning.Common.Business.DebugLog.LogCategory.LC_DEBUG_USAGE_STATISTICS, "Begin - UsageStatistics_Custom_OptimizeIndexes_Indexes_Recommended_in_Viewed_Result");
             Dictionary<string, string> rv = new Dictionary<string, string>();
@@ -764,7 +764,7 @@ namespace Quest.Tuning.Oracle.UIA
         /// means the set has not reached the advise stage. "(b)" means it has, but there is no
         /// usable best result. Otherwise a bucket is reported.
         /// </summary>
-        public static IDictionary<string, string> UsageStatistics_Custom_OptimizeIndexes_Percentage_Improvement_of_Deleted_Optimize_Indexes_Session()
+        public static Dictionary<string, string> UsageStatistics_Custom_OptimizeIndexes_Percentage_Improvement_of_Deleted_Optimize_Indexes_Session()
         {
             TLogMessage.SendLog(Tuning.Common.Business.DebugLog.LogCategory.LC_DEBUG_USAGE_STATISTICS, "Begin - UsageStatistics_Custom_OptimizeIndexes_Percentage_Improvement_of_Deleted_Optimize_Indexes_Session");
             Dictionary<string, string> rv = new Dictionary<string, string>();
@@ -817,7 +817,7 @@ namespace Quest.Tuning.Oracle.UIA
             return rv;
         }
 
-        public static IDictionary<string, string> UsageStatistics_Custom_OptimizeIndexes_Percentage_of_Affected_SQL_in_Deleted_Optimized_Indexes_Session()
+        public static Dictionary<string, string> UsageStatistics_Custom_OptimizeIndexes_Percentage_of_Affected_SQL_in_Deleted_Optimized_Indexes_Session()
         {
             TLogMessage.SendLog(Tuning.Common.Business.DebugLog.LogCategory.LC_DEBUG_USAGE_STATISTICS, "Begin - UsageStatistics_Custom_OptimizeIndexes_Percentage_of_Affected_SQL_in_Deleted_Optimized_Indexes_Session");
             Dictionary<string, string> rv = new Dictionary<string, string>();
@@ -864,7 +864,7 @@ namespace Quest.Tuning.Oracle.UIA
             return rv;
         }
 
-        public static IDictionary<string, string> UsageStatistics_Custom_OptimizeIndexes_Percentage_of_Improved_SQL_in_Deleted_Optimized_Indexes_Session()
+        public static Dictionary<string, string> UsageStatistics_Custom_OptimizeIndexes_Percentage_of_Improved_SQL_in_Deleted_Optimized_Indexes_Session()
         {
             TLogMessage.SendLog(Tuning.Common.Business.DebugLog.LogCategory.LC_DEBUG_USAGE_STATISTICS, "Begin - UsageStatistics_Custom_OptimizeIndexes_Percentage_of_Improved_SQL_in_Deleted_Optimized_Indexes_Session");
             Dictionary<string, string> rv = new Dictionary<string, string>();
@@ -916,7 +916,7 @@ namespace Quest.Tuning.Oracle.UIA
         /// "(b)". The "(a)" label here is spelled "Not started", with a lowercase s, unlike the
         /// other entries.
         /// </summary>
-        public static IDictionary<string, string> UsageStatistics_Custom_OptimizeIndexes_Indexes_Recommended_in_Deleted_Optimized_Indexes_Session()
+        public static Dictionary<string, string> UsageStatistics_Custom_OptimizeIndexes_Indexes_Recommended_in_Deleted_Optimized_Indexes_Session()
         {
             TLogMessage.SendLog(Tuning.Common.Business.DebugLog.LogCategory.LC_DEBUG_USAGE_STATISTICS, "Begin - UsageStatistics_Custom_OptimizeIndexes_Indexes_Recommended_in_Deleted_Optimized_Indexes_Session");
             Dictionary<string, string> rv = new Dictionary<string, string>();

@@ -69,7 +69,7 @@ namespace Quest.Tuning.Oracle.UIA
         /// <summary>
         /// Ignored when no generation is selected or its details were purged.
         /// </summary>
-        protected void BreadcrumbNavigate(string caption, BreadcrumbTag btag, BreadCrumbItemCollection siblings, bool aAllowShowDorpDown)
+        protected void BreadcrumbNavigate(string caption, BreadcrumbTag btag, BreadCrumbItemCollection siblings, bool aAllowShowDorpDown = false)
         {
             if(CurrentGen != null && !CurrentGen.DetailsPurged)
             {

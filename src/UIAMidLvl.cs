@@ -56,7 +56,7 @@ namespace Quest.Tuning.Oracle.UIA
           if(lSet != null)
           {
             lSet.NumberOfTableToRecommendIndexes = -1;
-            lSet.Goal = Goal.General;
+            lSet.Goal = Quest.Tuning.SQLWorkload.Goal.None;
             lSet.AdvancedOption = null;
             lSet.Schedule = null;
             lSet.StopCondition = null;
@@ -143,9 +143,9 @@ namespace Quest.Tuning.Oracle.UIA
 			{
 				foreach (Set aSet in lLFSets)
 				{
-					if (aSet.State != State.NotExist)
+					if (aSet.State != SetState.None)
 						CurrentSet.State = aSet.State;
-					if(aSet.RunMode != RunMode.RC0_UNKNOWN)
+					if(aSet.RunMode != RunMode.None)
 						CurrentSet.RunMode = aSet.RunMode;
 					if (aSet.ConnectionProfile != null)
 						CurrentSet.ConnectionProfile = aSet.ConnectionProfile;

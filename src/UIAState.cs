@@ -70,9 +70,10 @@ namespace Quest.Tuning.Oracle.UIA {
         }
 
         public static bool IsSetupStage(SetState state) {
-            // Only the two resetting states count as setup; their error forms fall under IsError
-            // and not here.
-            if (state == SetState.SCResetingCollect || state == SetState.SCResetingResult) {
+            // The two setup states and the two resetting states count as setup; the resetting
+            // error forms fall under IsError and not here.
+            if (state == SetState.SetupSource || state == SetState.SetupCriteria
+            || state == SetState.SCResettingCollect || state == SetState.SCResettingResult) {
                 return true;
             }
 

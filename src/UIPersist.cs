@@ -6,7 +6,7 @@ namespace Quest.Tuning.Oracle.UIA {
 
     public class UIPersist {
         /// <summary>for DropStepHelpAction</summary>
-        public UIATab CurrentTab = UIATab.CollectTab;
+        public UIATab CurrentTab = UIATab.SQL;
 
         /// <summary>for DropStepHelpAction</summary>
         public Dictionary<UIATab, UIAPageMidLvl> CurrentPage = new Dictionary<UIATab, UIAPageMidLvl>();

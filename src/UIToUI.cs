@@ -56,6 +56,9 @@ namespace Quest.Tuning.Oracle.UIA
         IsSetListOpen,
         LoadGens,
         UpdateSetNameToUserDefinedWorkloadName,
-        UpdateSetName
+        UpdateSetName,
+        UpdateIndexSQLDestination,
+        PauseContinue,
+        UpdateNumberOfTableToRecommendIndexes
     }
 }

@@ -304,7 +304,7 @@ namespace Quest.Tuning.Oracle.UIA {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Click to select {0} under {1}.
+        ///   Looks up a localized string similar to Click to select schema in {0}.
         /// </summary>
         internal static string ClickToSelectSchemaIn0 {
             get {
@@ -1791,7 +1791,7 @@ namespace Quest.Tuning.Oracle.UIA {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Search time distribution between B*Tree and Bitmap indexes {0}: {1} OLTP, {2} Data Warehouse.
+        ///   Looks up a localized string similar to Search time distribution between B*Tree and Bitmap indexes: {0} OLTP, {1} Data Warehouse.
         /// </summary>
         internal static string SearchTimeDistributionBetweenBTreeAndBitmapIndexes0OLTP1DataWarehouse {
             get {

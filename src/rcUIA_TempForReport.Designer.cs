@@ -84,7 +84,7 @@ namespace Quest.Tuning.Oracle.UIA {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to This report package contains {0} impacted SQL {1}.
+        ///   Looks up a localized string similar to This report package contains {0} impacted SQL.
         /// </summary>
         internal static string lblImpactedSQL_HeaderContent {
             get {

@@ -358,7 +358,7 @@ namespace Quest.Tuning.Oracle.UIA
                 // system culture. This happens only when a report language is set.
                 CultureInfo oCultureInfo = Thread.CurrentThread.CurrentUICulture = SystemCurrentUICulture;
 
-                rcSQLWorkload_TempForReport.Culture = oCultureInfo;
+                Quest.Tuning.SQLWorkload.rcSQLWorkload_TempForReport.Culture = oCultureInfo;
                 UIA.rcUIA_TempForReport.Culture = oCultureInfo;
             }
         }
@@ -384,7 +384,7 @@ namespace Quest.Tuning.Oracle.UIA
             if (!string.IsNullOrEmpty(TParaComm.Instance.LanguageName))
             {
                 CultureInfo oCultureInfo = Thread.CurrentThread.CurrentUICulture = SystemCurrentUICulture;
-                rcSQLWorkload_TempForReport.Culture = oCultureInfo;
+                Quest.Tuning.SQLWorkload.rcSQLWorkload_TempForReport.Culture = oCultureInfo;
                 UIA.rcUIA_TempForReport.Culture = oCultureInfo;
             }
         }

@@ -30,6 +30,5 @@ namespace Quest.Tuning.Oracle.UIA
         private static Color ColorBetter = SQLWorkloadDraw.Better;
         private static Color ColorWorse = SQLWorkloadDraw.Worse;
 
-        public delegate Set delegate_GetSQLDetails(Set aSet);
     }
 }

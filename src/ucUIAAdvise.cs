@@ -150,9 +150,9 @@ namespace Quest.Tuning.Oracle.UIA
         {
             object rtn = null;
             Set aSet = aObject as Set;
-            if (aAction is Quest.Tuning.Oracle.Common.CommandReturn)
+            if (aAction is CommandReturn)
             {
-                Quest.Tuning.Oracle.Common.CommandReturn aResult = aAction as Quest.Tuning.Oracle.Common.CommandReturn;
+                CommandReturn aResult = aAction as CommandReturn;
                 switch (aResult.Command)
                 {
                     case UIACommand.StartCollect:
@@ -480,7 +480,7 @@ namespace Quest.Tuning.Oracle.UIA
             }
         }
 
-        private void ReturnUIAMain(Quest.Tuning.Oracle.Common.CommandReturn aResult, Set aSet)
+        private void ReturnUIAMain(CommandReturn aResult, Set aSet)
         {
             ReturnType vType = aResult.Type;
             switch (vType)
@@ -529,7 +529,7 @@ namespace Quest.Tuning.Oracle.UIA
                             // Each field counts as returned only when it differs from its
                             // "unknown" value. Only those fields overwrite CurrentSet and request
                             // a redraw.
-                            if (aSet.State != SetState.Unknown)
+                            if (aSet.State != SetState.None)
                             {
                                 CurrentSet.State = aSet.State;
                                 IsNeedRefresh = true;
@@ -554,7 +554,7 @@ namespace Quest.Tuning.Oracle.UIA
                                 }
                             }
 
-                            if (aSet.RunMode != Quest.Tuning.SQLWorkload.RunMode.Unknown)
+                            if (aSet.RunMode != RunMode.None)
                             {
                                 CurrentSet.RunMode = aSet.RunMode;
                                 DisplaySchedule();
@@ -600,7 +600,7 @@ namespace Quest.Tuning.Oracle.UIA
             }
         }
 
-        private void ReturnLoadSet(Quest.Tuning.Oracle.Common.CommandReturn aResult, Set aSet)
+        private void ReturnLoadSet(CommandReturn aResult, Set aSet)
         {
             switch (aResult.Type)
             {
@@ -743,13 +743,13 @@ namespace Quest.Tuning.Oracle.UIA
                 if (TCommon.HasElement(rtn))
                 {
                     Set item = rtn[0];
-                    if (item.State != SetState.Unknown)
+                    if (item.State != SetState.None)
                     {
                         // Only fields returned with a known value overwrite the current set, the
                         // same rule as ReturnUIAMain.
                         CurrentSet.State = item.State;
                     }
-                    if (item.RunMode != RunMode.Unknown)
+                    if (item.RunMode != RunMode.None)
                     {
                         CurrentSet.RunMode = item.RunMode;
                         DisplaySchedule();

@@ -18,6 +18,15 @@ namespace Quest.Tuning.Oracle.UIA
         private System.ComponentModel.IContainer components;
         private ucUIAMainMidUI ucUIAMainMidUI1;
 
+		public ucUIABaseUI()
+		{
+			InitializeComponent();
+			FUIAController = UIAController.GetInstance(new TExecuteInUI(ExecuteInUI));
+			ucUIAMainMidUI1.LinkBaseUserControl(this);
+			AddConcurrentRules();
+			LinkChartRegistryEvent();
+		}
+
 		/// <summary>
 		/// Colour access is prepared before the handlers are attached. The events and handlers are
 		/// static, so they are not tied to this instance.

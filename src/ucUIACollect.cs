@@ -637,9 +637,9 @@ namespace Quest.Tuning.Oracle.UIA
 						{
 							if (IsCurrent(aaResult))
 							{
-								// A returned SCInitial state is not applied, so the page keeps its
+								// A returned None state is not applied, so the page keeps its
 								// current state.
-								if (aaResult.State != SetState.SCInitial) CurrentSet.State = aaResult.State;
+								if (aaResult.State != SetState.None) CurrentSet.State = aaResult.State;
 								CurrentSet.AdvancedOption = null;
 								CurrentSet.Best = null;
 								CurrentSet.ErrorMessage = null;
@@ -673,7 +673,7 @@ namespace Quest.Tuning.Oracle.UIA
 						{
 							if (IsCurrent(aaResult))
 							{
-								if (aaResult.State != SetState.SCInitial) CurrentSet.State = aaResult.State;
+								if (aaResult.State != SetState.None) CurrentSet.State = aaResult.State;
 								CurrentSet.AdvancedOption = null;
 								CurrentSet.Best = null;
 								CurrentSet.ErrorMessage = null;

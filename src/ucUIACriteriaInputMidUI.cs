@@ -81,7 +81,7 @@ namespace Quest.Tuning.Oracle.UIA
       {
         DidUserSetTextEditWorkloadName = false;
         textEditWorkloadName.Text = aSet.Name;
-        CollectCriteria Criteria = aSet.CollectCriteria;
+        Quest.Tuning.Oracle.SQLWorkload.CollectCriteria Criteria = aSet.CollectCriteria;
         if (Criteria != null)
         {
           SwitchSource(Criteria.Source);
@@ -1010,7 +1010,7 @@ namespace Quest.Tuning.Oracle.UIA
 
     private Set GrabInputValues()
     {
-      var aCriteria = new CollectCriteria();
+      var aCriteria = new Quest.Tuning.Oracle.SQLWorkload.CollectCriteria();
       var rtn = CurrentSet.IDCopy();
 
       aCriteria.Source = this.FSource;
@@ -1668,8 +1668,8 @@ namespace Quest.Tuning.Oracle.UIA
     private ChartDataMatchType IsCriteriaMatchCurrent(Set aSet)
     {
       Set a1 = CriteriaForDayWorkloadFilteredChart();
-      var AC2 = CollectCriteria.IsEqualForWorkload(CriteriaForDayWorkloadTotalChart(), aSet);
-      var AC1 = CollectCriteria.IsEqualForWorkload(a1, aSet);
+      var AC2 = Quest.Tuning.Oracle.SQLWorkload.CollectCriteria.IsEqualForWorkload(CriteriaForDayWorkloadTotalChart(), aSet);
+      var AC1 = Quest.Tuning.Oracle.SQLWorkload.CollectCriteria.IsEqualForWorkload(a1, aSet);
       // Compares the returned criteria with both what the total chart and the filtered chart would
       // ask for now. Equal to both means the partial data goes to both charts; equal to neither
       // means the page has moved on and the data is dropped.
@@ -1716,7 +1716,7 @@ namespace Quest.Tuning.Oracle.UIA
     /// <returns></returns>
     private Set CriteriaForDayWorkloadTotalChart()
     {
-      var collect = new CollectCriteria();
+      var collect = new Quest.Tuning.Oracle.SQLWorkload.CollectCriteria();
       var set = CurrentSet.IDCopy();
       set.CollectCriteria = collect;
       collect.Source = this.FSource;
@@ -1761,7 +1761,7 @@ namespace Quest.Tuning.Oracle.UIA
           case ChartDataMatchType.DifferentAll:
             // The total query is skipped when it would match the filtered one exactly, because one
             // query then serves both charts.
-            if (ucCriteriaTimeChart1.CanShowTotal && !CollectCriteria.IsEqualForWorkload(totalset, filteredset))
+            if (ucCriteriaTimeChart1.CanShowTotal && !Quest.Tuning.Oracle.SQLWorkload.CollectCriteria.IsEqualForWorkload(totalset, filteredset))
             {
               // first do a total, which is faster
               this.ExecuteInController_Dispatcher(UIACommand.GetDayWorkload, totalset);

@@ -416,13 +416,13 @@ namespace Quest.Tuning.Oracle.UIA
 
             // Existing indexes are only read with a live connection. Otherwise the connect panel
             // is shown instead, see Endisable.
-            if (CurrentSet != null && this.CurrentIndex != null && IsConnected(this.CurrentSet.ConnectionProfile))
+            if (CurrentSet != null && CurrentIndex != null && IsConnected(this.CurrentSet.ConnectionProfile))
             {
                 using (TScanDBAccessHelper lDBHelper = new TScanDBAccessHelper(this.CurrentSet.ConnectionProfile))
                 {
-                    using (System.Data.DataTable lExistingIndex = lDBHelper.GetTableAllIndexes(this.CurrentIndex.TableName, this.CurrentIndex.TableSchema))
+                    using (System.Data.DataTable lExistingIndex = lDBHelper.GetTableAllIndexes(CurrentIndex.TableName, CurrentIndex.TableSchema))
                     {
-                        using (System.Data.DataTable lIndexColumns = lDBHelper.GetTableColumnsOfIndex(this.CurrentIndex.TableName, this.CurrentIndex.TableSchema))
+                        using (System.Data.DataTable lIndexColumns = lDBHelper.GetTableColumnsOfIndex(CurrentIndex.TableName, CurrentIndex.TableSchema))
                         {
                             // Every index on the table is paired with its column rows by owner and
                             // name. The inner pass scans all column rows for each index.
@@ -519,12 +519,12 @@ namespace Quest.Tuning.Oracle.UIA
 
         private void UpdateDockName()
         {
-            if (this.CurrentIndex != null)
+            if (CurrentIndex != null)
             {
-                this.tlwTable.Text = string.Format(rcUIA.OtherTableIndexes01, this.CurrentIndex.TableSchema, this.CurrentIndex.TableName);
+                this.tlwTable.Text = string.Format(rcUIA.OtherTableIndexes01, CurrentIndex.TableSchema, CurrentIndex.TableName);
                 // With impacted SQLs the caption shows their count, otherwise a generic caption.
-                if (SQLWorkloadUtil.GetElementCount(this.CurrentIndex.SQLIDs) > 0)
-                    this.tlwSQL.Text = string.Format(rcUIA.EstimatedResourceReductionFor0ImpactedSQL, SQLWorkloadUtil.GetElementCount(this.CurrentIndex.SQLIDs));
+                if (SQLWorkloadUtil.GetElementCount(CurrentIndex.SQLIDs) > 0)
+                    this.tlwSQL.Text = string.Format(rcUIA.EstimatedResourceReductionFor0ImpactedSQL, SQLWorkloadUtil.GetElementCount(CurrentIndex.SQLIDs));
                 else
                     this.tlwSQL.Text = rcUIA.EstimatedResourceReduction;
             }

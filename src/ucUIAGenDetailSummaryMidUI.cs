@@ -508,7 +508,7 @@ namespace Quest.Tuning.Oracle.UIA
                 && aSet.Gens[0].Indexes != null && aSet.Gens[0].Indexes.Count > 0)
             {
                 RecommendedIndex chosenIndex = CurrentGen.Indexes[aSet.Gens[0].Indexes[0].ID];
-                Gen fullGen = this.CurrentGen;
+                Gen fullGen = CurrentGen;
                 reply.SQLs = new WorkloadSQLs();
                 reply.Indexes = new RecommendedIndexes();
                 reply.TableIndexes = new TableIndexes();
@@ -562,7 +562,7 @@ namespace Quest.Tuning.Oracle.UIA
                 Gen reply = aSet.Gens[0].IDCopy();
                 string chosenSQLid = aSet.Gens[0].SQLs[0].ID;
 
-                Gen fullGen = this.CurrentGen;
+                Gen fullGen = CurrentGen;
                 WorkloadSQL chosenSQL = fullGen.SQLs[chosenSQLid];
 
                 reply.Indexes = new RecommendedIndexes();

@@ -21,7 +21,7 @@ using System.Windows.Forms;
 
 namespace Quest.Tuning.Oracle.UIA
 {
-    public class ucUIAScanMidUI : UIAMidLvl
+    public partial class ucUIAScanMidUI : UIAMidLvl
     {
         private RepositoryItemCheckEdit checkEditAll;
 
@@ -174,6 +174,7 @@ namespace Quest.Tuning.Oracle.UIA
             s.ScanCriteria = sc;
             CurrentUIScanID = sc;
             FREFs = aREFs;
+            ConcurrentAdd(s.ID, Processing.ManualScan);
 
             // A non-empty aSource takes priority over the scan type. Otherwise the editor text
             // comes from the clipboard, the file named in the criteria, or the DDL of the database

@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using Quest.Tuning.Oracle.Common;
 using Quest.Tuning.Common;
+using Quest.Tuning.Oracle.SQLWorkload;
 
 namespace Quest.Tuning.Oracle.UIA
 {
@@ -44,9 +45,16 @@ namespace Quest.Tuning.Oracle.UIA
 
         #region Report
 
+        /// <summary>
+        /// The result just set gets a new report: the preview lets go of the old one and waits for ShowReport.
+        /// </summary>
         public void GenerateReport()
         {
-
+            PrintControl.Report = null;
+            if (UIAGenDetailMidLvl.CurrentGen != null)
+            {
+                PrintControl.WaitToGenerateReport();
+            }
         }
 
         public void ShowReport()
@@ -138,9 +146,29 @@ namespace Quest.Tuning.Oracle.UIA
             return null;
         }
 
+        /// <summary>
+        /// Details of a statement of the shown result that came back through the dispatcher are put on that
+        /// statement, so the next report of the result prints them.
+        /// </summary>
         private void ReturnLoadGenSQLDetail(ReturnType aReturnType, Set aSet)
         {
-            
+            if (aReturnType == ReturnType.ErrorReturn || aSet == null || !TCommon.HasElement(aSet.Gens) || !IsCurrentGen(aSet.Gens[0])
+                || !TCommon.HasElement(aSet.Gens[0].SQLs) || UIAGenDetailMidLvl.CurrentGen.SQLs == null)
+            {
+                return;
+            }
+            foreach (WorkloadSQL wDetail in aSet.Gens[0].SQLs)
+            {
+                WorkloadSQL wSQL = UIAGenDetailMidLvl.CurrentGen.SQLs[wDetail.ID];
+                if (wSQL != null)
+                {
+                    wSQL.SQLText = wDetail.SQLText ?? wSQL.SQLText;
+                    wSQL.ParsedExplainPlan = wDetail.ParsedExplainPlan ?? wSQL.ParsedExplainPlan;
+                    wSQL.ImprovedExplainPlan = wDetail.ImprovedExplainPlan ?? wSQL.ImprovedExplainPlan;
+                    wSQL.ProjectionStats = wDetail.ProjectionStats ?? wSQL.ProjectionStats;
+                    wSQL.ActualStatList = wDetail.ActualStatList ?? wSQL.ActualStatList;
+                }
+            }
         }
 
         #endregion event

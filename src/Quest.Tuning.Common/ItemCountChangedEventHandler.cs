@@ -1,0 +1,4 @@
+namespace Quest.Tuning.Common
+{
+  public delegate void ItemCountChangedEventHandler(object sender, ItemCountChangedEventArgs e);
+}

@@ -1,0 +1,7 @@
+namespace Quest.Tuning.Common
+{
+  public enum LineStyle
+  {
+    Horizontal
+  }
+}

@@ -1,0 +1,7 @@
+namespace Quest.Tuning.Common
+{
+  public static class TConsts
+  {
+    public const string EMPTY_STRING = "";
+  }
+}

@@ -1,0 +1,7 @@
+namespace Quest.Tuning.Common
+{
+  /// <summary>
+  /// A wizard page's common button (back, next, finish) was pressed.
+  /// </summary>
+  public delegate void WizardCommonBtnEventHandler();
+}

@@ -1,0 +1,4 @@
+namespace Quest.Tuning.Common
+{
+  public delegate void delegate_General();
+}

@@ -1,0 +1,244 @@
+using System;
+using System.Collections;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.Grid;
+
+namespace Quest.Tuning.Common
+{
+  /// <summary>
+  /// A strip listing the open sessions (a binding list): each shows its name (ItemName, else its text) as a link with a
+  /// close mark; those that do not fit are reached through a "more" button that drops down a list of all of them
+  /// (its grid layout kept as PopupEditLayout says). Raises ItemClicked, ItemClickClose and, as sessions come and
+  /// go, ItemCountChanged.
+  /// </summary>
+  public class ucViewSession : BaseXtraUserControl
+  {
+    private readonly Label FCaption = new Label();
+    private readonly FlowLayoutPanel FItems = new FlowLayoutPanel();
+    private readonly Label FMore = new Label();
+    private readonly TLayoutSetting FPopupEditLayout = new TLayoutSetting();
+    private object FDataSource;
+    private int FCount = -1;
+    private Font FItemFont;
+
+    public event RecentItemDeleteEventHandler ItemClickClose;
+    public event RecentItemClickedEventHandler ItemClicked;
+    public event ItemCountChangedEventHandler ItemCountChanged;
+
+    public ucViewSession()
+    {
+      SuspendLayout();
+      FCaption.Text = "Opened:";
+      FCaption.Dock = DockStyle.Left;
+      FCaption.AutoSize = true;
+      FCaption.TextAlign = ContentAlignment.MiddleLeft;
+      FCaption.Padding = new Padding(2, 0, 4, 0);
+      FMore.Text = "\u00BB";
+      FMore.Dock = DockStyle.Right;
+      FMore.Width = 18;
+      FMore.TextAlign = ContentAlignment.MiddleCenter;
+      FMore.Cursor = Cursors.Hand;
+      FMore.Visible = false;
+      FMore.Click += (s, e) => ShowPopup();
+      FItems.Dock = DockStyle.Fill;
+      FItems.WrapContents = false;
+      FItems.AutoScroll = false;
+      FItems.Resize += (s, e) => FitItems();
+      Controls.Add(FItems);
+      Controls.Add(FMore);
+      Controls.Add(FCaption);
+      CaptionForeColor = Color.FromArgb(32, 31, 53);
+      PopupFormBackColor = PopupFormContentBackColor = SystemColors.Window;
+      ResumeLayout(false);
+    }
+
+    public Font CaptionFont
+    {
+      get { return FCaption.Font; }
+      set { FCaption.Font = value; }
+    }
+
+    public Color CaptionForeColor
+    {
+      get { return FCaption.ForeColor; }
+      set { FCaption.ForeColor = value; }
+    }
+
+    public Font ItemFont
+    {
+      get { return FItemFont ?? Font; }
+      set { FItemFont = value; Rebuild(); }
+    }
+
+    /// <summary>
+    /// The widest a session's name may be shown (0: no limit).
+    /// </summary>
+    public int ItemMaxWidth { get; set; }
+    public Color PopupFormBackColor { get; set; }
+    public Color PopupFormContentBackColor { get; set; }
+
+    public TLayoutSetting PopupEditLayout
+    {
+      get { return FPopupEditLayout; }
+    }
+
+    /// <summary>
+    /// The sessions; a binding list keeps the strip up to date.
+    /// </summary>
+    public object DataSource
+    {
+      get { return FDataSource; }
+      set
+      {
+        IBindingList lOld = FDataSource as IBindingList;
+        if (lOld != null)
+          lOld.ListChanged -= DataSourceListChanged;
+        Hook(FDataSource, false);
+        FDataSource = value;
+        Hook(FDataSource, true);
+        IBindingList lNew = FDataSource as IBindingList;
+        if (lNew != null)
+          lNew.ListChanged += DataSourceListChanged;
+        FCount = -1;
+        Rebuild();
+      }
+    }
+
+    /// <summary>
+    /// A session's name (or other shown value) changed.
+    /// </summary>
+    public void ucViewSession_PropertyChanged(object sender, PropertyChangedEventArgs e)
+    {
+      if (IsDisposed)
+        return;
+      if (InvokeRequired)
+        BeginInvoke(new Action(Rebuild));
+      else
+        Rebuild();
+    }
+
+    private void Hook(object aList, bool aHook)
+    {
+      IEnumerable lItems = aList as IEnumerable;
+      if (lItems == null)
+        return;
+      foreach (object lItem in lItems)
+      {
+        INotifyPropertyChanged lNotify = lItem as INotifyPropertyChanged;
+        if (lNotify == null)
+          continue;
+        lNotify.PropertyChanged -= ucViewSession_PropertyChanged;
+        if (aHook)
+          lNotify.PropertyChanged += ucViewSession_PropertyChanged;
+      }
+    }
+
+    private void DataSourceListChanged(object sender, ListChangedEventArgs e)
+    {
+      // Items added since are watched too; Hook does not watch an item twice.
+      Hook(FDataSource, true);
+      Rebuild();
+    }
+
+    private static string NameOf(object aItem)
+    {
+      PropertyDescriptor lName = TypeDescriptor.GetProperties(aItem)["ItemName"];
+      object lValue = lName != null ? lName.GetValue(aItem) : null;
+      return lValue != null ? lValue.ToString() : Convert.ToString(aItem);
+    }
+
+    private void Rebuild()
+    {
+      FItems.SuspendLayout();
+      while (FItems.Controls.Count > 0)
+        FItems.Controls[0].Dispose();
+      int lCount = 0;
+      IEnumerable lItems = FDataSource as IEnumerable;
+      if (lItems != null)
+        foreach (object lItem in lItems)
+          if (lItem != null)
+          {
+            FItems.Controls.Add(CreateItem(lItem));
+            lCount++;
+          }
+      FItems.ResumeLayout(true);
+      FitItems();
+      if (lCount != FCount)
+      {
+        FCount = lCount;
+        if (ItemCountChanged != null)
+          ItemCountChanged(this, new ItemCountChangedEventArgs(lCount));
+      }
+    }
+
+    private Control CreateItem(object aItem)
+    {
+      FlowLayoutPanel lPanel = new FlowLayoutPanel { AutoSize = true, WrapContents = false, Margin = new Padding(0, 0, 8, 0), Tag = aItem };
+      LinkLabel lName = new LinkLabel { Text = NameOf(aItem), Font = ItemFont, AutoSize = true, AutoEllipsis = true, LinkBehavior = LinkBehavior.HoverUnderline, Margin = new Padding(0, 3, 0, 0) };
+      if (ItemMaxWidth > 0)
+        lName.MaximumSize = new Size(ItemMaxWidth, 0);
+      lName.LinkClicked += (s, e) => { if (ItemClicked != null) ItemClicked(this, new RecentItemClickedEventArgs(aItem)); };
+      Label lClose = new Label { Text = "\u00D7", Font = ItemFont, AutoSize = true, Cursor = Cursors.Hand, ForeColor = Color.DimGray, Margin = new Padding(1, 3, 0, 0) };
+      lClose.Click += (s, e) => { if (ItemClickClose != null) ItemClickClose(this, new RecentItemClickedEventArgs(aItem)); };
+      lPanel.Controls.Add(lName);
+      lPanel.Controls.Add(lClose);
+      return lPanel;
+    }
+
+    /// <summary>
+    /// Hides the sessions that do not fit and offers them through the "more" button.
+    /// </summary>
+    private void FitItems()
+    {
+      int lRight = 0;
+      bool lHidden = false;
+      foreach (Control lItem in FItems.Controls)
+      {
+        lRight += lItem.PreferredSize.Width + lItem.Margin.Horizontal;
+        lItem.Visible = !lHidden && lRight <= FItems.ClientSize.Width;
+        lHidden |= !lItem.Visible;
+      }
+      FMore.Visible = lHidden;
+    }
+
+    private void ShowPopup()
+    {
+      GridControl lGrid = new GridControl { Size = new Size(Math.Max(Width, 260), 160), BackColor = PopupFormContentBackColor };
+      GridView lView = new GridView();
+      lGrid.MainView = lView;
+      GridColumn lName = new GridColumn { FieldName = "ItemName", Caption = "Name", Name = "colName", Width = 180 };
+      GridColumn lTime = new GridColumn { FieldName = "ModifiedTime", Caption = "Modified", Name = "colModified", Width = 110 };
+      lView.Columns.Add(lName);
+      lView.Columns.Add(lTime);
+      lName.Visible = lTime.Visible = true;
+      lView.OptionsBehavior.Editable = false;
+      lView.Appearance.Row.BackColor = PopupFormContentBackColor;
+      bool lUseLayout = FPopupEditLayout.UseLayout && !string.IsNullOrEmpty(FPopupEditLayout.LayoutFileName);
+      if (lUseLayout)
+        SaveLoadLayout.LoadCommonGridView(FPopupEditLayout.LayoutResourceManager, lView, FPopupEditLayout.LayoutFileName);
+      lGrid.DataSource = FDataSource;
+
+      ToolStripControlHost lHost = new ToolStripControlHost(lGrid) { Margin = Padding.Empty, Padding = Padding.Empty, AutoSize = false, Size = lGrid.Size };
+      ToolStripDropDown lPopup = new ToolStripDropDown { Padding = new Padding(1), BackColor = PopupFormBackColor };
+      lPopup.Items.Add(lHost);
+      lView.RowCellClick += (s, e) =>
+      {
+        object lItem = lView.GetRow(e.RowHandle);
+        lPopup.Close();
+        if (lItem != null && ItemClicked != null)
+          ItemClicked(this, new RecentItemClickedEventArgs(lItem));
+      };
+      lPopup.Closed += (s, e) =>
+      {
+        if (lUseLayout)
+          SaveLoadLayout.SaveCommonGridView(lView, FPopupEditLayout.LayoutFileName);
+        BeginInvoke(new Action(lPopup.Dispose));
+      };
+      lPopup.Show(this, new Point(Width - lGrid.Width, Height));
+    }
+  }
+}

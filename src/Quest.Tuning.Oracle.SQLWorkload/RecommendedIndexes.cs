@@ -1,0 +1,8 @@
+using Quest.Tuning.Common;
+
+namespace Quest.Tuning.Oracle.SQLWorkload
+{
+  public class RecommendedIndexes : IListDictionary<RecommendedIndex>
+  {
+  }
+}

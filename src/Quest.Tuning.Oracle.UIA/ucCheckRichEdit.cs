@@ -1,0 +1,74 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using Quest.Tuning.Common;
+
+namespace Quest.Tuning.Oracle.UIA
+{
+  /// <summary>
+  /// A check box whose caption is rich text with links (e.g. "When [25%] improvement reached"): ticking it raises
+  /// CheckedChanged, a click on a link raises LinkClicked, a click elsewhere on the text toggles the box.
+  /// </summary>
+  public class ucCheckRichEdit : BaseXtraUserControl
+  {
+    private readonly CheckBox FCheck = new CheckBox();
+    private readonly DevExpressRichTextEdit FRichEdit = new DevExpressRichTextEdit();
+    private bool FLinkClicked;
+
+    public event EventHandler CheckedChanged;
+    public event LinkClickedEventHandler LinkClicked;
+
+    public ucCheckRichEdit()
+    {
+      FCheck.Dock = DockStyle.Left;
+      FCheck.Width = 18;
+      FCheck.CheckAlign = ContentAlignment.TopLeft;
+      FCheck.Padding = new Padding(0, 2, 0, 0);
+      FCheck.CheckedChanged += (s, e) => CheckedChanged?.Invoke(this, EventArgs.Empty);
+      FRichEdit.Dock = DockStyle.Fill;
+      FRichEdit.BorderStyle = BorderStyle.None;
+      FRichEdit.ReadOnly = true;
+      FRichEdit.ScrollBars = RichTextBoxScrollBars.None;
+      FRichEdit.AllowFocus = false;
+      FRichEdit.Transparent = true;
+      FRichEdit.LinkClicked += (s, e) =>
+      {
+        FLinkClicked = true;
+        LinkClicked?.Invoke(this, e);
+      };
+      // The rich edit reports a link after its MouseUp: decide once both are in.
+      FRichEdit.MouseUp += (s, e) =>
+      {
+        FLinkClicked = false;
+        if (e.Button == MouseButtons.Left && IsHandleCreated)
+          BeginInvoke((Action)ToggleUnlessLink);
+      };
+      Controls.Add(FRichEdit);
+      Controls.Add(FCheck);
+      Size = new Size(260, 22);
+    }
+
+    private void ToggleUnlessLink()
+    {
+      if (!FLinkClicked && Enabled && FRichEdit.SelectionLength == 0)
+        FCheck.Checked = !FCheck.Checked;
+      FLinkClicked = false;
+    }
+
+    public bool Checked
+    {
+      get { return FCheck.Checked; }
+      set { FCheck.Checked = value; }
+    }
+
+    public DevExpressRichTextEdit RichEdit
+    {
+      get { return FRichEdit; }
+    }
+
+    public void RtfFormatWithLink(string aRtf, params object[] aArgsAndLinks)
+    {
+      FRichEdit.RtfFormatWithLink(aRtf, aArgsAndLinks);
+    }
+  }
+}

@@ -1,0 +1,8 @@
+namespace Quest.Tuning.SQLWorkload
+{
+  public enum ChartDataType
+  {
+    Total,
+    FilteredView
+  }
+}

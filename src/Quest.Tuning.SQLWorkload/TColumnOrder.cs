@@ -1,0 +1,9 @@
+namespace Quest.Tuning.SQLWorkload
+{
+  public enum TColumnOrder
+  {
+    coNone,
+    coASC,
+    coDESC
+  }
+}

@@ -1,0 +1,10 @@
+namespace Quest.Tuning.SQLWorkload
+{
+  public enum TIndexType
+  {
+    None,
+    itUnique,
+    itBitMap,
+    itHash
+  }
+}

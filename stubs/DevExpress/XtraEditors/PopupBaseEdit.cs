@@ -1,0 +1,125 @@
+// Stand-in for DevExpress XtraEditors' PopupBaseEdit: a button editor that opens a drop-down (a WinForms ToolStripDropDown).
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraEditors.Repository;
+
+namespace DevExpress.XtraEditors
+{
+  public class PopupBaseEdit : ButtonEdit
+  {
+    private ToolStripDropDown FPopup;
+    private PopupCloseMode FCloseMode;
+
+    public PopupBaseEdit()
+    {
+      TextBox.Click += (s, e) => { if (OpensOnTextClick) ShowPopup(); };
+      TextBox.KeyDown += (s, e) =>
+      {
+        if (e.KeyCode == Keys.F4 || (e.Alt && e.KeyCode == Keys.Down)) { ShowPopup(); e.Handled = true; }
+      };
+    }
+
+    public new RepositoryItemPopupBase Properties { get { return (RepositoryItemPopupBase)base.Properties; } }
+    protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemPopupBase(); }
+
+    public event CancelEventHandler QueryPopUp;
+    public event ClosedEventHandler Closed;
+    public event EventHandler Popup;
+    public event CancelEventHandler QueryCloseUp;
+
+    public bool IsPopupOpen { get { return FPopup != null; } }
+    protected override bool ShowButtons { get { return false; } }
+    protected override bool ShowDropButton { get { return true; } }
+
+    /// <summary>Whether a click into the text part opens the popup (true when the text can't be typed).</summary>
+    protected virtual bool OpensOnTextClick { get { return Properties.TextEditStyle != TextEditStyles.Standard; } }
+
+    /// <summary>The control shown in the drop-down, or null for none.</summary>
+    protected virtual Control CreatePopupContent() { return null; }
+
+    /// <summary>Whether the content is owned by the drop-down and disposed with it.</summary>
+    protected virtual bool DisposePopupContent { get { return true; } }
+
+    protected override void OnEditorButtonClick(EditorButton aButton)
+    {
+      base.OnEditorButtonClick(aButton);
+      if (IsPopupOpen) ClosePopup(); else ShowPopup();
+    }
+
+    public virtual void ShowPopup()
+    {
+      if (IsPopupOpen || !Enabled || Properties.ReadOnly) return;
+      var lArgs = new CancelEventArgs();
+      QueryPopUp?.Invoke(this, lArgs);
+      if (lArgs.Cancel) return;
+      var lContent = CreatePopupContent();
+      if (lContent == null) return;
+      var lSize = lContent.Size;
+      lSize.Width = Math.Max(Math.Max(lSize.Width, Width), Properties.PopupFormMinSize.Width);
+      lSize.Height = Math.Max(lSize.Height, Properties.PopupFormMinSize.Height);
+      lContent.MinimumSize = Size.Empty;
+      lContent.Size = lSize;
+      var lHost = new ToolStripControlHost(lContent) { Margin = Padding.Empty, Padding = Padding.Empty, AutoSize = false, Size = lSize };
+      var lPopup = new ToolStripDropDown { Padding = Padding.Empty, AutoSize = true, AutoClose = Properties.CloseOnOuterMouseClick || Properties.CloseOnLostFocus };
+      lPopup.Items.Add(lHost);
+      lPopup.Closing += (s, e) =>
+      {
+        var lQuery = new CancelEventArgs();
+        QueryCloseUp?.Invoke(this, lQuery);
+        if (lQuery.Cancel && e.CloseReason != ToolStripDropDownCloseReason.CloseCalled) e.Cancel = true;
+        else if (e.CloseReason != ToolStripDropDownCloseReason.CloseCalled) FCloseMode = PopupCloseMode.Cancel;
+      };
+      lPopup.Closed += (s, e) => OnPopupClosed(lPopup, lHost, lContent);
+      FCloseMode = PopupCloseMode.Normal;
+      FPopup = lPopup;
+      lContent.KeyDown += PopupContentKeyDown;
+      lPopup.Show(this, new Point(0, Height));
+      lContent.Focus();
+      Popup?.Invoke(this, EventArgs.Empty);
+    }
+
+    private void PopupContentKeyDown(object aSender, KeyEventArgs e)
+    {
+      if (e.KeyCode == Keys.Escape) ClosePopup(PopupCloseMode.Cancel);
+      else if (Properties.CloseUpKey != null && Properties.CloseUpKey.IsExist && e.KeyData == Properties.CloseUpKey.Key) ClosePopup(PopupCloseMode.CloseUpKey);
+    }
+
+    public void ClosePopup() { ClosePopup(PopupCloseMode.Normal); }
+    public void CancelPopup() { ClosePopup(PopupCloseMode.Cancel); }
+
+    protected void ClosePopup(PopupCloseMode aMode)
+    {
+      if (FPopup == null) return;
+      FCloseMode = aMode;
+      FPopup.Close(ToolStripDropDownCloseReason.CloseCalled);
+    }
+
+    private void OnPopupClosed(ToolStripDropDown aPopup, ToolStripControlHost aHost, Control aContent)
+    {
+      if (FPopup != aPopup) return;
+      FPopup = null;
+      aContent.KeyDown -= PopupContentKeyDown;
+      OnPopupClosed(FCloseMode);
+      Closed?.Invoke(this, new ClosedEventArgs(FCloseMode));
+      BeginInvokeIfPossible(() =>
+      {
+        if (!DisposePopupContent) { aPopup.Items.Clear(); aContent.Visible = false; OnPopupContentReleased(aContent); }
+        aPopup.Dispose();
+      });
+    }
+
+    private void BeginInvokeIfPossible(Action aAction)
+    {
+      if (IsHandleCreated && !IsDisposed) BeginInvoke(aAction); else aAction();
+    }
+
+    /// <summary>Called when a content the drop-down does not own has been taken out of it.</summary>
+    protected virtual void OnPopupContentReleased(Control aContent) { }
+
+    /// <summary>Called when the drop-down has closed, before Closed is raised.</summary>
+    protected virtual void OnPopupClosed(PopupCloseMode aMode) { }
+  }
+}

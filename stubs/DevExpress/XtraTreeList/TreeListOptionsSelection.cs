@@ -1,0 +1,19 @@
+// Stand-in for DevExpress XtraTreeList's TreeListOptionsSelection: selection options of a TreeList.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using DevExpress.Utils;
+using DevExpress.XtraTreeList.Columns;
+using DevExpress.XtraTreeList.Nodes;
+
+namespace DevExpress.XtraTreeList
+{
+  public class TreeListOptionsSelection
+  {
+    public bool EnableAppearanceFocusedCell { get; set; } = true;
+    public bool MultiSelect { get; set; }
+  }
+}
