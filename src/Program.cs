@@ -28,6 +28,7 @@ namespace Quest.Tuning.Oracle.UIA
       lForm.Controls.Add(lBaseUI);
       lForm.Controls.Add(lStatusPanel);
       lBaseUI.StartStatusBar(lStatusPanel);
+      new UIAMainWindow(lForm, lBaseUI);
       lForm.Load += (s, e) => lBaseUI.LoadLayout();
       lForm.FormClosing += (s, e) => lBaseUI.SaveLayout();
       Application.Run(lForm);

@@ -777,10 +777,6 @@ namespace Quest.Tuning.Oracle.UIA
                         aCommand = null;
                         aMessage = null;
                         break;
-                    default:
-                        // Any other command tells its caller that it has ended.
-                        aCommand = CommandReturnHeader(command, ReturnType.Return, (aCommand as TCommandWithCallerID).UserControlID, aMessage);
-                        break;
                 }
             }
         }

@@ -183,7 +183,7 @@ namespace Quest.Tuning.Oracle.UIA
         lRow.Cells[colName.Index].Value = lName;
         FFilling = false;
       }
-      ExecuteInController_Dispatcher(UIACommand.SaveGenUserData, GenRequest(FGen));
+      ExecuteInController(UIACommand.SaveGenUserData, GenRequest(FGen));
       txtScript.Text = GetScriptText(FGen);
     }
 

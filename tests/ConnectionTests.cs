@@ -12,9 +12,10 @@ namespace OptimizeIndexes.Tests
 {
   /// <summary>
   /// Settings and connections against a small database file written here; the settings file goes to a temporary
-  /// folder. Tests that change QUEST_TUNING_SETTINGS_DIR or ORACLEDB_STUB_DIR share the "Settings" collection.
+  /// folder. Tests that change OPTIMIZE_INDEXES_SETTINGS_DIR or ORACLEDB_STUB_DIR share the "Controller" collection,
+  /// so they never run side by side.
   /// </summary>
-  [Collection("Settings")]
+  [Collection("Controller")]
   public class ConnectionTests : IDisposable
   {
     private const string cDatabase = @"<Database Name='TESTDB' Version='12.2.0.1.0' ManagementPackAccess='NONE'>
@@ -34,6 +35,8 @@ namespace OptimizeIndexes.Tests
 </Database>";
 
     private readonly string FFolder = Path.Combine(Path.GetTempPath(), "conn-tests-" + Guid.NewGuid().ToString("N"));
+    private readonly string FOldSettings = Environment.GetEnvironmentVariable(TParaBase.SettingsFolderVariable);
+    private readonly string FOldDatabases = Environment.GetEnvironmentVariable(OracleDb.OracleDatabase.FolderVariable);
 
     public ConnectionTests()
     {
@@ -46,6 +49,9 @@ namespace OptimizeIndexes.Tests
 
     public void Dispose()
     {
+      Environment.SetEnvironmentVariable(TParaBase.SettingsFolderVariable, FOldSettings);
+      Environment.SetEnvironmentVariable(OracleDb.OracleDatabase.FolderVariable, FOldDatabases);
+      TConnectionManager.Load();
       Directory.Delete(FFolder, true);
     }
 

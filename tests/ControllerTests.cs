@@ -74,7 +74,7 @@ namespace OptimizeIndexes.Tests
     {
       lock (FToUI)
         return FToUI.Where(t => t.Item1.ActionCommand is CommandReturn && (t.Item2 as Set)?.ID == aSetID)
-          .Select(t => (CommandReturn)t.Item1.ActionCommand).ToList();
+          .Select(t => (CommandReturn)t.Item1.ActionCommand).Where(cr => cr.Type != ReturnType.BEGINRETURN).ToList();
     }
 
     private static void WaitFor(Func<bool> aCondition)
@@ -142,7 +142,8 @@ namespace OptimizeIndexes.Tests
       WaitFor(() => Returns(lB.ID).Any(cr => cr.Command == UIACommand.StartCollect && cr.Type == ReturnType.ContentReturn));
       Assert.Empty(Returns(lA.ID));
       lReleaseA.Set();
-      WaitFor(() => Returns(lA.ID).Any());
+      // Each dispatched command ends with a Return to its caller.
+      WaitFor(() => Returns(lA.ID).Any(cr => cr.Type == ReturnType.Return));
       Assert.NotEqual(lThreads[lA.ID], lThreads[lB.ID]);
     }
 

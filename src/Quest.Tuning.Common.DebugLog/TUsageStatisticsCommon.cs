@@ -8,7 +8,7 @@ namespace Quest.Tuning.Common.DebugLog
   public class TUsageStatisticsCommon
   {
     /// <summary>
-    /// Upper bound of an open-ended last bucket.
+    /// A bucket bound that is not checked: as Max it leaves the last bucket open upwards, as Min the first downwards.
     /// </summary>
     protected const int DEFAULT_INT_FOR_IGNORE = int.MaxValue;
 
@@ -19,7 +19,7 @@ namespace Quest.Tuning.Common.DebugLog
     {
       for (int i = 0; i < aRanges.Length; i++)
       {
-        if (aValue >= aRanges[i].Min && aValue <= aRanges[i].Max)
+        if ((aRanges[i].Min == DEFAULT_INT_FOR_IGNORE || aValue >= aRanges[i].Min) && (aRanges[i].Max == DEFAULT_INT_FOR_IGNORE || aValue <= aRanges[i].Max))
           return i;
       }
       return -1;

@@ -17,6 +17,8 @@ namespace Quest.Tuning.Common
   {
     private const int cBarHeight = 14;
     private ToolStripDropDown FPopup;
+    private ToolStripDropDown FDropDown;
+    private Panel FFrame;
     private Control FHome;
     private Size FPopupFormSize;
 
@@ -75,14 +77,20 @@ namespace Quest.Tuning.Common
       if (lBar)
         lFrame.Controls.Add(CreateBar(lFrame));
 
-      ToolStripControlHost lHost = new ToolStripControlHost(lFrame) { Margin = Padding.Empty, Padding = Padding.Empty, AutoSize = false, Size = lFrame.Size };
-      ToolStripDropDown lPopup = new ToolStripDropDown { Padding = Padding.Empty, AutoSize = true, AutoClose = lBar };
-      lPopup.Items.Add(lHost);
-      lPopup.Closed += (s, e) => PopupClosed(lPopup, lFrame, e.CloseReason);
-      FPopup = lPopup;
+      // One drop-down per panel, reused: Mono keeps using a closed drop-down, so it is never disposed.
+      if (FDropDown == null)
+      {
+        FDropDown = new ToolStripDropDown { Padding = Padding.Empty, AutoSize = true };
+        FDropDown.Closed += (s, e) => PopupClosed(e.CloseReason);
+      }
+      FDropDown.AutoClose = lBar;
+      FDropDown.Items.Clear();
+      FDropDown.Items.Add(new ToolStripControlHost(lFrame) { Margin = Padding.Empty, Padding = Padding.Empty, AutoSize = false, Size = lFrame.Size });
+      FFrame = lFrame;
+      FPopup = FDropDown;
       InPopup = true;
       Visible = true;
-      lPopup.Show(lScreen);
+      FDropDown.Show(lScreen);
     }
 
     /// <summary>
@@ -127,27 +135,26 @@ namespace Quest.Tuning.Common
       return lBar;
     }
 
-    private void PopupClosed(ToolStripDropDown aPopup, Panel aFrame, ToolStripDropDownCloseReason aReason)
+    private void PopupClosed(ToolStripDropDownCloseReason aReason)
     {
-      if (FPopup != aPopup)
+      if (FPopup == null)
         return;
       FPopup = null;
-      if (PopupSizeable && aFrame.Height > cBarHeight)
-        FPopupFormSize = new Size(aFrame.Width, aFrame.Height - cBarHeight);
+      Panel lFrame = FFrame;
+      if (PopupSizeable && lFrame.Height > cBarHeight)
+        FPopupFormSize = new Size(lFrame.Width, lFrame.Height - cBarHeight);
       InPopup = false;
       BeginInvokeOrRun(() =>
       {
-        aPopup.Items.Clear();
         // Shown again meanwhile: it already sits in the next popup's frame.
-        if (Parent == aFrame)
+        if (Parent == lFrame)
         {
-          aFrame.Controls.Remove(this);
+          lFrame.Controls.Remove(this);
           Dock = DockStyle.None;
           if (FHome != null && !FHome.IsDisposed)
             FHome.Controls.Add(this);
         }
-        aPopup.Dispose();
-        aFrame.Dispose();
+        lFrame.Dispose();
       });
       if (EmptyEditClosed != null)
         EmptyEditClosed(this, new ClosedEventArgs(aReason == ToolStripDropDownCloseReason.CloseCalled ? PopupCloseMode.Normal : PopupCloseMode.Cancel));

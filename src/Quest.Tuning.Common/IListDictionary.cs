@@ -35,11 +35,6 @@ namespace Quest.Tuning.Common
       }
     }
 
-    public bool HasElement()
-    {
-      return FList.Count > 0;
-    }
-
     public bool ContainsKey(string aID)
     {
       return aID != null && FIndex.ContainsKey(aID);

@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
 
@@ -11,7 +12,7 @@ namespace Quest.Tuning.Common
   public class SQLTextEditorCtrl : BaseXtraUserControl
   {
     public ActiproSoftware.SyntaxEditor.SyntaxEditor syeSQLText;
-    private readonly ToolStrip FToolBar = new ToolStrip { Dock = DockStyle.Top, GripStyle = ToolStripGripStyle.Hidden };
+    private readonly ToolStrip FToolBar = new ToolStrip { Dock = DockStyle.Top, GripStyle = ToolStripGripStyle.Hidden, Font = Control.DefaultFont };
     private readonly ToolStripButton FOptimize = new ToolStripButton("Optimize SQL");
     private readonly ToolStripButton FOptimizeBaseline = new ToolStripButton("Optimize with baseline");
     private readonly ToolStripButton FOptimizeInQueue = new ToolStripButton("Send to optimization queue");
@@ -73,7 +74,7 @@ namespace Quest.Tuning.Common
     public bool ReadOnly
     {
       get { return syeSQLText.ReadOnly; }
-      set { syeSQLText.ReadOnly = value; }
+      set { syeSQLText.ReadOnly = value; syeSQLText.BackColor = SystemColors.Window; }
     }
 
     public bool ShowToolBar

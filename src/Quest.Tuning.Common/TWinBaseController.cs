@@ -4,6 +4,7 @@ using System.Threading;
 using Quest.Tuning.Common.Business;
 using Quest.Tuning.Common.Business.DebugLog;
 using Quest.Tuning.Common.DebugLog;
+using Quest.Tuning.Oracle.Common;
 using Quest.Tuning.Oracle.SQLWorkload;
 
 namespace Quest.Tuning.Common
@@ -270,7 +271,10 @@ namespace Quest.Tuning.Common
         else if (!string.IsNullOrEmpty(lXML))
         {
           if (aDispatcher.LinkupXML == null)
+          {
             ProcessUsageStatisticsCollection(aDispatcher.Command, aDispatcher.Context);
+            Answer(aDispatcher.Command as TCommandWithCallerID, ReturnType.BEGINRETURN, aDispatcher.Context);
+          }
           aDispatcher.Engine.ExecuteWithReply(lXML, aReply => OnEngineMessage(aDispatcher, aReply));
         }
       }
@@ -284,9 +288,7 @@ namespace Quest.Tuning.Common
         object lCommand = aDispatcher.Command;
         object lMessage = aDispatcher.Context;
         ProcessOnCompleteHandle(ref lCommand, ref lMessage, aDispatcher.LastXML, aDispatcher.Action);
-        TCommandWithCallerID lDone = lCommand as TCommandWithCallerID;
-        if (lDone != null)
-          ExecuteInUI(lDone, lMessage);
+        Answer(lCommand as TCommandWithCallerID, ReturnType.Return, lMessage);
       }
       catch (Exception ex)
       {
@@ -421,6 +423,27 @@ namespace Quest.Tuning.Common
     protected object ExecuteInUI(TCommandWithCallerID aCommand, object aMessage)
     {
       return FExecuteInUI != null ? FExecuteInUI(aCommand, aMessage) : null;
+    }
+
+    /// <summary>
+    /// Tells the caller of a dispatched command that it begins or has ended, with an answer of the command family's
+    /// own return class (the class of the command type's assembly that derives from BaseCommandReturn of it).
+    /// </summary>
+    private void Answer(TCommandWithCallerID aCommand, ReturnType aType, object aMessage)
+    {
+      if (aCommand == null || aCommand.ActionCommand == null)
+        return;
+      Type lCommandType = aCommand.ActionCommand.GetType();
+      Type lBase = typeof(BaseCommandReturn<>).MakeGenericType(lCommandType);
+      foreach (Type lType in lCommandType.Assembly.GetTypes())
+      {
+        if (lType.IsSubclassOf(lBase) && !lType.IsAbstract)
+        {
+          object lAnswer = Activator.CreateInstance(lType, aCommand.ActionCommand, aType, aMessage);
+          ExecuteInUI(new TCommandWithCallerID(lAnswer, aCommand.UserControlID), aMessage);
+          return;
+        }
+      }
     }
     #endregion
 

@@ -21,7 +21,7 @@ namespace Quest.Tuning.Common
     private readonly CheckBox FAllColumns = new CheckBox { Dock = DockStyle.Top, Text = "Show predicates", Height = 20, Visible = false };
     private readonly TabControl FPages = new TabControl { Dock = DockStyle.Fill };
     private readonly ListView FSteps = new ListView { View = View.Details, FullRowSelect = true, HideSelection = false, MultiSelect = false, Dock = DockStyle.Fill };
-    private readonly TextBox FText = new TextBox { Multiline = true, ReadOnly = true, WordWrap = false, ScrollBars = ScrollBars.Both, Dock = DockStyle.Fill, Font = new Font(FontFamily.GenericMonospace, 9f) };
+    private readonly TextBox FText = new TextBox { Multiline = true, ReadOnly = true, WordWrap = false, ScrollBars = ScrollBars.Both, Dock = DockStyle.Fill, Font = new Font(FontFamily.GenericMonospace, 9f), BackColor = SystemColors.Window };
     private readonly Label FEmpty = new Label { Dock = DockStyle.Fill, TextAlign = ContentAlignment.MiddleCenter, ForeColor = Color.Gray };
     private readonly List<string> FHighlighted = new List<string>();
     private List<PlanImageArrayHelper.PlanStep> FPlan = new List<PlanImageArrayHelper.PlanStep>();

@@ -15,6 +15,8 @@ namespace Quest.Tuning.Common
   /// </summary>
   public class ucRecentBrowser : BaseXtraUserControl
   {
+    private const string cNameLabel = "name";
+    private const string cTimeLabel = "time";
     private readonly List<RecentHeadButton> FHeadButtons = new List<RecentHeadButton>();
     private readonly FlowLayoutPanel FHeadPanel = new FlowLayoutPanel();
     private readonly Label FCaption = new Label();
@@ -127,8 +129,8 @@ namespace Quest.Tuning.Common
         return;
       foreach (Control lRow in FList.Controls)
       {
-        lRow.Controls[0].Text = NameOf(lRow.Tag);
-        lRow.Controls[1].Text = TimeOf(lRow.Tag);
+        lRow.Controls[cNameLabel].Text = NameOf(lRow.Tag);
+        lRow.Controls[cTimeLabel].Text = TimeOf(lRow.Tag);
       }
     }
 
@@ -189,14 +191,14 @@ namespace Quest.Tuning.Common
     {
       Font lFont = FRecentItemFont ?? Font;
       Panel lRow = new Panel { Height = lFont.Height + 8, Margin = new Padding(0), Tag = aItem };
-      LinkLabel lName = new LinkLabel { Text = NameOf(aItem), Font = lFont, AutoEllipsis = true, Dock = DockStyle.Fill, TextAlign = ContentAlignment.MiddleLeft, LinkBehavior = LinkBehavior.HoverUnderline };
+      LinkLabel lName = new LinkLabel { Name = cNameLabel, Text = NameOf(aItem), Font = lFont, AutoEllipsis = true, Dock = DockStyle.Fill, TextAlign = ContentAlignment.MiddleLeft, LinkBehavior = LinkBehavior.HoverUnderline };
       lName.LinkClicked += (s, e) => { if (RecentItemClicked != null) RecentItemClicked(this, new RecentItemClickedEventArgs(aItem)); };
-      Label lTime = new Label { Text = TimeOf(aItem), Font = lFont, ForeColor = Color.DimGray, Dock = DockStyle.Right, TextAlign = ContentAlignment.MiddleRight, AutoSize = false };
+      Label lTime = new Label { Name = cTimeLabel, Text = TimeOf(aItem), Font = lFont, ForeColor = Color.DimGray, Dock = DockStyle.Right, TextAlign = ContentAlignment.MiddleRight, AutoSize = false };
       lTime.Width = TextRenderer.MeasureText(lTime.Text, lFont).Width + 10;
-      LinkLabel lRename = RowCommand("Rename", lFont);
-      lRename.LinkClicked += (s, e) => BeginRename(lRow, lName, aItem);
-      LinkLabel lDelete = RowCommand("Delete", lFont);
-      lDelete.LinkClicked += (s, e) => { if (RecentItemDelete != null) RecentItemDelete(this, new RecentItemClickedEventArgs(aItem)); };
+      Label lRename = RowCommand("Rename", lFont);
+      lRename.Click += (s, e) => BeginRename(lRow, lName, aItem);
+      Label lDelete = RowCommand("Delete", lFont);
+      lDelete.Click += (s, e) => { if (RecentItemDelete != null) RecentItemDelete(this, new RecentItemClickedEventArgs(aItem)); };
       lRow.Controls.Add(lName);
       lRow.Controls.Add(lTime);
       lRow.Controls.Add(lRename);
@@ -204,11 +206,14 @@ namespace Quest.Tuning.Common
       return lRow;
     }
 
-    private static LinkLabel RowCommand(string aText, Font aFont)
+    private static Label RowCommand(string aText, Font aFont)
     {
-      LinkLabel lLink = new LinkLabel { Text = aText, Font = aFont, Dock = DockStyle.Right, TextAlign = ContentAlignment.MiddleCenter, LinkColor = Color.SteelBlue, LinkBehavior = LinkBehavior.HoverUnderline };
-      lLink.Width = TextRenderer.MeasureText(aText, aFont).Width + 8;
-      return lLink;
+      Label lCommand = new Label { Text = aText, Font = aFont, Dock = DockStyle.Right, TextAlign = ContentAlignment.MiddleCenter, ForeColor = Color.SteelBlue, Cursor = Cursors.Hand };
+      lCommand.Width = TextRenderer.MeasureText(aText, aFont).Width + 14;
+      Font lHot = new Font(aFont, aFont.Style | FontStyle.Underline);
+      lCommand.MouseEnter += (s, e) => lCommand.Font = lHot;
+      lCommand.MouseLeave += (s, e) => lCommand.Font = aFont;
+      return lCommand;
     }
 
     /// <summary>

@@ -24,6 +24,9 @@ namespace Quest.Tuning.Common
     private object FDataSource;
     private int FCount = -1;
     private Font FItemFont;
+    private ToolStripDropDown FPopup;
+    private GridControl FPopupGrid;
+    private GridView FPopupView;
 
     public event RecentItemDeleteEventHandler ItemClickClose;
     public event RecentItemClickedEventHandler ItemClicked;
@@ -48,6 +51,7 @@ namespace Quest.Tuning.Common
       FItems.WrapContents = false;
       FItems.AutoScroll = false;
       FItems.Resize += (s, e) => FitItems();
+      FItems.VisibleChanged += (s, e) => FitItems();
       Controls.Add(FItems);
       Controls.Add(FMore);
       Controls.Add(FCaption);
@@ -179,8 +183,6 @@ namespace Quest.Tuning.Common
     {
       FlowLayoutPanel lPanel = new FlowLayoutPanel { AutoSize = true, WrapContents = false, Margin = new Padding(0, 0, 8, 0), Tag = aItem };
       LinkLabel lName = new LinkLabel { Text = NameOf(aItem), Font = ItemFont, AutoSize = true, AutoEllipsis = true, LinkBehavior = LinkBehavior.HoverUnderline, Margin = new Padding(0, 3, 0, 0) };
-      if (ItemMaxWidth > 0)
-        lName.MaximumSize = new Size(ItemMaxWidth, 0);
       lName.LinkClicked += (s, e) => { if (ItemClicked != null) ItemClicked(this, new RecentItemClickedEventArgs(aItem)); };
       Label lClose = new Label { Text = "\u00D7", Font = ItemFont, AutoSize = true, Cursor = Cursors.Hand, ForeColor = Color.DimGray, Margin = new Padding(1, 3, 0, 0) };
       lClose.Click += (s, e) => { if (ItemClickClose != null) ItemClickClose(this, new RecentItemClickedEventArgs(aItem)); };
@@ -190,55 +192,71 @@ namespace Quest.Tuning.Common
     }
 
     /// <summary>
-    /// Hides the sessions that do not fit and offers them through the "more" button.
+    /// Shows the sessions that fit (the first always, its name cut short if need be) and offers the others through
+    /// the "more" button.
     /// </summary>
     private void FitItems()
     {
       int lRight = 0;
       bool lHidden = false;
-      foreach (Control lItem in FItems.Controls)
+      for (int i = 0; i < FItems.Controls.Count; i++)
       {
+        Control lItem = FItems.Controls[i];
+        int lLimit = i == 0 ? Math.Max(30, FItems.ClientSize.Width - 24) : int.MaxValue;
+        if (ItemMaxWidth > 0)
+          lLimit = Math.Min(lLimit, ItemMaxWidth);
+        Control lName = lItem.Controls[0];
+        lName.MaximumSize = lLimit == int.MaxValue ? Size.Empty : new Size(lLimit, lName.Font.Height + 2);
         lRight += lItem.PreferredSize.Width + lItem.Margin.Horizontal;
-        lItem.Visible = !lHidden && lRight <= FItems.ClientSize.Width;
-        lHidden |= !lItem.Visible;
+        // Visible reads false while the strip itself is hidden, so the decision is kept apart.
+        bool lFits = i == 0 || (!lHidden && lRight <= FItems.ClientSize.Width);
+        lItem.Visible = lFits;
+        lHidden |= !lFits;
       }
       FMore.Visible = lHidden;
     }
 
+    /// <summary>
+    /// Drops down the list of all sessions (made once; Mono keeps closed drop-downs in use, so they are reused).
+    /// </summary>
     private void ShowPopup()
     {
-      GridControl lGrid = new GridControl { Size = new Size(Math.Max(Width, 260), 160), BackColor = PopupFormContentBackColor };
-      GridView lView = new GridView();
-      lGrid.MainView = lView;
-      GridColumn lName = new GridColumn { FieldName = "ItemName", Caption = "Name", Name = "colName", Width = 180 };
-      GridColumn lTime = new GridColumn { FieldName = "ModifiedTime", Caption = "Modified", Name = "colModified", Width = 110 };
-      lView.Columns.Add(lName);
-      lView.Columns.Add(lTime);
-      lName.Visible = lTime.Visible = true;
-      lView.OptionsBehavior.Editable = false;
-      lView.Appearance.Row.BackColor = PopupFormContentBackColor;
       bool lUseLayout = FPopupEditLayout.UseLayout && !string.IsNullOrEmpty(FPopupEditLayout.LayoutFileName);
-      if (lUseLayout)
-        SaveLoadLayout.LoadCommonGridView(FPopupEditLayout.LayoutResourceManager, lView, FPopupEditLayout.LayoutFileName);
-      lGrid.DataSource = FDataSource;
-
-      ToolStripControlHost lHost = new ToolStripControlHost(lGrid) { Margin = Padding.Empty, Padding = Padding.Empty, AutoSize = false, Size = lGrid.Size };
-      ToolStripDropDown lPopup = new ToolStripDropDown { Padding = new Padding(1), BackColor = PopupFormBackColor };
-      lPopup.Items.Add(lHost);
-      lView.RowCellClick += (s, e) =>
+      if (FPopup == null)
       {
-        object lItem = lView.GetRow(e.RowHandle);
-        lPopup.Close();
-        if (lItem != null && ItemClicked != null)
-          ItemClicked(this, new RecentItemClickedEventArgs(lItem));
-      };
-      lPopup.Closed += (s, e) =>
-      {
+        FPopupGrid = new GridControl { Size = new Size(Math.Max(Width, 260), 160) };
+        FPopupView = new GridView();
+        FPopupGrid.MainView = FPopupView;
+        GridColumn lName = new GridColumn { FieldName = "ItemName", Caption = "Name", Name = "colName", Width = 180 };
+        GridColumn lTime = new GridColumn { FieldName = "ModifiedTime", Caption = "Modified", Name = "colModified", Width = 110 };
+        FPopupView.Columns.Add(lName);
+        FPopupView.Columns.Add(lTime);
+        lName.VisibleIndex = 0;
+        lTime.VisibleIndex = 1;
+        FPopupView.OptionsBehavior.Editable = false;
         if (lUseLayout)
-          SaveLoadLayout.SaveCommonGridView(lView, FPopupEditLayout.LayoutFileName);
-        BeginInvoke(new Action(lPopup.Dispose));
-      };
-      lPopup.Show(this, new Point(Width - lGrid.Width, Height));
+          SaveLoadLayout.LoadCommonGridView(FPopupEditLayout.LayoutResourceManager, FPopupView, FPopupEditLayout.LayoutFileName);
+        ToolStripControlHost lHost = new ToolStripControlHost(FPopupGrid) { Margin = Padding.Empty, Padding = Padding.Empty, AutoSize = false, Size = FPopupGrid.Size };
+        FPopup = new ToolStripDropDown { Padding = new Padding(1) };
+        FPopup.Items.Add(lHost);
+        FPopupView.RowCellClick += (s, e) =>
+        {
+          object lItem = FPopupView.GetRow(e.RowHandle);
+          FPopup.Close();
+          if (lItem != null && ItemClicked != null)
+            ItemClicked(this, new RecentItemClickedEventArgs(lItem));
+        };
+        FPopup.Closed += (s, e) =>
+        {
+          if (FPopupEditLayout.UseLayout && !string.IsNullOrEmpty(FPopupEditLayout.LayoutFileName))
+            SaveLoadLayout.SaveCommonGridView(FPopupView, FPopupEditLayout.LayoutFileName);
+        };
+      }
+      FPopup.BackColor = PopupFormBackColor;
+      FPopupView.Appearance.Row.BackColor = PopupFormContentBackColor;
+      FPopupGrid.DataSource = FDataSource;
+      FPopupGrid.RefreshDataSource();
+      FPopup.Show(this, new Point(Width - FPopupGrid.Width, Height));
     }
   }
 }

@@ -1,10 +1,10 @@
 namespace Quest.Tuning.Oracle.Common
 {
   /// <summary>
-  /// Kinds of answer a page receives for a command. The controller sends the first six kinds and, when a
-  /// dispatched command ends, Return. The pages name the same kinds in their own words, so those names are
+  /// Kinds of answer a page receives for a command. The controller sends the first six kinds, and BEGINRETURN and
+  /// Return when a dispatched command begins and ends. The pages name the same kinds in their own words, so those names are
   /// the same values: content (Stopped, Success, ...), error (Error, Failed, ...), abort (Aborted, Cancel, ...),
-  /// pause (Cancelled) and the end of a command (Completed, Successful, ...).
+  /// pause (Cancelled), the begin (LoadBeginning, Processing) and the end of a command (Completed, ...).
   /// </summary>
   public enum ReturnType
   {
@@ -16,8 +16,6 @@ namespace Quest.Tuning.Oracle.Common
     PauseReturn,
     Return,
     BEGINRETURN,
-    LoadBeginning,
-    Processing,
     ReturnBatch,
     NotExist,
     RevokeLoad,
@@ -43,6 +41,8 @@ namespace Quest.Tuning.Oracle.Common
     Successful = Return,
     PartialSuccess = Return,
     ENDRETURN = Return,
+    LoadBeginning = BEGINRETURN,
+    Processing = BEGINRETURN,
     ReturnEnd = Return
   }
 }

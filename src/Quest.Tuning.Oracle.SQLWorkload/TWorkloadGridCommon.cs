@@ -112,8 +112,8 @@ namespace Quest.Tuning.Oracle.SQLWorkload
     }
 
     /// <summary>
-    /// The display names and types of the statistics each source delivers (the same name for a statistic and its
-    /// AWR "_DELTA" form); unknown names are shown in title case.
+    /// The display names and types of the statistics each source delivers (an AWR "_DELTA" statistic, the change
+    /// over the chosen snapshots, is marked so); unknown names are shown in title case.
     /// </summary>
     public class SQLStatColumnName
     {
@@ -154,11 +154,11 @@ namespace Quest.Tuning.Oracle.SQLWorkload
       public string GetDisplayColName(CollectSource aSource, string aKey)
       {
         string lName;
-        if (FNames.TryGetValue(BaseName(aKey), out lName))
+        if (!FNames.TryGetValue(BaseName(aKey), out lName))
         {
-          return lName;
+          lName = CultureInfo.CurrentCulture.TextInfo.ToTitleCase(BaseName(aKey).Replace('_', ' ').ToLowerInvariant());
         }
-        return CultureInfo.CurrentCulture.TextInfo.ToTitleCase(BaseName(aKey).Replace('_', ' ').ToLowerInvariant());
+        return BaseName(aKey).Length < (aKey ?? string.Empty).Length ? lName + " (delta)" : lName;
       }
 
       public Type GetColType(CollectSource aSource, string aKey)

@@ -35,7 +35,7 @@ namespace Quest.Tuning.Oracle.SQLWorkload
 
     public ucCriteriaAWR()
     {
-      TableLayoutPanel lTable = new TableLayoutPanel { Dock = DockStyle.Fill, ColumnCount = 2 };
+      TableLayoutPanel lTable = new TableLayoutPanel { Dock = DockStyle.Top, AutoSize = true, ColumnCount = 2 };
       lTable.ColumnStyles.Add(new ColumnStyle(SizeType.AutoSize));
       lTable.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100));
       AddRow(lTable, "Date:", FDate);
@@ -82,11 +82,11 @@ namespace Quest.Tuning.Oracle.SQLWorkload
     }
 
     /// <summary>
-    /// Shows saved criteria; no date (the default) leaves the day to be chosen.
+    /// Shows saved criteria; no date (the default) shows today.
     /// </summary>
     public void Populate(DateTime aDate, string aSchema, string aAction, string aModule)
     {
-      FDate.EditValue = aDate == TOracleCommon.DEFAULT_DATETIME ? (object)null : aDate.Date;
+      FDate.EditValue = aDate == TOracleCommon.DEFAULT_DATETIME ? DateTime.Today : aDate.Date;
       CriteriaUtil.CriteriaToComboValue(FSchema, aSchema, rsOracleCommon.All);
       CriteriaUtil.CriteriaToComboValue(FModule, aModule, rsOracleCommon.All);
       CriteriaUtil.CriteriaToComboValue(FAction, aAction, rsOracleCommon.All);

@@ -36,7 +36,7 @@ namespace Quest.Tuning.Oracle.SQLWorkload
 
     public ucCriteriaPA()
     {
-      TableLayoutPanel lTable = new TableLayoutPanel { Dock = DockStyle.Fill, ColumnCount = 2 };
+      TableLayoutPanel lTable = new TableLayoutPanel { Dock = DockStyle.Top, AutoSize = true, ColumnCount = 2 };
       lTable.ColumnStyles.Add(new ColumnStyle(SizeType.AutoSize));
       lTable.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100));
       ucCriteriaAWR.AddRow(lTable, "Date:", FDate);
@@ -128,7 +128,7 @@ namespace Quest.Tuning.Oracle.SQLWorkload
     public void Populate(DateTime aDate, string aInstanceKey, string aInstanceValue, string aDBUserKey, string aDBUserValue, string aProgramKey, string aProgramValue,
       string aModuleKey, string aModuleValue, string aActionKey, string aActionValue, string aClientInfoKey, string aClientInfoValue)
     {
-      FDate.EditValue = aDate == TOracleCommon.DEFAULT_DATETIME ? (object)null : aDate.Date;
+      FDate.EditValue = aDate == TOracleCommon.DEFAULT_DATETIME ? DateTime.Today : aDate.Date;
       Fill(FInstance, aInstanceKey, aInstanceValue);
       Fill(FDBUser, aDBUserKey, aDBUserValue);
       Fill(FProgram, aProgramKey, aProgramValue);

@@ -28,13 +28,13 @@ namespace Quest.Tuning.Oracle.SQLWorkload
 
     public ucCriteriaSGA()
     {
-      TableLayoutPanel lTable = new TableLayoutPanel { Dock = DockStyle.Fill, ColumnCount = 2 };
+      TableLayoutPanel lTable = new TableLayoutPanel { Dock = DockStyle.Top, AutoSize = true, ColumnCount = 2 };
       lTable.ColumnStyles.Add(new ColumnStyle(SizeType.AutoSize));
       lTable.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100));
       ucCriteriaAWR.AddRow(lTable, "Parsing schema:", FSchema);
       ucCriteriaAWR.AddRow(lTable, "Module:", FModule);
       ucCriteriaAWR.AddRow(lTable, "Action:", FAction);
-      lTable.Controls.Add(new Label { Text = "Click a field, then pick its value on the chart.", AutoSize = true, ForeColor = Color.Gray }, 1, lTable.RowCount++);
+      lTable.Controls.Add(new Label { Text = "Click a field, then pick its value on the chart.", AutoSize = true, MaximumSize = new Size(200, 0), ForeColor = Color.Gray }, 1, lTable.RowCount++);
       Controls.Add(lTable);
       FSchema.LinkClicked += (s, e) => Query(SGAValue.Schema);
       FModule.LinkClicked += (s, e) => Query(SGAValue.Module);

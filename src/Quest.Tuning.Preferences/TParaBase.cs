@@ -8,12 +8,12 @@ namespace Quest.Tuning.Preferences
 {
   /// <summary>
   /// Base of the parameter sets: the parameter keys, their defaults and the settings file that keeps them
-  /// (Settings.xml in the user's application-data folder, or in the folder QUEST_TUNING_SETTINGS_DIR names).
+  /// (Settings.xml in the user's application-data folder, or in the folder OPTIMIZE_INDEXES_SETTINGS_DIR names).
   /// The file holds sections of named items; every write saves it at once, so a value survives a restart.
   /// </summary>
   public class TParaBase
   {
-    public const string SettingsFolderVariable = "QUEST_TUNING_SETTINGS_DIR";
+    public const string SettingsFolderVariable = "OPTIMIZE_INDEXES_SETTINGS_DIR";
     private const string cFileName = "Settings.xml";
     private static readonly object FLock = new object();
     private static XDocument FDocument;
@@ -78,7 +78,7 @@ namespace Quest.Tuning.Preferences
       get
       {
         string lFolder = Environment.GetEnvironmentVariable(SettingsFolderVariable);
-        return string.IsNullOrEmpty(lFolder) ? Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "Quest Software", "Tuning") : lFolder;
+        return string.IsNullOrEmpty(lFolder) ? Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "OptimizeIndexes") : lFolder;
       }
     }
 

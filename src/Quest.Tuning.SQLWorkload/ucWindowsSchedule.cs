@@ -203,11 +203,11 @@ namespace Quest.Tuning.SQLWorkload
           Mode = WindowsScheduleMode.Daily, StartDate = DateTime.Today, StartTime = DateTime.Today.AddHours(22),
           Duration = TimeSpan.FromHours(2), Every = 1, EndDate = DateTime.Today.AddMonths(1)
         };
-        FNow.Checked = !lSet;
-        FScheduled.Checked = lSet;
         FMode.SelectedItem = s.Mode;
         if (FMode.SelectedIndex < 0)
           FMode.SelectedIndex = 1;
+        FNow.Checked = !lSet;
+        FScheduled.Checked = lSet;
         FStartDate.Value = s.StartDate < FStartDate.MinDate ? DateTime.Today : s.StartDate;
         FStartTime.Value = DateTime.Today + (s.StartTime < FStartTime.MinDate ? TimeSpan.FromHours(22) : s.StartTime.TimeOfDay);
         FHours.Value = Math.Min(FHours.Maximum, (int)s.Duration.TotalHours);

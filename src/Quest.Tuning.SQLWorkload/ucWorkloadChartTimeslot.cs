@@ -212,7 +212,7 @@ namespace Quest.Tuning.SQLWorkload
       FStatChart.Message = !FHasConnection ? "Connect to the database to see the day's workload."
         : FFiltered == null ? "No workload is loaded for the day." : "The database has no snapshots for the day.";
       FSQLCountChart.Data = FSQLSummary;
-      FSQLCountChart.Message = FHasConnection ? "No SQL summary is loaded for the day." : string.Empty;
+      FSQLCountChart.Message = !FHasConnection ? string.Empty : FSQLSummary == null ? "No SQL summary is loaded for the day." : "The database has no snapshots for the day.";
       FStatChart.Invalidate();
       FSQLCountChart.Invalidate();
     }

@@ -96,9 +96,12 @@ namespace UIALib
         && Matches(Str(aRow, "MODULE"), lPA ? c.PAModuleValue : c.Module) && Matches(Str(aRow, "ACTION"), lPA ? c.PAActionValue : c.Action);
     }
 
-    private static void Repository(OracleSession aSession, CollectCriteria c)
+    /// <summary>AWR snapshots may be read only with the Diagnostic Pack enabled; the repository must be there.</summary>
+    private static void CheckSource(OracleSession aSession, CollectSource aSource)
     {
-      if (c != null && c.Source == CollectSource.PA && !aSession.HasPerformanceRepository)
+      if (aSource == CollectSource.AWR && !(aSession.Database.ManagementPackAccess ?? "").Contains("DIAGNOSTIC"))
+        throw new EngineError("The database does not allow AWR to be read: CONTROL_MANAGEMENT_PACK_ACCESS does not include the Diagnostic Pack.");
+      if (aSource == CollectSource.PA && !aSession.HasPerformanceRepository)
         throw new EngineError("The database has no performance repository that this connection can read.");
     }
     #endregion
@@ -114,6 +117,7 @@ namespace UIALib
       SQLWorkloadOracleCommon.ReadKeyValues(r.Xml, out lList);
       OracleSession lSession = Engine.Session(lList.ConnectionProfile);
       string lArgument = lList.Argument ?? "";
+      CheckSource(lSession, lArgument.StartsWith("AWR") ? CollectSource.AWR : lArgument.StartsWith("PA") ? CollectSource.PA : CollectSource.SGA);
       List<string> lValues;
       if (lArgument.EndsWith("SnapID"))
         lValues = DaySnapshots(lSession, lList.Date).Select().Select(s => ((int)Num(s, "SNAP_ID")).ToString()).ToList();
@@ -140,7 +144,7 @@ namespace UIALib
     {
       CollectCriteria c = r.Set.CollectCriteria;
       OracleSession lSession = Engine.Session(r.Set.ConnectionProfile ?? r.Set.SourceConnectionProfile);
-      Repository(lSession, c);
+      CheckSource(lSession, c == null ? CollectSource.AWR : c.Source);
       DataTable lSnaps = DaySnapshots(lSession, c == null ? DateTime.Today : c.Date);
       DataTable lStats = SnapshotStats(lSession, lSnaps.Select().Select(s => (int)Num(s, "SNAP_ID")));
       List<SnapshotStat> lList = lSnaps.Select().Select(s => Snapshot(s, lStats.Select().Where(x => Num(x, "SNAP_ID") == Num(s, "SNAP_ID") && Passes(x, c, r.Set.ParsingSchema)))).ToList();
@@ -153,6 +157,7 @@ namespace UIALib
       CriteriaValueList lList;
       SQLWorkloadOracleCommon.ReadKeyValues(r.Xml, out lList);
       OracleSession lSession = Engine.Session(lList.ConnectionProfile);
+      CheckSource(lSession, CollectSource.AWR);
       DataTable lSnaps = DaySnapshots(lSession, lList.Date);
       DataTable lStats = SnapshotStats(lSession, lSnaps.Select().Select(s => (int)Num(s, "SNAP_ID")));
       DataRow[] lArea = lSession.GetSqlArea(null, null, null).Select();
@@ -416,7 +421,7 @@ namespace UIALib
         return lList;
       }
       // AWR and the performance repository: the chosen snapshots of the day (all of them when none is chosen).
-      Repository(lSession, c);
+      CheckSource(lSession, c.Source);
       List<int> lSnaps = (c.SnapIDs ?? new List<SnapshotStat>()).Where(x => x.Selected).Select(x => int.Parse(x.ID)).ToList();
       if (lSnaps.Count == 0)
         lSnaps = DaySnapshots(lSession, c.Date).Select().Select(s => (int)Num(s, "SNAP_ID")).ToList();

@@ -4,6 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
+using Quest.Tuning.Common;
 using Quest.Tuning.Common.Business.DebugLog;
 using Quest.Tuning.Common.DebugLog;
 using Quest.Tuning.Oracle.SQLWorkload;
