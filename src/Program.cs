@@ -19,6 +19,7 @@ namespace Quest.Tuning.Oracle.UIA
       lForm.Size = new System.Drawing.Size(1100, 760);
       lForm.StartPosition = FormStartPosition.CenterScreen;
       MainChildForm.Form = lForm;
+      Quest.Tuning.MessageBox.ShowMessage.OwnerForm = lForm;
 
       ucUIABaseUI lBaseUI = new ucUIABaseUI();
       lBaseUI.Dock = DockStyle.Fill;

@@ -30,6 +30,7 @@ namespace Quest.Tuning.Oracle.UIA {
             // error still lets processing start.
             return state == SetState.SCFillingSQL
                 || state == SetState.SCAbortingSQL
+                || state == SetState.SCAllFilled
                 || state == SetState.SCFillingPlan
                 || state == SetState.SCErrorFillingSQL;
         }

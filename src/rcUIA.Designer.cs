@@ -475,7 +475,7 @@ namespace Quest.Tuning.Oracle.UIA {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to {0} SQL in Collected, {1} Total in Workload.
+        ///   Looks up a localized string similar to {0} SQL in Collected.
         /// </summary>
         internal static string CountSQLInCollected {
             get {
@@ -1890,7 +1890,7 @@ namespace Quest.Tuning.Oracle.UIA {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to ( {0} - {1}).
+        ///   Looks up a localized string similar to Clipboard ({0}).
         /// </summary>
         internal static string SourceCount_Clipboard1 {
             get {
@@ -1899,7 +1899,7 @@ namespace Quest.Tuning.Oracle.UIA {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Collected SQL count did not match filtered count, please collect again..
+        ///   Looks up a localized string similar to Clipboard.
         /// </summary>
         internal static string SourceCount_Clipboard2 {
             get {
@@ -1908,7 +1908,7 @@ namespace Quest.Tuning.Oracle.UIA {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to {0}.
+        ///   Looks up a localized string similar to {0} ({1}).
         /// </summary>
         internal static string SourceCount_WithNumber {
             get {

@@ -9,16 +9,16 @@ namespace Quest.Tuning.Oracle.UIA
     public partial class ucUIAScanMidUI
     {
         /// <summary>
-        /// A reply to Scan. Replies to an earlier scan are dropped. Each content reply adds its batch of statements
-        /// found (REF taken from the reference list) and moves the progress; the last batch (100%), an error or an
-        /// abort ends the scan, which frees the dialog's buttons.
+        /// An answer to Scan. Answers to an earlier scan are dropped. Each content answer adds its batch of statements
+        /// found (REF taken from the reference list) and moves the progress; the scan ends with the command's end, an
+        /// error or an abort, which frees the dialog's buttons.
         /// </summary>
         private void ReturnManualScan(CommandReturn aResult, object aObject)
         {
             if (!IsCurrentScan(aResult))
                 return;
             Set lSet = aObject as Set;
-            bool lEnded = true;
+            bool lEnded = false;
             switch (aResult.Type)
             {
                 case ReturnType.ContentReturn:
@@ -32,17 +32,16 @@ namespace Quest.Tuning.Oracle.UIA
                         ucScanUI1.gridControl1.RefreshDataSource();
                     }
                     if (lSet != null && lSet.Progress != null)
-                    {
                         ucScanUI1.progressBarControl1.Position = lSet.Progress.Percent;
-                        lEnded = lSet.Progress.Percent >= 100;
-                    }
                     break;
                 case ReturnType.ErrorReturn:
+                    lEnded = true;
                     ShowMessage.Error(rcUIA.ErrorEncountered, MessageBoxButtons.OK);
                     break;
-                case ReturnType.NoReturn:
-                case ReturnType.WarningReturn:
-                    lEnded = false;
+                case ReturnType.AbortResultReturn:
+                case ReturnType.PauseReturn:
+                case ReturnType.Return:
+                    lEnded = true;
                     break;
             }
             if (lEnded)

@@ -2,6 +2,8 @@ using System;
 using System.Data;
 using System.IO;
 using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
 using Quest.Tuning.Common;
 using Quest.Tuning.Oracle.Common;
 using Quest.Tuning.Oracle.ConnectionPoolWrapper;
@@ -110,6 +112,30 @@ namespace OptimizeIndexes.Tests
         Assert.False(lClerk.PrivUIA.RecommendIndex.bHaveAccess);
         Assert.Contains("DBA_TABLES", lClerk.PrivUIA.RecommendIndex.ErrorReason);
       }
+    }
+
+    [Fact]
+    public void AProfileConnectedInThisRunIsCheckedWithoutAskingAgain()
+    {
+      ConnectionProfile lProfile;
+      Assert.Equal(0, Check("CLERK@TESTDB", "clerk", out lProfile));
+      int lResult = -9;
+      bool lAsked = false;
+      Thread lThread = new Thread(() =>
+      {
+        // Should the connect dialog open, it is noted and cancelled.
+        using (System.Windows.Forms.Timer lTimer = new System.Windows.Forms.Timer { Interval = 300 })
+        {
+          lTimer.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "frmConnect").ToList().ForEach(f => { lAsked = true; f.Close(); });
+          lTimer.Start();
+          lResult = Check("CLERK@TESTDB", string.Empty, out lProfile);
+        }
+      });
+      lThread.SetApartmentState(ApartmentState.STA);
+      lThread.Start();
+      Assert.True(lThread.Join(60000));
+      Assert.False(lAsked);
+      Assert.Equal(0, lResult);
     }
 
     [Fact]

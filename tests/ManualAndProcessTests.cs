@@ -109,7 +109,7 @@ namespace OptimizeIndexes.Tests
 
     /// <summary>
     /// The engine answers the scan aScan waits for; each answer goes to the page as the controller hands it over:
-    /// content as the set it holds, an error or abort as the set sent.
+    /// the begin, content as the set it holds, an error or abort as the set sent, and the end.
     /// </summary>
     private void AnswerScan(ucUIAScanMidUI aScan, string aSetID)
     {
@@ -118,8 +118,10 @@ namespace OptimizeIndexes.Tests
       List<string> lReplies = new List<string>();
       FEngine.Execute(lXML, r => lReplies.Add(r));
       Assert.NotEmpty(lReplies);
+      aScan.ExecuteInUIFromUserControl(new CommandReturn(UIACommand.Scan, ReturnType.BEGINRETURN, lSent), lSent);
       foreach (string lReply in lReplies)
         aScan.ExecuteInUIFromUserControl(new CommandReturn(UIACommand.Scan, ReturnTypeOf(lReply, out Set lSet), lSent), lSet ?? lSent);
+      aScan.ExecuteInUIFromUserControl(new CommandReturn(UIACommand.Scan, ReturnType.Return, lSent), lSent);
     }
 
     private static ReturnType ReturnTypeOf(string aReply, out Set aSet)
@@ -304,6 +306,7 @@ namespace OptimizeIndexes.Tests
         ScanCriteria lCriteria = ScanCriteria.NewClipboard();
         lScan.Scan(cProfile, lCriteria, cThreeStatements, null);
         Set lSent = new Set { ID = lID, ScanCriteria = lCriteria };
+        lScan.ExecuteInUIFromUserControl(new CommandReturn(UIACommand.Scan, ReturnType.BEGINRETURN, lSent), lSent);
         Func<int, int, Set> lBatch = (aLine, aPercent) =>
         {
           Set lSet = new Set { ID = lID, CollectCriteria = new CollectCriteria { ScannedSQLs = new ScannedSQLs() }, Progress = new Progress { Percent = aPercent } };
@@ -398,7 +401,7 @@ namespace OptimizeIndexes.Tests
             return;
           lTimer.Stop();
           Field<RadioButton>(lEditor, "FScheduled").Checked = true;
-          Field<ComboBox>(lEditor, "FMode").SelectedItem = WindowsScheduleMode.Once;
+          Field<ComboBox>(lEditor, "FMode").SelectedItem = "Once";
           Field<DateTimePicker>(lEditor, "FStartDate").Value = DateTime.Today.AddDays(-2);
           ((Button)lEditor.AcceptButton).PerformClick();
         };

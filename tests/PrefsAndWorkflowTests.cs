@@ -93,6 +93,13 @@ namespace OptimizeIndexes.Tests
     public void Dispose()
     {
       typeof(UIAMidLvl).GetField("FCurrentSet", cAny).SetValue(null, null);
+      // A criteria page made here stays subscribed to connections (one page per program); it is gone with its window.
+      FieldInfo lConnected = typeof(TConnectionManager).GetField("OnConnected", cAny);
+      foreach (Delegate lHandler in ((Delegate)lConnected.GetValue(null))?.GetInvocationList() ?? new Delegate[0])
+      {
+        if (lHandler.Target is ucUIACriteriaInputMidUI)
+          lConnected.SetValue(null, Delegate.Remove((Delegate)lConnected.GetValue(null), lHandler));
+      }
       ControllerTestEngine.Handler = (c, r) => 0;
       Environment.SetEnvironmentVariable("UIALIB_WORKLOAD_DIR", null);
       try { Directory.Delete(FFolder, true); } catch (IOException) { }
@@ -286,6 +293,46 @@ namespace OptimizeIndexes.Tests
       Assert.Equal(cProfile, lJob.ConnectionProfile);
       Assert.Equal("SALES", lJob.ParsingSchema);
       Assert.Equal(LabMode.Target, lJob.Mode);
+    }
+
+    [Fact]
+    public void AJobHandedInBecomesANewManualWorkloadAndClosingWaitsWhileItLoads()
+    {
+      const string cFirst = "SELECT order_id, order_total FROM sales.orders WHERE customer_id = :1";
+      const string cSecond = "UPDATE sales.orders SET status = :1 WHERE order_id = :2";
+      InUI(() =>
+      {
+        Form lForm = new Form();
+        ucUIABaseUI lBaseUI = new ucUIABaseUI { Dock = DockStyle.Fill };
+        lBaseUI.Controller = FController;
+        lForm.Controls.Add(lBaseUI);
+        UIAMainWindow lWindow = new UIAMainWindow(lForm, lBaseUI);
+        lForm.Show();
+
+        lWindow.NewSetForWorkflow(new WFSJobToUIAorAIM
+        {
+          ConProfile = cProfile, ParsingUser = "SALES", SourceModule = TBaseCommon.ProductModule.SQL_Tuning,
+          StatsXML = "<SQLs><SQL>" + cFirst + "</SQL><SQL>" + cSecond + "</SQL></SQLs>"
+        });
+
+        // The new workload takes the job's connection, and manual input (stored by the engine) as its source.
+        Set lSet = (Set)typeof(UIAMidLvl).GetField("FCurrentSet", cAny).GetValue(null);
+        Assert.Equal(cProfile, lSet.ConnectionProfile);
+        Assert.Equal("SALES", lSet.ParsingSchema);
+        Set lStored = ((List<Set>)Run(UIACommand.LoadSet, new Set { ID = lSet.ID, Datatypes = new List<Datatype> { Datatype.CollectCriteria } }))[0];
+        Assert.Equal(SetState.SetupCriteria, lStored.State);
+        Assert.Equal(CollectSource.SQL_Manual, lStored.CollectCriteria.Source);
+        ucUIAManualInputMidUI lManual = Find<ucUIAManualInputMidUI>(lBaseUI, m => true);
+        Assert.Equal(new[] { cFirst, cSecond }, lManual.ScannedSQLs.Select(q => q.SQLText).ToArray());
+
+        // Closing the window asks the workloads' tab, which refuses while one of them loads.
+        lBaseUI.ConcurrentAdd(lSet.ID, Processing.LoadSet);
+        lForm.Close();
+        Assert.False(lForm.IsDisposed);
+        lBaseUI.ConcurrentRemove(lSet.ID, Processing.LoadSet);
+        lForm.Close();
+        Assert.True(lForm.IsDisposed);
+      });
     }
 
     [Fact]

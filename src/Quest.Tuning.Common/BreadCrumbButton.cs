@@ -14,6 +14,7 @@ namespace Quest.Tuning.Common
     private readonly ucBreadCrumb FBar;
     private BreadCrumbItemCollection FDataSource;
     private bool FHot;
+    private ContextMenuStrip FMenu;
 
     internal BreadCrumbButton(ucBreadCrumb aBar, BreadCrumbItem aItem)
     {
@@ -125,7 +126,11 @@ namespace Quest.Tuning.Common
     {
       int lIndex = Index;
       FBar.RefreshChildList(lIndex);
-      ContextMenuStrip lMenu = new ContextMenuStrip();
+      // One menu, refilled: Mono crashes when a closed drop-down is disposed.
+      if (FMenu == null)
+        FMenu = new ContextMenuStrip();
+      ContextMenuStrip lMenu = FMenu;
+      lMenu.Items.Clear();
       if (FDataSource != null)
         foreach (BreadCrumbItem lChild in FDataSource)
         {
@@ -135,7 +140,6 @@ namespace Quest.Tuning.Common
         }
       if (lMenu.Items.Count == 0)
         lMenu.Items.Add("(none)").Enabled = false;
-      lMenu.Closed += (s, e) => BeginInvoke(new MethodInvoker(lMenu.Dispose));
       lMenu.Show(this, new Point(ArrowBounds.Left, Height));
     }
   }

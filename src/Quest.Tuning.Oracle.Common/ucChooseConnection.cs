@@ -188,11 +188,13 @@ namespace Quest.Tuning.Oracle.Common
     }
 
     /// <summary>
-    /// Opens the connect dialog for the chosen profile (empty: a new one); once connected it is stored and chosen.
+    /// Opens the connect dialog for the chosen profile (empty or already connected: a new one); once connected it is
+    /// stored and chosen.
     /// </summary>
     private void Connect()
     {
-      ConnectionProfile[] lProfiles = { new ConnectionProfile { ProfileString = lkpConnection.EditValue as string ?? string.Empty, Pin = string.Empty, OverrideSavePin = true } };
+      string lChosen = lkpConnection.EditValue as string ?? string.Empty;
+      ConnectionProfile[] lProfiles = { new ConnectionProfile { ProfileString = TConnectionManager.IsConnected(lChosen) ? string.Empty : lChosen, Pin = string.Empty, OverrideSavePin = true } };
       DataTable lTable = new DataTable("TempProfiles");
       string[] lVersions = new string[1];
       int lResult = TConnectionManager.CheckAndGetProfile(ref lProfiles, ref lTable, ref lVersions);

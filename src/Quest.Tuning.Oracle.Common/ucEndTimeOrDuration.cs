@@ -22,6 +22,8 @@ namespace Quest.Tuning.Oracle.Common
 
     public ucEndTimeOrDuration()
     {
+      // Its own font, so a popup's font does not change the size its host reads before showing it.
+      Font = new Font(Font, Font.Style);
       Label lHours = new Label { Text = "Hours", AutoSize = true, Location = new Point(4, 6) };
       Label lMinutes = new Label { Text = "Minutes", AutoSize = true, Location = new Point(74, 6) };
       FHours.SetBounds(4, 24, 62, 20);

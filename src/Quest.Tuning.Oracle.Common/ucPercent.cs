@@ -18,6 +18,8 @@ namespace Quest.Tuning.Oracle.Common
 
     public ucPercent()
     {
+      // Its own font, so a popup's font does not change the size its host reads before showing it.
+      Font = new Font(Font, Font.Style);
       FCaption.AutoSize = true;
       FCaption.Location = new Point(4, 6);
       FSpin.Minimum = 0;
@@ -36,7 +38,11 @@ namespace Quest.Tuning.Oracle.Common
     public string Caption
     {
       get { return FCaption.Text; }
-      set { FCaption.Text = value; }
+      set
+      {
+        FCaption.Text = value;
+        Width = Math.Max(120, TextRenderer.MeasureText(value ?? "", Font).Width + 16);
+      }
     }
 
     public int Value

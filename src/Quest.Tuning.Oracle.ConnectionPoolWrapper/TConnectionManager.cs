@@ -321,6 +321,15 @@ namespace Quest.Tuning.Oracle.ConnectionPoolWrapper
           lProfile.SavePin = lStored.SavePin;
           lProfile.Pin = string.IsNullOrEmpty(lProfile.Pin) ? lStored.Pin : lProfile.Pin;
         }
+        // A profile connected in this run logs on again with the password it connected with.
+        string lHeld;
+        if (string.IsNullOrEmpty(lProfile.Pin) && IsConnected(lProfile.ProfileString))
+        {
+          lock (FLock)
+          {
+            lProfile.Pin = FPins.TryGetValue(lProfile.ProfileString, out lHeld) ? lHeld : lProfile.Pin;
+          }
+        }
         if (lProfile.UserName.Length == 0 || lProfile.Database.Length == 0 || string.IsNullOrEmpty(lProfile.Pin))
         {
           lResult = ConnectWithDialog(lProfile, false, false, lFresh) ? 0 : 2;

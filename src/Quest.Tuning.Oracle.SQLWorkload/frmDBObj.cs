@@ -28,6 +28,7 @@ namespace Quest.Tuning.Oracle.SQLWorkload
     private readonly SQLTextEditorCtrl FSource = new SQLTextEditorCtrl();
     private readonly Button FOK = new Button();
     private readonly HelpProvider FHelp = new HelpProvider();
+    private readonly SplitContainer FSplit = new SplitContainer { Dock = DockStyle.Fill };
     private string FConnectionString;
     private ScanCriteria FCriteria;
 
@@ -57,11 +58,12 @@ namespace Quest.Tuning.Oracle.SQLWorkload
 
       FObjects.Dock = DockStyle.Fill;
       FObjects.IntegralHeight = false;
+      FObjects.BackColor = SystemColors.Window;
       FSource.Dock = DockStyle.Fill;
       FSource.ReadOnly = true;
-      SplitContainer lSplit = new SplitContainer { Dock = DockStyle.Fill, SplitterDistance = 220 };
-      lSplit.Panel1.Controls.Add(FObjects);
-      lSplit.Panel2.Controls.Add(FSource);
+      FSource.ShowToolBar = false;
+      FSplit.Panel1.Controls.Add(FObjects);
+      FSplit.Panel2.Controls.Add(FSource);
 
       FOK.Text = "Scan";
       FOK.DialogResult = DialogResult.OK;
@@ -69,7 +71,7 @@ namespace Quest.Tuning.Oracle.SQLWorkload
       Button lCancel = new Button { Text = "Cancel", DialogResult = DialogResult.Cancel };
       FlowLayoutPanel lButtons = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 36, FlowDirection = FlowDirection.RightToLeft, Padding = new Padding(4) };
       lButtons.Controls.AddRange(new Control[] { lCancel, FOK });
-      Controls.Add(lSplit);
+      Controls.Add(FSplit);
       Controls.Add(lTop);
       Controls.Add(lButtons);
       AcceptButton = FOK;
@@ -80,6 +82,12 @@ namespace Quest.Tuning.Oracle.SQLWorkload
       FObjects.SelectedIndexChanged += (s, e) => ShowSource();
       FHelp.HelpNamespace = TOracleCommon.GetOracleHelpFile();
       THelpFile.AssignHelpTopic(FHelp, this, aTopic);
+    }
+
+    protected override void OnLoad(EventArgs e)
+    {
+      base.OnLoad(e);
+      FSplit.SplitterDistance = 220;
     }
 
     /// <summary>

@@ -72,6 +72,12 @@ namespace Quest.Tuning.Oracle.SQLWorkload
       FGrid.RepositoryItems.Add(repositoryItemSpinEdit1);
       FGrid.MainView = FView;
       FGrid.Dock = DockStyle.Fill;
+      // A statement over several lines shows on one.
+      FView.CustomColumnDisplayText += (s, e) =>
+      {
+        if (e.Column.FieldName == "SQLText" && e.Value is string)
+          e.DisplayText = System.Text.RegularExpressions.Regex.Replace((string)e.Value, @"\s+", " ");
+      };
       FView.FocusedRowChanged += (s, e) => OnGridViewFocusedRowChanged?.Invoke(s, e);
       FView.MouseMove += (s, e) => OnMouseMoveOnGrid?.Invoke(s, e);
       FGrid.MouseLeave += (s, e) => OnMouseLeaveOnGrid?.Invoke(s, e);
@@ -124,7 +130,7 @@ namespace Quest.Tuning.Oracle.SQLWorkload
     public void SetScanOptionControl(Control aControl)
     {
       FOptionsDropDown.Items.Clear();
-      ToolStripControlHost lHost = new ToolStripControlHost(aControl) { AutoSize = false, Size = aControl.Size };
+      ToolStripControlHost lHost = new ToolStripControlHost(aControl) { AutoSize = false, Size = aControl.PreferredSize };
       FOptionsDropDown.Items.Add(lHost);
     }
 

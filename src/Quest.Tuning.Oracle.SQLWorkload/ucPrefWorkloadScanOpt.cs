@@ -13,7 +13,7 @@ namespace Quest.Tuning.Oracle.SQLWorkload
   /// </summary>
   public class ucPrefWorkloadScanOpt : BaseXtraUserControl
   {
-    private readonly Panel FContent = new Panel();
+    private readonly TableLayoutPanel FContent = new TableLayoutPanel();
     private readonly CheckBox FSkipComment = new CheckBox();
     private readonly CheckBox FSkipDual = new CheckBox();
     private readonly CheckBox FMatchKeyWord = new CheckBox();
@@ -26,21 +26,26 @@ namespace Quest.Tuning.Oracle.SQLWorkload
       FSkipComment.Text = "Skip SQL in comments";
       FSkipDual.Text = "Skip queries on DUAL";
       FMatchKeyWord.Text = "Match whole keywords only";
-      int lTop = 6;
+      FNumOfSkipChar.Maximum = 80;
+      FNumOfSkipChar.Width = 50;
+      FContinChar.MaxLength = 3;
+      FContinChar.Width = 50;
+      FContent.Font = Font;
+      FContent.ColumnCount = 2;
+      FContent.AutoSize = true;
+      FContent.AutoSizeMode = AutoSizeMode.GrowAndShrink;
+      FContent.Padding = new Padding(6);
       foreach (CheckBox lCheck in new[] { FSkipComment, FSkipDual, FMatchKeyWord })
       {
-        lCheck.SetBounds(8, lTop, 230, 20);
-        lTop += 24;
+        lCheck.AutoSize = true;
+        FContent.Controls.Add(lCheck);
+        FContent.SetColumnSpan(lCheck, 2);
       }
-      Label lSkip = new Label { Text = "Characters to skip at line start:", AutoSize = true, Location = new Point(8, lTop + 3) };
-      FNumOfSkipChar.SetBounds(196, lTop, 50, 20);
-      FNumOfSkipChar.Maximum = 80;
-      lTop += 26;
-      Label lContin = new Label { Text = "Line continuation character:", AutoSize = true, Location = new Point(8, lTop + 3) };
-      FContinChar.SetBounds(196, lTop, 50, 20);
-      FContinChar.MaxLength = 3;
-      FContent.Controls.AddRange(new Control[] { FSkipComment, FSkipDual, FMatchKeyWord, lSkip, FNumOfSkipChar, lContin, FContinChar });
-      FContent.Size = new Size(256, lTop + 30);
+      FContent.Controls.Add(new Label { Text = "Characters to skip at line start:", AutoSize = true, Anchor = AnchorStyles.Left });
+      FContent.Controls.Add(FNumOfSkipChar);
+      FContent.Controls.Add(new Label { Text = "Line continuation character:", AutoSize = true, Anchor = AnchorStyles.Left });
+      FContent.Controls.Add(FContinChar);
+      FContent.Size = FContent.PreferredSize;
       FContent.VisibleChanged += (s, e) =>
       {
         if (FContent.Visible)

@@ -64,6 +64,12 @@ namespace Quest.Tuning.Oracle.SQLWorkload
       gridView1.OptionsView.ShowIndicator = false;
       gridControl1.RepositoryItems.Add(gridColumnSelected.ColumnEdit);
       gridControl1.MainView = gridView1;
+      // A statement over several lines shows on one.
+      gridView1.CustomColumnDisplayText += (s, e) =>
+      {
+        if (e.Column.FieldName == "SQLText" && e.Value is string)
+          e.DisplayText = System.Text.RegularExpressions.Regex.Replace((string)e.Value, @"\s+", " ");
+      };
       gridView1.FocusedRowChanged += (s, e) => OnGridViewFocusedRowChanged?.Invoke(s, e);
       gridView1.MouseDown += (s, e) => OnMouseDownOnGrid?.Invoke(s, e);
       gridView1.MouseUp += (s, e) => OnMouseUpOnGrid?.Invoke(s, e);

@@ -91,7 +91,7 @@ namespace Quest.Tuning.Oracle.UIA
         e.Cancel = true;
         return;
       }
-      Set lRunning = e.CloseReason == CloseReason.UserClosing ? RunningSet() : null;
+      Set lRunning = e.CloseReason == CloseReason.WindowsShutDown ? null : RunningSet();
       if (lRunning != null)
       {
         e.Cancel = true;

@@ -7,13 +7,12 @@ namespace Quest.Tuning.Oracle.UIA
 {
   /// <summary>
   /// A check box whose caption is rich text with links (e.g. "When [25%] improvement reached"): ticking it raises
-  /// CheckedChanged, a click on a link raises LinkClicked, a click elsewhere on the text toggles the box.
+  /// CheckedChanged, a click on a link raises LinkClicked.
   /// </summary>
   public class ucCheckRichEdit : BaseXtraUserControl
   {
     private readonly CheckBox FCheck = new CheckBox();
     private readonly DevExpressRichTextEdit FRichEdit = new DevExpressRichTextEdit();
-    private bool FLinkClicked;
 
     public event EventHandler CheckedChanged;
     public event LinkClickedEventHandler LinkClicked;
@@ -31,28 +30,10 @@ namespace Quest.Tuning.Oracle.UIA
       FRichEdit.ScrollBars = RichTextBoxScrollBars.None;
       FRichEdit.AllowFocus = false;
       FRichEdit.Transparent = true;
-      FRichEdit.LinkClicked += (s, e) =>
-      {
-        FLinkClicked = true;
-        LinkClicked?.Invoke(this, e);
-      };
-      // The rich edit reports a link after its MouseUp: decide once both are in.
-      FRichEdit.MouseUp += (s, e) =>
-      {
-        FLinkClicked = false;
-        if (e.Button == MouseButtons.Left && IsHandleCreated)
-          BeginInvoke((Action)ToggleUnlessLink);
-      };
+      FRichEdit.LinkClicked += (s, e) => LinkClicked?.Invoke(this, e);
       Controls.Add(FRichEdit);
       Controls.Add(FCheck);
       Size = new Size(260, 22);
-    }
-
-    private void ToggleUnlessLink()
-    {
-      if (!FLinkClicked && Enabled && FRichEdit.SelectionLength == 0)
-        FCheck.Checked = !FCheck.Checked;
-      FLinkClicked = false;
     }
 
     public bool Checked

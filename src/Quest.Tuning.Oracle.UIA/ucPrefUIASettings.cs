@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using Quest.Tuning.Common;
+using Quest.Tuning.Preferences;
 
 namespace Quest.Tuning.Oracle.UIA
 {
@@ -62,6 +63,7 @@ namespace Quest.Tuning.Oracle.UIA
       AddFlag("Freeze the first rows of the SQL grid", 0, () => p.UIASummarySQLGridFreezeRows, v => p.UIASummarySQLGridFreezeRows = v);
       AddFlag("Freeze the first rows of the index grid", 0, () => p.UIASummaryIndexGridFreezeRows, v => p.UIASummaryIndexGridFreezeRows = v);
 
+      pnlContent.SetFlowBreak(pnlContent.Controls[pnlContent.Controls.Count - 1], true);
       AddCaption("Progress graph colours");
       AddColor("Cost", () => p.UIAGoalCostColor, v => p.UIAGoalCostColor = v, () => p.UIAGoalCostCustomColor, v => p.UIAGoalCostCustomColor = v);
       AddColor("I/O", () => p.UIAGoalIOColor, v => p.UIAGoalIOColor = v, () => p.UIAGoalIOCustomColor, v => p.UIAGoalIOCustomColor = v);
@@ -78,7 +80,7 @@ namespace Quest.Tuning.Oracle.UIA
       foreach (KeyValuePair<CheckBox, Action<bool>> lFlag in FFlags)
         lFlag.Value(lFlag.Key.Checked);
       if (cbbImageMode.SelectedItem != null)
-        TParaUIA.Instance.UIAWorkloadReport_ImageModeSelectedValue = new Preferences.TParaBase.RadProp_Generic<TPlanImageMode>(cbbImageMode.Text, (TPlanImageMode)cbbImageMode.SelectedItem);
+        TParaUIA.Instance.UIAWorkloadReport_ImageModeSelectedValue = new TParaBase.RadProp_Generic<TPlanImageMode>(cbbImageMode.Text, (TPlanImageMode)cbbImageMode.SelectedItem);
       foreach (GoalColor lColor in FColors.Where(c => c.Custom != null))
       {
         lColor.WriteColor(lColor.Button.BackColor.ToArgb());
@@ -112,7 +114,7 @@ namespace Quest.Tuning.Oracle.UIA
     private void AddColor(string aText, Func<int> aReadColor, Action<int> aWriteColor, Func<string> aReadCustom, Action<string> aWriteCustom)
     {
       GoalColor lColor = new GoalColor { WriteColor = aWriteColor, ReadCustom = aReadCustom, WriteCustom = aWriteCustom };
-      // A button can't show a transparent colour; the graph draws one (nothing stored) in its default colour.
+      // A stored colour without alpha is drawn by the graph in its default colour; a button can only show it opaque.
       lColor.Button = new Button { Width = 48, Height = 20, FlatStyle = FlatStyle.Flat, BackColor = Color.FromArgb(255, Color.FromArgb(aReadColor())) };
       lColor.Button.Click += (s, e) => PickColor(lColor);
       FlowLayoutPanel lRow = Row(null, 0);

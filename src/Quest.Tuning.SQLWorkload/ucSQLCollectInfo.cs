@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Text;
@@ -72,12 +73,15 @@ namespace Quest.Tuning.SQLWorkload
       else if (FRtfInWorkload != null)
         FWorkload.RtfFormatWithLink(FRtfInWorkload, lLink);
       StringBuilder lTypes = new StringBuilder();
+      // The types the workload holds, e.g. "SELECT: 12  UPDATE: 3".
       for (int i = 0; i < FTypeList.Count && aCounters != null; i++)
       {
+        int lCount = aCounters.GetUsedSQL((TSQLStatementType)FTypeList[i]);
+        if (lCount == 0)
+          continue;
         if (lTypes.Length > 0)
-          lTypes.Append("   ");
-        string lName = i < FTypeNames.Count ? FTypeNames[i] : FTypeList[i].ToString();
-        lTypes.Append(lName).Append(": ").Append(aCounters.GetUsedSQL((TSQLStatementType)FTypeList[i]));
+          lTypes.Append("  ");
+        lTypes.Append(i < FTypeNames.Count ? FTypeNames[i] : FTypeList[i].ToString()).Append(": ").Append(lCount);
       }
       FTypes.Text = lTypes.ToString();
     }
@@ -102,6 +106,12 @@ namespace Quest.Tuning.SQLWorkload
       FSource.Visible = FLinkText.Length > 0;
       if (FSource.Visible)
         FSource.RtfFormatWithLink(RTF.WrapInHeader("Source: {0} {1}"), new RichEditLink(FLinkText, Z_LinkCriteria), FConnectionText);
+    }
+
+    protected override void OnResize(EventArgs e)
+    {
+      base.OnResize(e);
+      FTypes.MaximumSize = new Size(Math.Max(1, Width), 0);
     }
 
     private void RichEdit_LinkClicked(object sender, LinkClickedEventArgs e)

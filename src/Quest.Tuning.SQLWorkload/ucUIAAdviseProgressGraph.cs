@@ -392,10 +392,12 @@ namespace Quest.Tuning.SQLWorkload
           FYMin = Math.Min(FYMin, Improvement(lGen, lGoal));
           FYMax = Math.Max(FYMax, Improvement(lGen, lGoal));
         }
-      double lPad = (FYMax - FYMin) * 0.08;
-      FYMax += lPad;
-      if (FYMin < 0)
-        FYMin -= lPad;
+      // Four steps of a round size (1, 2, 2.5 or 5 times a power of ten) cover the values.
+      double lRough = (FYMax - FYMin) / 4;
+      double lPower = Math.Pow(10, Math.Floor(Math.Log10(lRough)));
+      double lStep = new[] { 1, 2, 2.5, 5, 10 }.Select(m => m * lPower).First(m => m >= lRough);
+      FYMin = Math.Floor(FYMin / lStep) * lStep;
+      FYMax = FYMin + Math.Ceiling((FYMax - FYMin) / lStep) * lStep;
     }
 
     private PointF ToScreen(double aSeconds, double aPercent)
@@ -427,7 +429,7 @@ namespace Quest.Tuning.SQLWorkload
           double lPercent = FYMin + (FYMax - FYMin) * i / 4;
           float y = ToScreen(FXMin, lPercent).Y;
           g.DrawLine(lGrid, FPlot.Left, y, FPlot.Right, y);
-          string lText = lPercent.ToString("0.#") + "%";
+          string lText = lPercent.ToString("0.##") + "%";
           g.DrawString(lText, lFont, Brushes.DimGray, FPlot.Left - g.MeasureString(lText, lFont).Width - 2, y - lFont.Height / 2);
           double lSeconds = FXMin + (FXMax - FXMin) * i / 4;
           float x = ToScreen(lSeconds, FYMin).X;

@@ -25,7 +25,7 @@ namespace Quest.Tuning.SQLWorkload
 
     public PanelControl pnlWindowSchedulePanel;
     private readonly Label FTitle = new Label();
-    private readonly LinkLabel FLink = new LinkLabel();
+    private readonly Label FLink = new Label();
 
     public ucWindowsSchedule()
     {
@@ -33,9 +33,13 @@ namespace Quest.Tuning.SQLWorkload
       FTitle.Text = "Run:";
       FTitle.AutoSize = true;
       FTitle.Dock = DockStyle.Top;
+      // A label drawn as a link: it takes no focus, so the owner's border change on focus cannot swallow the click.
       FLink.AutoSize = true;
       FLink.Dock = DockStyle.Top;
-      FLink.LinkClicked += (s, e) => EditSchedule();
+      FLink.ForeColor = Color.Blue;
+      FLink.Cursor = Cursors.Hand;
+      FLink.Font = new Font(Font, FontStyle.Underline);
+      FLink.Click += (s, e) => EditSchedule();
       pnlWindowSchedulePanel.Controls.Add(FLink);
       pnlWindowSchedulePanel.Controls.Add(FTitle);
       Controls.Add(pnlWindowSchedulePanel);
@@ -126,6 +130,7 @@ namespace Quest.Tuning.SQLWorkload
     /// </summary>
     private class ScheduleEditor : Form
     {
+      private static readonly WindowsScheduleMode[] FModes = { WindowsScheduleMode.Once, WindowsScheduleMode.Daily, WindowsScheduleMode.Weekly, WindowsScheduleMode.Monthly };
       private readonly RadioButton FNow = new RadioButton { Text = "Run at once, when Start is pressed", AutoSize = true };
       private readonly RadioButton FScheduled = new RadioButton { Text = "Run on a schedule", AutoSize = true };
       private readonly ComboBox FMode = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList };
@@ -147,17 +152,17 @@ namespace Quest.Tuning.SQLWorkload
         StartPosition = FormStartPosition.CenterParent;
         MinimizeBox = MaximizeBox = false;
         ShowInTaskbar = false;
-        ClientSize = new Size(420, 300);
+        ClientSize = new Size(500, 300);
         FNow.Location = new Point(10, 10);
         FScheduled.Location = new Point(10, 34);
-        FDetails.SetBounds(24, 58, 390, 200);
-        FMode.Items.AddRange(new object[] { WindowsScheduleMode.Once, WindowsScheduleMode.Daily, WindowsScheduleMode.Weekly, WindowsScheduleMode.Monthly });
+        FDetails.SetBounds(24, 58, 470, 200);
+        FMode.Items.AddRange(new object[] { "Once", "Daily", "Weekly", "Monthly" });
         AddRow(0, "Repeat:", FMode);
         AddRow(1, "Start date:", FStartDate);
         AddRow(2, "Start time:", FStartTime);
         AddRow(3, "Run for (h, min):", FHours, FMinutes);
         AddRow(4, "Every (days/weeks):", FEvery);
-        FlowLayoutPanel lDays = new FlowLayoutPanel { Size = new Size(250, 24), WrapContents = false };
+        FlowLayoutPanel lDays = new FlowLayoutPanel { Size = new Size(336, 24), WrapContents = false };
         for (int i = 0; i < 7; i++)
         {
           FDays[i] = new CheckBox { Text = ((DayOfWeek)i).ToString().Substring(0, 2), AutoSize = true, Tag = (DayOfWeek)i };
@@ -169,8 +174,8 @@ namespace Quest.Tuning.SQLWorkload
         FEnableEnd.Location = new Point(0, 7 * 26 + 3);
         FEndDate.SetBounds(130, 7 * 26, 110, 20);
         FDetails.Controls.Add(FEndDate);
-        Button lOK = new Button { Text = "OK", Location = new Point(250, 266), DialogResult = DialogResult.OK };
-        Button lCancel = new Button { Text = "Cancel", Location = new Point(334, 266), DialogResult = DialogResult.Cancel };
+        Button lOK = new Button { Text = "OK", Location = new Point(330, 266), DialogResult = DialogResult.OK };
+        Button lCancel = new Button { Text = "Cancel", Location = new Point(414, 266), DialogResult = DialogResult.Cancel };
         Controls.AddRange(new Control[] { FNow, FScheduled, FDetails, lOK, lCancel });
         AcceptButton = lOK;
         CancelButton = lCancel;
@@ -203,9 +208,8 @@ namespace Quest.Tuning.SQLWorkload
           Mode = WindowsScheduleMode.Daily, StartDate = DateTime.Today, StartTime = DateTime.Today.AddHours(22),
           Duration = TimeSpan.FromHours(2), Every = 1, EndDate = DateTime.Today.AddMonths(1)
         };
-        FMode.SelectedItem = s.Mode;
-        if (FMode.SelectedIndex < 0)
-          FMode.SelectedIndex = 1;
+        int lMode = Array.IndexOf(FModes, s.Mode);
+        FMode.SelectedIndex = lMode >= 0 ? lMode : 1;
         FNow.Checked = !lSet;
         FScheduled.Checked = lSet;
         FStartDate.Value = s.StartDate < FStartDate.MinDate ? DateTime.Today : s.StartDate;
@@ -223,7 +227,7 @@ namespace Quest.Tuning.SQLWorkload
 
       private void Endisable()
       {
-        WindowsScheduleMode lMode = (WindowsScheduleMode)FMode.SelectedItem;
+        WindowsScheduleMode lMode = FModes[FMode.SelectedIndex];
         FDetails.Enabled = FScheduled.Checked;
         FEvery.Enabled = lMode == WindowsScheduleMode.Daily || lMode == WindowsScheduleMode.Weekly;
         foreach (CheckBox lDay in FDays)
@@ -251,7 +255,7 @@ namespace Quest.Tuning.SQLWorkload
         if (FNow.Checked)
           return true;
         string lError = null;
-        WindowsScheduleMode lMode = (WindowsScheduleMode)FMode.SelectedItem;
+        WindowsScheduleMode lMode = FModes[FMode.SelectedIndex];
         if (FHours.Value == 0 && FMinutes.Value == 0)
           lError = "Set how long each run lasts.";
         else if (lMode == WindowsScheduleMode.Weekly && !FDays.Any(d => d.Checked))
@@ -274,7 +278,7 @@ namespace Quest.Tuning.SQLWorkload
         {
           if (FNow.Checked)
             return new WindowsSchedule { Blank = true };
-          WindowsScheduleMode lMode = (WindowsScheduleMode)FMode.SelectedItem;
+          WindowsScheduleMode lMode = FModes[FMode.SelectedIndex];
           WindowsSchedule s = new WindowsSchedule();
           s.Mode = lMode;
           s.Enable = true;

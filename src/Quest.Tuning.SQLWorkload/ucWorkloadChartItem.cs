@@ -136,7 +136,7 @@ namespace Quest.Tuning.SQLWorkload
       FChart.Series = FSeries.ToList();
       FChart.Clickable = CanClickChart;
       FChart.Message = !FShowChart ? "The SQL area chart needs a connection to Oracle 10g or later."
-        : !FHasConnection ? "Connect to the database to see its SQL area." : FData == null ? "No statistics are loaded." : "The SQL area holds no statements here.";
+        : !FHasConnection ? "Connect to a database you can collect from to see its SQL area." : FData == null ? "No statistics are loaded." : "The SQL area holds no statements here.";
       FChart.Invalidate();
     }
   }

@@ -209,7 +209,7 @@ namespace Quest.Tuning.SQLWorkload
       FStatChart.Total = FShowTotal ? FTotal : null;
       FStatChart.Series = FSeries.ToList();
       FStatChart.Clickable = CanClickChart;
-      FStatChart.Message = !FHasConnection ? "Connect to the database to see the day's workload."
+      FStatChart.Message = !FHasConnection ? "Connect to a database you can collect from to see the day's workload."
         : FFiltered == null ? "No workload is loaded for the day." : "The database has no snapshots for the day.";
       FSQLCountChart.Data = FSQLSummary;
       FSQLCountChart.Message = !FHasConnection ? string.Empty : FSQLSummary == null ? "No SQL summary is loaded for the day." : "The database has no snapshots for the day.";

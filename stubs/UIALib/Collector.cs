@@ -87,12 +87,12 @@ namespace UIALib
     }
 
     /// <summary>Whether a snapshot row passes the set's criteria (AWR schema/module/action, or the repository's user/module/action).</summary>
-    private static bool Passes(DataRow aRow, CollectCriteria c, string aSourceSchema)
+    private static bool Passes(DataRow aRow, CollectCriteria c)
     {
       if (c == null)
         return true;
       bool lPA = c.Source == CollectSource.PA;
-      return Matches(Str(aRow, "PARSING_SCHEMA_NAME"), lPA ? c.DBUserValue : c.SQLSchema ?? aSourceSchema)
+      return Matches(Str(aRow, "PARSING_SCHEMA_NAME"), lPA ? c.DBUserValue : c.SQLSchema)
         && Matches(Str(aRow, "MODULE"), lPA ? c.PAModuleValue : c.Module) && Matches(Str(aRow, "ACTION"), lPA ? c.PAActionValue : c.Action);
     }
 
@@ -147,7 +147,7 @@ namespace UIALib
       CheckSource(lSession, c == null ? CollectSource.AWR : c.Source);
       DataTable lSnaps = DaySnapshots(lSession, c == null ? DateTime.Today : c.Date);
       DataTable lStats = SnapshotStats(lSession, lSnaps.Select().Select(s => (int)Num(s, "SNAP_ID")));
-      List<SnapshotStat> lList = lSnaps.Select().Select(s => Snapshot(s, lStats.Select().Where(x => Num(x, "SNAP_ID") == Num(s, "SNAP_ID") && Passes(x, c, r.Set.ParsingSchema)))).ToList();
+      List<SnapshotStat> lList = lSnaps.Select().Select(s => Snapshot(s, lStats.Select().Where(x => Num(x, "SNAP_ID") == Num(s, "SNAP_ID") && Passes(x, c)))).ToList();
       r.Send(SQLWorkloadXML.WriteSnapshots(lList));
     }
 
@@ -400,7 +400,7 @@ namespace UIALib
       {
         foreach (DataRow lRow in lSession.GetSqlArea(null, null, null).Rows)
         {
-          if (!Matches(Str(lRow, "PARSING_SCHEMA_NAME"), c.SQLSchema ?? aSet.SourceParsingSchema) || !Matches(Str(lRow, "MODULE"), c.Module) || !Matches(Str(lRow, "ACTION"), c.Action))
+          if (!Matches(Str(lRow, "PARSING_SCHEMA_NAME"), c.SQLSchema) || !Matches(Str(lRow, "MODULE"), c.Module) || !Matches(Str(lRow, "ACTION"), c.Action))
             continue;
           // Bars picked on the SQL area chart narrow the choice further.
           List<SnapshotStat> lPicked = c.SQLAreaStats == null ? new List<SnapshotStat>() : c.SQLAreaStats.Where(x => x.Selected).ToList();
@@ -428,7 +428,7 @@ namespace UIALib
       Dictionary<string, Gathered> lByID = new Dictionary<string, Gathered>();
       foreach (DataRow lRow in (SnapshotStats(lSession, lSnaps) ?? new DataTable()).Rows)
       {
-        if (!Passes(lRow, c, aSet.SourceParsingSchema))
+        if (!Passes(lRow, c))
           continue;
         Gathered g;
         string lID = Str(lRow, "SQL_ID");

@@ -26,19 +26,17 @@ namespace DevExpress.XtraBars
       BeforePopup?.Invoke(this, lArgs);
       if (lArgs.Cancel) return;
       HidePopup();
-      FStrip = new ContextMenuStrip();
-      AddItems(FStrip.Items, LinksPersistInfo);
-      if (FStrip.Items.Count == 0) { FStrip.Dispose(); FStrip = null; return; }
-      var lStrip = FStrip;
-      lStrip.Closed += (s, e) =>
+      // One strip is kept and refilled: Mono crashes when a closed drop-down is disposed.
+      if (FStrip == null)
       {
-        CloseUp?.Invoke(this, EventArgs.Empty);
-        EventHandler lDispose = null;
-        lDispose = (s2, e2) => { Application.Idle -= lDispose; if (FStrip == lStrip) FStrip = null; lStrip.Dispose(); };
-        Application.Idle += lDispose;
-      };
+        FStrip = new ContextMenuStrip();
+        FStrip.Closed += (s, e) => CloseUp?.Invoke(this, EventArgs.Empty);
+      }
+      FStrip.Items.Clear();
+      AddItems(FStrip.Items, LinksPersistInfo);
+      if (FStrip.Items.Count == 0) return;
       Popup?.Invoke(this, EventArgs.Empty);
-      lStrip.Show(aScreenPoint);
+      FStrip.Show(aScreenPoint);
     }
 
     public void ShowPopup(BarManager aManager, Point aScreenPoint)
@@ -49,9 +47,7 @@ namespace DevExpress.XtraBars
 
     public void HidePopup()
     {
-      if (FStrip == null) return;
-      if (FStrip.Visible) FStrip.Close();
-      FStrip = null;
+      if (FStrip != null && FStrip.Visible) FStrip.Close();
     }
 
     private void AddItems(ToolStripItemCollection aTarget, LinksInfo aLinks)

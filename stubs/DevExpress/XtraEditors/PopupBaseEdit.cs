@@ -11,6 +11,8 @@ namespace DevExpress.XtraEditors
   public class PopupBaseEdit : ButtonEdit
   {
     private ToolStripDropDown FPopup;
+    private ToolStripDropDown FDropDown;
+    private ToolStripControlHost FHost;
     private PopupCloseMode FCloseMode;
 
     public PopupBaseEdit()
@@ -62,21 +64,26 @@ namespace DevExpress.XtraEditors
       lSize.Height = Math.Max(lSize.Height, Properties.PopupFormMinSize.Height);
       lContent.MinimumSize = Size.Empty;
       lContent.Size = lSize;
-      var lHost = new ToolStripControlHost(lContent) { Margin = Padding.Empty, Padding = Padding.Empty, AutoSize = false, Size = lSize };
-      var lPopup = new ToolStripDropDown { Padding = Padding.Empty, AutoSize = true, AutoClose = Properties.CloseOnOuterMouseClick || Properties.CloseOnLostFocus };
-      lPopup.Items.Add(lHost);
-      lPopup.Closing += (s, e) =>
+      // One drop-down per editor, reused and never disposed: Mono crashes when a closed drop-down is disposed.
+      if (FDropDown == null)
       {
-        var lQuery = new CancelEventArgs();
-        QueryCloseUp?.Invoke(this, lQuery);
-        if (lQuery.Cancel && e.CloseReason != ToolStripDropDownCloseReason.CloseCalled) e.Cancel = true;
-        else if (e.CloseReason != ToolStripDropDownCloseReason.CloseCalled) FCloseMode = PopupCloseMode.Cancel;
-      };
-      lPopup.Closed += (s, e) => OnPopupClosed(lPopup, lHost, lContent);
+        FDropDown = new ToolStripDropDown { Padding = Padding.Empty, AutoSize = true };
+        FDropDown.Closing += (s, e) =>
+        {
+          var lQuery = new CancelEventArgs();
+          QueryCloseUp?.Invoke(this, lQuery);
+          if (lQuery.Cancel && e.CloseReason != ToolStripDropDownCloseReason.CloseCalled) e.Cancel = true;
+          else if (e.CloseReason != ToolStripDropDownCloseReason.CloseCalled) FCloseMode = PopupCloseMode.Cancel;
+        };
+        FDropDown.Closed += (s, e) => OnPopupClosed(FHost);
+      }
+      FDropDown.AutoClose = Properties.CloseOnOuterMouseClick || Properties.CloseOnLostFocus;
+      FHost = new ToolStripControlHost(lContent) { Margin = Padding.Empty, Padding = Padding.Empty, AutoSize = false, Size = lSize };
+      FDropDown.Items.Add(FHost);
       FCloseMode = PopupCloseMode.Normal;
-      FPopup = lPopup;
+      FPopup = FDropDown;
       lContent.KeyDown += PopupContentKeyDown;
-      lPopup.Show(this, new Point(0, Height));
+      FDropDown.Show(this, new Point(0, Height));
       lContent.Focus();
       Popup?.Invoke(this, EventArgs.Empty);
     }
@@ -97,17 +104,19 @@ namespace DevExpress.XtraEditors
       FPopup.Close(ToolStripDropDownCloseReason.CloseCalled);
     }
 
-    private void OnPopupClosed(ToolStripDropDown aPopup, ToolStripControlHost aHost, Control aContent)
+    private void OnPopupClosed(ToolStripControlHost aHost)
     {
-      if (FPopup != aPopup) return;
+      if (FPopup == null) return;
       FPopup = null;
-      aContent.KeyDown -= PopupContentKeyDown;
+      var lContent = aHost.Control;
+      lContent.KeyDown -= PopupContentKeyDown;
       OnPopupClosed(FCloseMode);
       Closed?.Invoke(this, new ClosedEventArgs(FCloseMode));
       BeginInvokeIfPossible(() =>
       {
-        if (!DisposePopupContent) { aPopup.Items.Clear(); aContent.Visible = false; OnPopupContentReleased(aContent); }
-        aPopup.Dispose();
+        FDropDown.Items.Remove(aHost);
+        if (!DisposePopupContent) { lContent.Visible = false; OnPopupContentReleased(lContent); }
+        else aHost.Dispose();
       });
     }
 
