@@ -1,4 +1,5 @@
 using System.Drawing;
+using System.Windows.Forms;
 
 namespace Quest.Tuning.Common
 {
@@ -14,6 +15,17 @@ namespace Quest.Tuning.Common
     {
       if (font != null)
         Font = font;
+    }
+
+    /// <summary>
+    /// Hiding a dialog ends it, as closing does (under Mono a hidden dialog left its owner disabled).
+    /// </summary>
+    protected override void SetVisibleCore(bool value)
+    {
+      if (!value && Modal && DialogResult == DialogResult.None)
+        DialogResult = DialogResult.Cancel;
+      else
+        base.SetVisibleCore(value);
     }
   }
 }

@@ -9,7 +9,7 @@ namespace DevExpress.XtraEditors
   {
     private bool FInPopup;
 
-    public PopupContainerControl() { BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.Simple; }
+    public PopupContainerControl() { BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.Simple; Visible = false; }
 
     /// <summary>The editor that has this panel open (or last had it open).</summary>
     public PopupContainerEdit OwnerEdit { get; internal set; }

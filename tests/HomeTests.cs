@@ -1,0 +1,215 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Views.Grid;
+using Quest.Tuning.Common;
+using Quest.Tuning.Common.TabComponent;
+using Quest.Tuning.Oracle.UIA;
+using Xunit;
+using Set = Quest.Tuning.Oracle.UIA.Set;
+
+namespace OptimizeIndexes.Tests
+{
+  /// <summary>
+  /// The Home page's jobs in the main window as the program builds it, through ucUIABaseUI, the controller and the
+  /// engine stand-in: the user's clicks and keys on the Home list, the tab header and the Open dialog.
+  /// </summary>
+  [Collection("Controller")]
+  public class HomeTests : IDisposable
+  {
+    private readonly TestWorld FWorld = new TestWorld("home-tests");
+
+    public void Dispose()
+    {
+      FWorld.Dispose();
+    }
+
+    private string NewSet(string aName)
+    {
+      return ((List<Set>)FWorld.Run(UIACommand.NewSet, new Set { Name = aName }))[0].ID;
+    }
+
+    private List<Set> Stored()
+    {
+      return (List<Set>)FWorld.Run(UIACommand.LoadSetList, true);
+    }
+
+    private static ucRecentBrowser Recent(Form aWindow)
+    {
+      return TestWorld.Find<ucRecentBrowser>(aWindow, r => true);
+    }
+
+    /// <summary>The Home list's rows (each holds its workload), as shown.</summary>
+    private static List<Panel> Rows(Form aWindow)
+    {
+      return TestWorld.FindAll<Panel>(Recent(aWindow), p => p.Tag is Set).ToList();
+    }
+
+    private static Panel Row(Form aWindow, string aName)
+    {
+      return Rows(aWindow).FirstOrDefault(p => p.Controls["name"].Text == aName);
+    }
+
+    private static Control Command(Control aParent, string aText)
+    {
+      return TestWorld.Find<Label>(aParent, l => l.Text == aText);
+    }
+
+    private static ucThirdPageTabControl Header(Form aWindow)
+    {
+      return TestWorld.Find<ucThirdPageTabControl>(aWindow, t => true);
+    }
+
+    private static bool OnSourcePage(Form aWindow)
+    {
+      return TestWorld.Find<ucUIAChooseSource>(aWindow, p => p.Visible) != null;
+    }
+
+    private static void Rename(Panel aRow, string aName)
+    {
+      TestWorld.Click(Command(aRow, "Rename"));
+      TextBox lEdit = TestWorld.Find<TextBox>(aRow, t => t.Visible);
+      lEdit.Text = aName;
+      TestWorld.Press(lEdit, Keys.Enter);
+    }
+
+    [Fact]
+    public void ANewWorkloadAppearsInTheHomeListWithItsDefaultName()
+    {
+      string lName = null;
+      TestWorld.InUI(() =>
+      {
+        using (Form lWindow = FWorld.ShowMainWindow())
+        {
+          Assert.Empty(Rows(lWindow));
+          string[] lDefault = { rcUIA.NewSQLWorkload + " " + DisplayFormat.ToDisplayFullShort(DateTime.Now), null };
+          TestWorld.Click(Command(Recent(lWindow), Recent(lWindow).HeadButtons[0].Text));
+          lDefault[1] = rcUIA.NewSQLWorkload + " " + DisplayFormat.ToDisplayFullShort(DateTime.Now);
+
+          // The SQL tab opens on the source page, the tab header naming the new workload.
+          TestWorld.Pump(() => OnSourcePage(lWindow));
+          lName = Header(lWindow).SessionName;
+          Assert.Contains(lName, lDefault);
+          TestWorld.Click(Command(Header(lWindow), "Home"));
+          TestWorld.Pump(() => Rows(lWindow).Count == 1);
+          Assert.Equal(lName, Rows(lWindow)[0].Controls["name"].Text);
+        }
+      });
+      Assert.Contains(Stored(), s => s.Name == lName);
+    }
+
+    [Fact]
+    public void ARenamedWorkloadKeepsItsNewNameAfterTheListReloads()
+    {
+      string lID = NewSet("Monday");
+      TestWorld.InUI(() =>
+      {
+        using (Form lWindow = FWorld.ShowMainWindow())
+        {
+          Panel lRow = Row(lWindow, "Monday");
+          Rename(lRow, "Weekly orders");
+          object lListed = Rows(lWindow)[0].Tag;
+
+          // Home lists the workloads again when it shows again, after the workload is opened.
+          TestWorld.Click(lRow.Controls["name"]);
+          TestWorld.Pump(() => OnSourcePage(lWindow));
+          Assert.Equal("Weekly orders", Header(lWindow).SessionName);
+          TestWorld.Click(Command(Header(lWindow), "Home"));
+          TestWorld.Pump(() => Rows(lWindow).Count == 1 && Rows(lWindow)[0].Tag != lListed);
+          Assert.Equal("Weekly orders", Rows(lWindow)[0].Controls["name"].Text);
+        }
+      });
+      Assert.Equal("Weekly orders", Stored().Single(s => s.ID == lID).Name);
+    }
+
+    [Fact]
+    public void ADeletedWorkloadIsGone()
+    {
+      NewSet("Monday");
+      string lID = NewSet("Old");
+      List<string> lAsked = new List<string>();
+      TestWorld.InUI(() =>
+      {
+        using (Form lWindow = FWorld.ShowMainWindow())
+        {
+          TestWorld.AnswerMessage(DialogResult.Yes, lAsked);
+          TestWorld.Click(Command(Row(lWindow, "Old"), "Delete"));
+
+          Assert.Contains(string.Format(rcUIA.DeleteWorkload, "Old"), lAsked);
+          TestWorld.Pump(() => Row(lWindow, "Old") == null);
+          Assert.NotNull(Row(lWindow, "Monday"));
+        }
+      });
+      Assert.DoesNotContain(Stored(), s => s.ID == lID);
+      Assert.Contains(Stored(), s => s.Name == "Monday");
+    }
+
+    [Fact]
+    public void AnEmptyNameIsRefused()
+    {
+      string lID = NewSet("Monday");
+      List<string> lSaid = new List<string>();
+      TestWorld.InUI(() =>
+      {
+        using (Form lWindow = FWorld.ShowMainWindow())
+        {
+          // In the Home list a blank name is not taken.
+          Rename(Row(lWindow, "Monday"), "  ");
+          Assert.NotNull(Row(lWindow, "Monday"));
+
+          // In the tab header it is refused with a message.
+          TestWorld.Click(Row(lWindow, "Monday").Controls["name"]);
+          TestWorld.Pump(() => OnSourcePage(lWindow));
+          ucThirdPageTabControl lHeader = Header(lWindow);
+          TestWorld.Click(Command(lHeader, "Monday"));
+          TextBox lName = TestWorld.Find<TextBox>(lHeader, t => t.Visible);
+          lName.Text = string.Empty;
+          TestWorld.AnswerMessage(DialogResult.OK, lSaid);
+          TestWorld.Press(lName, Keys.Enter);
+
+          Assert.Contains(rcUIA.TheWorkloadNameCanNotBeEmptyString, lSaid);
+          Assert.Equal("Monday", lHeader.SessionName);
+        }
+      });
+      Assert.Equal("Monday", Stored().Single(s => s.ID == lID).Name);
+    }
+
+    [Fact]
+    public void TheOpenDialogListsTheWorkloadsAndOpensTheChosenOne()
+    {
+      NewSet("Monday");
+      NewSet("Tuesday");
+      List<string> lListed = new List<string>();
+      TestWorld.InUI(() =>
+      {
+        using (Form lWindow = FWorld.ShowMainWindow())
+        {
+          // The dialog's list comes from the engine while it is shown; the user picks Tuesday and clicks Open.
+          TestWorld.WhenShown(f => f is frmSetList, f =>
+          {
+            GridView lView = (GridView)TestWorld.Find<GridControl>(f, g => g.Name == "gridControl1").MainView;
+            TestWorld.Wait(() => lView.RowCount == 2);
+            for (int i = 0; i < lView.RowCount; i++)
+              lListed.Add(((Set)lView.GetRow(i)).Name);
+            int lTuesday = lListed.IndexOf("Tuesday");
+            lView.FocusedRowHandle = lTuesday;
+            lView.SelectRow(lTuesday);
+            ((Button)TestWorld.Find<Control>(f, c => c.Name == "btnOpen")).PerformClick();
+            if (f.Visible && f.DialogResult == DialogResult.None)
+              f.Close();
+          });
+          TestWorld.Click(Command(Recent(lWindow), Recent(lWindow).HeadButtons[1].Text));
+
+          Assert.Equal(new[] { "Monday", "Tuesday" }, lListed.OrderBy(n => n));
+          Assert.Equal("Tuesday", Header(lWindow).SessionName);
+          Assert.True(OnSourcePage(lWindow));
+          // The dialog is gone and the main window takes the user's input again.
+          Assert.DoesNotContain(Application.OpenForms.OfType<frmSetList>(), d => d.Visible);
+          Assert.True(lWindow.Enabled);
+        }
+      });
+    }
+  }
+}

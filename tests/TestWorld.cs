@@ -1,0 +1,196 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Quest.Tuning.Common;
+using Quest.Tuning.MessageBox;
+using Quest.Tuning.Oracle.ConnectionPoolWrapper;
+using Quest.Tuning.Oracle.UIA;
+using Quest.Tuning.Preferences;
+using Xunit;
+using Timer = System.Windows.Forms.Timer;
+
+namespace OptimizeIndexes.Tests
+{
+  /// <summary>
+  /// What a test of the running program stands on: settings and workloads in a temporary folder, the sample database,
+  /// the one controller handing its commands to a fresh engine stand-in, and the main window built as Program.Main
+  /// builds it, the controller delivering to its ucUIABaseUI. Also the user's hand: clicks, keys, answers to dialogs.
+  /// </summary>
+  internal sealed class TestWorld : IDisposable
+  {
+    private const BindingFlags cAny = BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public;
+    private static readonly FieldInfo FToUIField = typeof(TWinBaseController).GetField("FExecuteInUI", cAny);
+    private readonly string FFolder;
+    private readonly object FToUI;
+    public readonly UIAController Controller;
+    public readonly UIALib.Engine Engine = new UIALib.Engine();
+
+    public TestWorld(string aName)
+    {
+      FFolder = Path.Combine(Path.GetTempPath(), aName + "-" + Guid.NewGuid().ToString("N"));
+      Directory.CreateDirectory(FFolder);
+      string lDir = AppDomain.CurrentDomain.BaseDirectory;
+      while (lDir != null && !File.Exists(Path.Combine(lDir, "stubs", "OracleDb", "sample", "ORCL.xml")))
+        lDir = Path.GetDirectoryName(lDir.TrimEnd(Path.DirectorySeparatorChar));
+      Environment.SetEnvironmentVariable(TParaBase.SettingsFolderVariable, FFolder);
+      Environment.SetEnvironmentVariable(OracleDb.OracleDatabase.FolderVariable, Path.Combine(lDir, "stubs", "OracleDb", "sample"));
+      Environment.SetEnvironmentVariable("UIALIB_WORKLOAD_DIR", Path.Combine(FFolder, "Workloads"));
+      TConnectionManager.Load();
+      // The controller is one per process, made by ControllerTests with its recorder as the UI.
+      System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ControllerTests).TypeHandle);
+      Controller = UIAController.GetInstance(null);
+      FToUI = FToUIField.GetValue(Controller);
+      ControllerTestEngine.Handler = (c, r) => Engine.Execute(c, r);
+    }
+
+    public void Dispose()
+    {
+      FToUIField.SetValue(Controller, FToUI);
+      typeof(UIAMidLvl).GetField("FCurrentSet", cAny).SetValue(null, null);
+      MainChildForm.Form = null;
+      ShowMessage.OwnerForm = null;
+      // A criteria page listens to every connection for its lifetime (one page per program); it is gone with its window.
+      FieldInfo lConnected = typeof(TConnectionManager).GetField("OnConnected", cAny);
+      foreach (Delegate lHandler in ((Delegate)lConnected.GetValue(null))?.GetInvocationList() ?? new Delegate[0])
+        if (lHandler.Target is ucUIACriteriaInputMidUI)
+          lConnected.SetValue(null, Delegate.Remove((Delegate)lConnected.GetValue(null), lHandler));
+      ControllerTestEngine.Handler = (c, r) => 0;
+      Environment.SetEnvironmentVariable("UIALIB_WORKLOAD_DIR", null);
+      try { Directory.Delete(FFolder, true); } catch (IOException) { }
+    }
+
+    public object Run(UIACommand aCommand, object aMessage)
+    {
+      return Controller.ExecuteInController(new TCommandWithCallerID(aCommand, UIAControl.Desc), aMessage);
+    }
+
+    /// <summary>
+    /// The main window as Program.Main makes it, shown. The program's ucUIABaseUI makes the controller with its
+    /// ExecuteInUI; the controller made earlier in this process is given that delivery instead (its recorder still sees all).
+    /// </summary>
+    public Form ShowMainWindow()
+    {
+      DevExpress.XtraEditors.XtraForm lForm = new DevExpress.XtraEditors.XtraForm { Text = "Optimize Indexes", Size = new Size(1100, 760) };
+      MainChildForm.Form = lForm;
+      ShowMessage.OwnerForm = lForm;
+      ucUIABaseUI lBaseUI = new ucUIABaseUI { Dock = DockStyle.Fill };
+      DevExpress.XtraEditors.PanelControl lStatusPanel = new DevExpress.XtraEditors.PanelControl { Dock = DockStyle.Bottom, Height = 24 };
+      lForm.Controls.Add(lBaseUI);
+      lForm.Controls.Add(lStatusPanel);
+      lBaseUI.StartStatusBar(lStatusPanel);
+      new UIAMainWindow(lForm, lBaseUI);
+      lForm.Load += (s, e) => lBaseUI.LoadLayout();
+      lBaseUI.Controller = Controller;
+      TExecuteInUI lRecorder = FToUI as TExecuteInUI;
+      FToUIField.SetValue(Controller, new TExecuteInUI((a, m) =>
+      {
+        lRecorder?.Invoke(a, m);
+        return lBaseUI.ExecuteInUI(a, m);
+      }));
+      lForm.Show();
+      Pump(() => Find<ucUIAHomeMidUI>(lForm, h => h.Visible) != null);
+      return lForm;
+    }
+
+    #region The user's hand
+    /// <summary>Runs aAction on a UI thread of its own, to its end.</summary>
+    public static void InUI(Action aAction)
+    {
+      Exception lError = null;
+      Thread lThread = new Thread(() =>
+      {
+        try { aAction(); }
+        catch (Exception ex) { lError = ex; }
+      });
+      lThread.SetApartmentState(ApartmentState.STA);
+      lThread.Start();
+      Assert.True(lThread.Join(120000), "the UI thread did not finish");
+      if (lError != null)
+        throw new Exception("On the UI thread: " + lError.Message, lError);
+    }
+
+    /// <summary>The UI thread handles what comes (the controller's deliveries among it) until aCondition holds or 20 s pass.</summary>
+    public static bool Wait(Func<bool> aCondition)
+    {
+      DateTime lEnd = DateTime.Now.AddSeconds(20);
+      while (!aCondition() && DateTime.Now < lEnd)
+      {
+        Application.DoEvents();
+        Thread.Sleep(10);
+      }
+      return aCondition();
+    }
+
+    public static void Pump(Func<bool> aCondition)
+    {
+      Assert.True(Wait(aCondition));
+    }
+
+    public static IEnumerable<T> FindAll<T>(Control aParent, Func<T, bool> aWhich) where T : Control
+    {
+      foreach (Control lChild in aParent.Controls)
+      {
+        if (lChild is T && aWhich((T)lChild))
+          yield return (T)lChild;
+        foreach (T lFound in FindAll(lChild, aWhich))
+          yield return lFound;
+      }
+    }
+
+    public static T Find<T>(Control aParent, Func<T, bool> aWhich) where T : Control
+    {
+      return FindAll(aParent, aWhich).FirstOrDefault();
+    }
+
+    private static void Raise(Control aControl, string aMethod, EventArgs aArgs)
+    {
+      aControl.GetType().GetMethod(aMethod, cAny, null, new[] { aArgs.GetType() }, null).Invoke(aControl, new object[] { aArgs });
+    }
+
+    public static void Click(Control aControl)
+    {
+      LinkLabel lLink = aControl as LinkLabel;
+      if (lLink != null)
+        Raise(lLink, "OnLinkClicked", new LinkLabelLinkClickedEventArgs(lLink.Links[0]));
+      else
+        Raise(aControl, "OnClick", EventArgs.Empty);
+    }
+
+    public static void Press(Control aControl, Keys aKey)
+    {
+      Raise(aControl, "OnKeyDown", new KeyEventArgs(aKey));
+    }
+
+    /// <summary>The first visible form aWhich takes, once there (checked as the UI thread waits, in a modal loop too), gets aAnswer.</summary>
+    public static void WhenShown(Func<Form, bool> aWhich, Action<Form> aAnswer)
+    {
+      Timer lTimer = new Timer { Interval = 50 };
+      lTimer.Tick += (s, e) =>
+      {
+        Form lForm = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && aWhich(f));
+        if (lForm == null)
+          return;
+        lTimer.Stop();
+        lTimer.Dispose();
+        aAnswer(lForm);
+      };
+      lTimer.Start();
+    }
+
+    /// <summary>The next message box is answered aAnswer; its texts are added to aTexts.</summary>
+    public static void AnswerMessage(DialogResult aAnswer, List<string> aTexts)
+    {
+      WhenShown(f => f.GetType().Name == "MessageBoxForm", f =>
+      {
+        aTexts.AddRange(f.GetType().GetFields(cAny).Where(x => x.FieldType == typeof(string)).Select(x => (string)x.GetValue(f)).Where(t => t != null));
+        f.DialogResult = aAnswer;
+      });
+    }
+    #endregion
+  }
+}
