@@ -26,6 +26,13 @@ namespace OptimizeIndexes.Tests
     }
 
     [Fact]
+    public void AFinishedCollectionCanStartTheSearch()
+    {
+      Assert.True(UIAState.IsCollectStageCanStartProcess(SetState.SCAllFilled));
+      Assert.False(UIAState.IsCollectStageCanStartProcess(SetState.SCPausedPlan));
+    }
+
+    [Fact]
     public void StillSchedulingErrorsAreErrorsAndStillScheduled()
     {
       Assert.True(UIAState.IsError(SetState.GAErrorFillingIndexesStillScheduling));
