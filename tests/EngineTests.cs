@@ -1,15 +1,12 @@
 using System;
 using System.Collections.Generic;
-using System.Data;
 using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
 using System.Xml.Linq;
 using Quest.Tuning.Common;
-using Quest.Tuning.Oracle.ConnectionPoolWrapper;
 using Quest.Tuning.Oracle.SQLWorkload;
 using Quest.Tuning.Oracle.UIA;
-using Quest.Tuning.Preferences;
 using Quest.Tuning.SQLWorkload;
 using Xunit;
 using CollectCriteria = Quest.Tuning.Oracle.SQLWorkload.CollectCriteria;
@@ -28,44 +25,18 @@ namespace OptimizeIndexes.Tests
   public class EngineTests : IDisposable
   {
     private const string cProfile = "SYSTEM@ORCL";
-    private readonly string FFolder = Path.Combine(Path.GetTempPath(), "engine-tests-" + Guid.NewGuid().ToString("N"));
-    private readonly string FDatabase;
-    private readonly UIAController FController;
-    private UIALib.Engine FEngine;
-
-    public EngineTests()
-    {
-      Directory.CreateDirectory(FFolder);
-      string lDir = AppDomain.CurrentDomain.BaseDirectory;
-      while (lDir != null && !File.Exists(Path.Combine(lDir, "stubs", "OracleDb", "sample", "ORCL.xml")))
-        lDir = Path.GetDirectoryName(lDir.TrimEnd(Path.DirectorySeparatorChar));
-      FDatabase = Path.Combine(lDir, "stubs", "OracleDb", "sample");
-      Environment.SetEnvironmentVariable(TParaBase.SettingsFolderVariable, FFolder);
-      Environment.SetEnvironmentVariable(OracleDb.OracleDatabase.FolderVariable, FDatabase);
-      Environment.SetEnvironmentVariable("UIALIB_WORKLOAD_DIR", Path.Combine(FFolder, "Workloads"));
-      TConnectionManager.Load();
-      ConnectionProfile[] lProfiles = { new ConnectionProfile { ProfileString = cProfile, Pin = "manager", OverrideSavePin = true } };
-      DataTable lTable = new DataTable();
-      string[] lVersions = new string[1];
-      Assert.Equal(0, TConnectionManager.CheckAndGetProfile(ref lProfiles, ref lTable, ref lVersions));
-      // The controller is one per process and its engine is the test hook (ControllerTests): it hands every
-      // command to the engine stand-in made here.
-      System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ControllerTests).TypeHandle);
-      FController = UIAController.GetInstance(null);
-      FEngine = new UIALib.Engine();
-      ControllerTestEngine.Handler = (c, r) => FEngine.Execute(c, r);
-    }
+    // The controller is one per process and its engine is the test hook (ControllerTests): it hands every
+    // command to the world's engine stand-in.
+    private readonly TestWorld FWorld = new TestWorld("engine-tests", true);
 
     public void Dispose()
     {
-      ControllerTestEngine.Handler = (c, r) => 0;
-      Environment.SetEnvironmentVariable("UIALIB_WORKLOAD_DIR", null);
-      try { Directory.Delete(FFolder, true); } catch (IOException) { }
+      FWorld.Dispose();
     }
 
     private object Run(UIACommand aCommand, object aMessage)
     {
-      return FController.ExecuteInController(new TCommandWithCallerID(aCommand, UIAControl.Desc), aMessage);
+      return FWorld.Controller.ExecuteInController(new TCommandWithCallerID(aCommand, UIAControl.Desc), aMessage);
     }
 
     private List<Set> RunSet(UIACommand aCommand, Set aSet)
@@ -109,7 +80,7 @@ namespace OptimizeIndexes.Tests
     public void NewSetIsListedAfterARestartOfTheEngine()
     {
       string lID = RunSet(UIACommand.NewSet, new Set { Name = "Monday" })[0].ID;
-      FEngine = new UIALib.Engine();
+      FWorld.Engine = new UIALib.Engine();
 
       List<Set> lSets = Run(UIACommand.LoadSetList, true) as List<Set>;
 
@@ -124,7 +95,7 @@ namespace OptimizeIndexes.Tests
       string lID = Collect();
 
       Set lSet = Load(lID, Datatype.SQLs);
-      XElement lArea = XDocument.Load(Path.Combine(FDatabase, "ORCL.xml")).Root.Element("SqlArea");
+      XElement lArea = XDocument.Load(Path.Combine(FWorld.Database, "ORCL.xml")).Root.Element("SqlArea");
       List<XElement> lExpected = lArea.Elements("Sql").Where(s => (string)s.Attribute("ParsingSchema") == "SALES" && (string)s.Attribute("Module") == "OrderEntry"
         && s.Attribute("Executions") != null).ToList();
       Assert.Equal(lExpected.Select(s => (string)s.Attribute("Id")).OrderBy(x => x), lSet.SQLs.Select(s => s.CollectedSQLName).OrderBy(x => x));
@@ -148,7 +119,7 @@ namespace OptimizeIndexes.Tests
 
       Assert.Equal(SetState.GAPausedIndexes, lProgress.Last(s => s.State != SetState.None).State);
       Set lSet = Load(lID, Datatype.SQLs, Datatype.Gens, Datatype.BestGen);
-      Dictionary<string, string> lTexts = XDocument.Load(Path.Combine(FDatabase, "ORCL.xml")).Root.Element("SqlArea").Elements("Sql")
+      Dictionary<string, string> lTexts = XDocument.Load(Path.Combine(FWorld.Database, "ORCL.xml")).Root.Element("SqlArea").Elements("Sql")
         .ToDictionary(x => (string)x.Attribute("Id"), x => x.Value.ToUpperInvariant());
       Gen lBest = lSet.Gens.GetLatest();
       Assert.NotNull(lBest);

@@ -190,7 +190,18 @@ namespace OptimizeIndexes.Tests
           TestWorld.WhenShown(f => f is frmSetList, f =>
           {
             GridView lView = (GridView)TestWorld.Find<GridControl>(f, g => g.Name == "gridControl1").MainView;
-            TestWorld.Wait(() => lView.RowCount == 2);
+            // The user picks once the list has loaded and nothing more arrives (its end focuses the first row).
+            int lDelivered = -1;
+            TestWorld.Pump(() =>
+            {
+              int lNow;
+              lock (FWorld.Answers)
+                lNow = FWorld.Answers.Count;
+              bool lQuiet = lNow == lDelivered;
+              lDelivered = lNow;
+              System.Threading.Thread.Sleep(300);
+              return lQuiet && lView.RowCount == 2;
+            });
             for (int i = 0; i < lView.RowCount; i++)
               lListed.Add(((Set)lView.GetRow(i)).Name);
             int lTuesday = lListed.IndexOf("Tuesday");

@@ -1,18 +1,14 @@
 using System;
 using System.Collections.Generic;
-using System.Data;
 using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using Quest.Tuning.Common;
 using Quest.Tuning.Oracle.Common;
-using Quest.Tuning.Oracle.ConnectionPoolWrapper;
 using Quest.Tuning.Oracle.SQLWorkload;
 using Quest.Tuning.Oracle.UIA;
-using Quest.Tuning.Preferences;
 using Quest.Tuning.SQLWorkload;
 using Xunit;
 using CollectCriteria = Quest.Tuning.Oracle.SQLWorkload.CollectCriteria;
@@ -36,54 +32,14 @@ namespace OptimizeIndexes.Tests
       + "\n"
       + "SELECT cust_name FROM customers WHERE region = :3 ORDER BY cust_name;\n";
     private const BindingFlags cAny = BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public;
-    private readonly string FFolder = Path.Combine(Path.GetTempPath(), "manual-tests-" + Guid.NewGuid().ToString("N"));
-    private readonly UIAController FController;
-    private readonly UIALib.Engine FEngine;
-
-    public ManualAndProcessTests()
-    {
-      Directory.CreateDirectory(FFolder);
-      string lDir = AppDomain.CurrentDomain.BaseDirectory;
-      while (lDir != null && !File.Exists(Path.Combine(lDir, "stubs", "OracleDb", "sample", "ORCL.xml")))
-        lDir = Path.GetDirectoryName(lDir.TrimEnd(Path.DirectorySeparatorChar));
-      Environment.SetEnvironmentVariable(TParaBase.SettingsFolderVariable, FFolder);
-      Environment.SetEnvironmentVariable(OracleDb.OracleDatabase.FolderVariable, Path.Combine(lDir, "stubs", "OracleDb", "sample"));
-      Environment.SetEnvironmentVariable("UIALIB_WORKLOAD_DIR", Path.Combine(FFolder, "Workloads"));
-      TConnectionManager.Load();
-      ConnectionProfile[] lProfiles = { new ConnectionProfile { ProfileString = cProfile, Pin = "manager", OverrideSavePin = true } };
-      DataTable lTable = new DataTable();
-      string[] lVersions = new string[1];
-      Assert.Equal(0, TConnectionManager.CheckAndGetProfile(ref lProfiles, ref lTable, ref lVersions));
-      System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ControllerTests).TypeHandle);
-      FController = UIAController.GetInstance(null);
-      FEngine = new UIALib.Engine();
-      ControllerTestEngine.Handler = (c, r) => FEngine.Execute(c, r);
-    }
+    private readonly TestWorld FWorld = new TestWorld("manual-tests", true);
 
     public void Dispose()
     {
-      SetCurrentSet(null);
-      ControllerTestEngine.Handler = (c, r) => 0;
-      Environment.SetEnvironmentVariable("UIALIB_WORKLOAD_DIR", null);
-      try { Directory.Delete(FFolder, true); } catch (IOException) { }
+      FWorld.Dispose();
     }
 
     #region helpers
-    private static void InUI(Action aAction)
-    {
-      Exception lError = null;
-      Thread lThread = new Thread(() =>
-      {
-        try { aAction(); }
-        catch (Exception ex) { lError = ex; }
-      });
-      lThread.SetApartmentState(ApartmentState.STA);
-      lThread.Start();
-      Assert.True(lThread.Join(120000), "the UI thread did not finish");
-      if (lError != null)
-        throw new Exception("On the UI thread: " + lError.Message, lError);
-    }
-
     private static T Field<T>(object aOwner, string aName)
     {
       return (T)aOwner.GetType().GetField(aName, cAny).GetValue(aOwner);
@@ -97,7 +53,7 @@ namespace OptimizeIndexes.Tests
 
     private object Run(UIACommand aCommand, Set aSet)
     {
-      return FController.ExecuteInController(new TCommandWithCallerID(aCommand, UIAControl.ManualInput), aSet);
+      return FWorld.Controller.ExecuteInController(new TCommandWithCallerID(aCommand, UIAControl.ManualInput), aSet);
     }
 
     private string NewSet()
@@ -114,9 +70,9 @@ namespace OptimizeIndexes.Tests
     private void AnswerScan(ucUIAScanMidUI aScan, string aSetID)
     {
       Set lSent = new Set { ID = aSetID, ConnectionProfile = cProfile, ScanCriteria = Field<ScanCriteria>(aScan, "CurrentUIScanID") };
-      string lXML = FController.ProcessGetXML(new TCommandWithCallerID(UIACommand.Scan, UIAControl.ManualScan), lSent, TGetXMLType.fortransfer);
+      string lXML = FWorld.Controller.ProcessGetXML(new TCommandWithCallerID(UIACommand.Scan, UIAControl.ManualScan), lSent, TGetXMLType.fortransfer);
       List<string> lReplies = new List<string>();
-      FEngine.Execute(lXML, r => lReplies.Add(r));
+      FWorld.Engine.Execute(lXML, r => lReplies.Add(r));
       Assert.NotEmpty(lReplies);
       aScan.ExecuteInUIFromUserControl(new CommandReturn(UIACommand.Scan, ReturnType.BEGINRETURN, lSent), lSent);
       foreach (string lReply in lReplies)
@@ -162,7 +118,7 @@ namespace OptimizeIndexes.Tests
 
     private string TempFile(string aName, string aText)
     {
-      string lPath = Path.Combine(FFolder, aName);
+      string lPath = Path.Combine(FWorld.Folder, aName);
       File.WriteAllText(lPath, aText);
       return lPath;
     }
@@ -175,7 +131,7 @@ namespace OptimizeIndexes.Tests
       string lID = NewSet();
       string lFile = TempFile("orders.sql", cThreeStatements);
       List<ScannedSQL> lManual = null;
-      InUI(() =>
+      TestWorld.InUI(() =>
       {
         ucUIAManualInputMidUI lPage = new ucUIAManualInputMidUI();
         ScanWithDialog(lPage, lID, ScanCriteria.NewFile(lFile, 1), cThreeStatements, s =>
@@ -219,7 +175,7 @@ namespace OptimizeIndexes.Tests
       const string cNotes = "Meeting notes: nothing to run here.\nOrders are fine.\n";
       string lFile = TempFile("notes.txt", cNotes);
       List<ScannedSQL> lManual = null;
-      InUI(() =>
+      TestWorld.InUI(() =>
       {
         ucUIAManualInputMidUI lPage = new ucUIAManualInputMidUI();
         ScanWithDialog(lPage, lID, ScanCriteria.NewFile(lFile, 3), cNotes, s =>
@@ -240,7 +196,7 @@ namespace OptimizeIndexes.Tests
     {
       string lID = NewSet();
       string lFile = TempFile("orders.sql", cThreeStatements);
-      InUI(() =>
+      TestWorld.InUI(() =>
       {
         ucUIAManualInputMidUI lPage = new ucUIAManualInputMidUI();
         lPage.SetEnable(true);
@@ -262,13 +218,13 @@ namespace OptimizeIndexes.Tests
     {
       string lID = NewSet();
       List<ScannedSQL> lManual = null;
-      InUI(() =>
+      TestWorld.InUI(() =>
       {
         ScanCriteria lCriteria;
         string lSource;
         using (frmDBObj lBrowser = new frmDBObj(HelpTopics.UIA))
         {
-          lBrowser.OnGetDLL += (cp, sc) => (string)FController.ExecuteInController(new TCommandWithCallerID(UIACommand.GetDDL, UIAControl.ManualInput),
+          lBrowser.OnGetDLL += (cp, sc) => (string)FWorld.Controller.ExecuteInController(new TCommandWithCallerID(UIACommand.GetDDL, UIAControl.ManualInput),
             new Set { ID = lID, ConnectionProfile = cp, ScanCriteria = sc });
           lBrowser.Init(cProfile, "SYSTEM@ORCL", new List<string> { "HR", "SALES" });
           lBrowser.Show();
@@ -300,7 +256,7 @@ namespace OptimizeIndexes.Tests
     public void AnAbortEndsTheScanWithWhatWasFoundSoFar()
     {
       string lID = NewSet();
-      InUI(() =>
+      TestWorld.InUI(() =>
       {
         ucUIAScanMidUI lScan = new ucUIAScanMidUI();
         ScanCriteria lCriteria = ScanCriteria.NewClipboard();
@@ -330,7 +286,7 @@ namespace OptimizeIndexes.Tests
     [Fact]
     public void StopConditionEditorsKeepTheirValuesOnceClosed()
     {
-      InUI(() =>
+      TestWorld.InUI(() =>
       {
         ucPercent lPercent = new ucPercent { Caption = "Improvement Percentage", Value = 25 };
         ucEndTimeOrDuration lDuration = new ucEndTimeOrDuration { CapWithInNextDay = false, EndTimeVisible = false };
@@ -347,7 +303,7 @@ namespace OptimizeIndexes.Tests
     [Fact]
     public void TheProgressGraphDrawsTheGenerationsAndOpensTheLatest()
     {
-      InUI(() =>
+      TestWorld.InUI(() =>
       {
         ucUIAAdviseProgressGraph lGraph = new ucUIAAdviseProgressGraph { Size = new Size(700, 300) };
         lGraph.UpdatePrimaryGoal(Goal.Cost);
@@ -389,7 +345,7 @@ namespace OptimizeIndexes.Tests
       string lID = NewSet();
       WindowsSchedule lSchedule = null;
       DialogResult lAnswer = DialogResult.None;
-      InUI(() =>
+      TestWorld.InUI(() =>
       {
         ucWindowsSchedule lControl = new ucWindowsSchedule();
         lControl.OnSetSchedule += r => lAnswer = r;

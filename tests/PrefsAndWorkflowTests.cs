@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Data;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -30,10 +29,7 @@ namespace OptimizeIndexes.Tests
   {
     private const string cProfile = "SYSTEM@ORCL";
     private const BindingFlags cAny = BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public;
-    private readonly string FFolder = Path.Combine(Path.GetTempPath(), "prefs-tests-" + Guid.NewGuid().ToString("N"));
-    private readonly string FDatabase;
-    private readonly UIAController FController;
-    private readonly UIALib.Engine FEngine = new UIALib.Engine();
+    private readonly TestWorld FWorld = new TestWorld("prefs-tests", true);
 
     /// <summary>Another module's controller: keeps what the router hands it.</summary>
     private class OtherModule : TWinBaseController
@@ -70,57 +66,12 @@ namespace OptimizeIndexes.Tests
 
     private static readonly OtherModule FSQLLab = new OtherModule(TMessageLocation.IDForSQLLabController);
 
-    public PrefsAndWorkflowTests()
-    {
-      Directory.CreateDirectory(FFolder);
-      string lDir = AppDomain.CurrentDomain.BaseDirectory;
-      while (lDir != null && !File.Exists(Path.Combine(lDir, "stubs", "OracleDb", "sample", "ORCL.xml")))
-        lDir = Path.GetDirectoryName(lDir.TrimEnd(Path.DirectorySeparatorChar));
-      FDatabase = Path.Combine(lDir, "stubs", "OracleDb", "sample");
-      Environment.SetEnvironmentVariable(TParaBase.SettingsFolderVariable, FFolder);
-      Environment.SetEnvironmentVariable(OracleDb.OracleDatabase.FolderVariable, FDatabase);
-      Environment.SetEnvironmentVariable("UIALIB_WORKLOAD_DIR", Path.Combine(FFolder, "Workloads"));
-      TConnectionManager.Load();
-      ConnectionProfile[] lProfiles = { new ConnectionProfile { ProfileString = cProfile, Pin = "manager", OverrideSavePin = true } };
-      DataTable lTable = new DataTable();
-      string[] lVersions = new string[1];
-      Assert.Equal(0, TConnectionManager.CheckAndGetProfile(ref lProfiles, ref lTable, ref lVersions));
-      System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ControllerTests).TypeHandle);
-      FController = UIAController.GetInstance(null);
-      ControllerTestEngine.Handler = (c, r) => FEngine.Execute(c, r);
-    }
-
     public void Dispose()
     {
-      typeof(UIAMidLvl).GetField("FCurrentSet", cAny).SetValue(null, null);
-      // A criteria page made here stays subscribed to connections (one page per program); it is gone with its window.
-      FieldInfo lConnected = typeof(TConnectionManager).GetField("OnConnected", cAny);
-      foreach (Delegate lHandler in ((Delegate)lConnected.GetValue(null))?.GetInvocationList() ?? new Delegate[0])
-      {
-        if (lHandler.Target is ucUIACriteriaInputMidUI)
-          lConnected.SetValue(null, Delegate.Remove((Delegate)lConnected.GetValue(null), lHandler));
-      }
-      ControllerTestEngine.Handler = (c, r) => 0;
-      Environment.SetEnvironmentVariable("UIALIB_WORKLOAD_DIR", null);
-      try { Directory.Delete(FFolder, true); } catch (IOException) { }
+      FWorld.Dispose();
     }
 
     #region helpers
-    private static void InUI(Action aAction)
-    {
-      Exception lError = null;
-      Thread lThread = new Thread(() =>
-      {
-        try { aAction(); }
-        catch (Exception ex) { lError = ex; }
-      });
-      lThread.SetApartmentState(ApartmentState.STA);
-      lThread.Start();
-      Assert.True(lThread.Join(120000), "the UI thread did not finish");
-      if (lError != null)
-        throw new Exception("On the UI thread: " + lError.Message, lError);
-    }
-
     private static void WaitFor(Func<bool> aCondition)
     {
       DateTime lEnd = DateTime.Now.AddSeconds(20);
@@ -153,7 +104,7 @@ namespace OptimizeIndexes.Tests
 
     private object Run(UIACommand aCommand, object aMessage)
     {
-      return FController.ExecuteInController(new TCommandWithCallerID(aCommand, UIAControl.Desc), aMessage);
+      return FWorld.Controller.ExecuteInController(new TCommandWithCallerID(aCommand, UIAControl.Desc), aMessage);
     }
 
     /// <summary>A workload of the statements SALES ran for the OrderEntry module, collected from the SQL area.</summary>
@@ -204,7 +155,7 @@ namespace OptimizeIndexes.Tests
     [Fact]
     public void ASettingChangedInThePreferencesDialogIsReadBackAfterARestart()
     {
-      InUI(() =>
+      TestWorld.InUI(() =>
       {
         using (frmPreferences lDialog = UIAMainWindow.CreatePreferences())
         {
@@ -227,7 +178,7 @@ namespace OptimizeIndexes.Tests
       ScanOptions lScan = UIAUtil.LoadDefaultOptions();
       Assert.False(lScan.SkipDual);
       Assert.True(lScan.SkipComment);
-      InUI(() =>
+      TestWorld.InUI(() =>
       {
         using (frmPreferences lDialog = UIAMainWindow.CreatePreferences())
         {
@@ -243,7 +194,7 @@ namespace OptimizeIndexes.Tests
       Set lSet = Collect();
       long lLength = File.Exists(UsageLog) ? new FileInfo(UsageLog).Length : 0;
 
-      FController.ExecuteInController_Dispatcher(new TCommandWithCallerID(UIACommand.StartIndex, UIAControl.Process), new Set { ID = lSet.ID, ConnectionProfile = cProfile, ParsingSchema = "SALES" });
+      FWorld.Controller.ExecuteInController_Dispatcher(new TCommandWithCallerID(UIACommand.StartIndex, UIAControl.Process), new Set { ID = lSet.ID, ConnectionProfile = cProfile, ParsingSchema = "SALES" });
       // The search page's own figures, as it sends them when the search starts.
       UIACustomUsageStatistics.CurrentSet = lSet;
       Dictionary<string, string> lSize = UIACustomUsageStatistics.UsageStatistics_Custom_OptimizeIndexes_SQL_Workload_Size();
@@ -263,16 +214,16 @@ namespace OptimizeIndexes.Tests
     {
       Set lSet = Collect();
       WorkloadSQL lChosen = lSet.SQLs.First(s => s.CollectedSQLName == "vxxz7brhy3kt8");
-      string lText = (string)XDocument.Load(Path.Combine(FDatabase, "ORCL.xml")).Root.Element("SqlArea").Elements("Sql").Single(s => (string)s.Attribute("Id") == "vxxz7brhy3kt8");
+      string lText = (string)XDocument.Load(Path.Combine(FWorld.Database, "ORCL.xml")).Root.Element("SqlArea").Elements("Sql").Single(s => (string)s.Attribute("Id") == "vxxz7brhy3kt8");
       typeof(UIAMidLvl).GetField("FCurrentSet", cAny).SetValue(null, lSet);
       int lBefore;
       lock (FSQLLab.Received)
         lBefore = FSQLLab.Received.Count;
 
-      InUI(() =>
+      TestWorld.InUI(() =>
       {
         ucUIABaseUI lBaseUI = new ucUIABaseUI();
-        lBaseUI.Controller = FController;
+        lBaseUI.Controller = FWorld.Controller;
         lBaseUI.CreateControl();
         ucUIACollect lPage = new ucUIACollect();
         lPage.RegisterBaseUserControl(lBaseUI, UIAControl.Collect);
@@ -300,11 +251,11 @@ namespace OptimizeIndexes.Tests
     {
       const string cFirst = "SELECT order_id, order_total FROM sales.orders WHERE customer_id = :1";
       const string cSecond = "UPDATE sales.orders SET status = :1 WHERE order_id = :2";
-      InUI(() =>
+      TestWorld.InUI(() =>
       {
         Form lForm = new Form();
         ucUIABaseUI lBaseUI = new ucUIABaseUI { Dock = DockStyle.Fill };
-        lBaseUI.Controller = FController;
+        lBaseUI.Controller = FWorld.Controller;
         lForm.Controls.Add(lBaseUI);
         UIAMainWindow lWindow = new UIAMainWindow(lForm, lBaseUI);
         lForm.Show();
@@ -342,7 +293,7 @@ namespace OptimizeIndexes.Tests
       // A search already runs in the engine when the program starts; the engine is slow to go on.
       ManualResetEvent lFirstMessage = new ManualResetEvent(false);
       ManualResetEvent lGoOn = new ManualResetEvent(false);
-      ThreadPool.QueueUserWorkItem(o => FEngine.Execute(StartIndexXml(lSet.ID), r =>
+      ThreadPool.QueueUserWorkItem(o => FWorld.Engine.Execute(StartIndexXml(lSet.ID), r =>
       {
         lFirstMessage.Set();
         lGoOn.WaitOne(20000);
@@ -355,10 +306,10 @@ namespace OptimizeIndexes.Tests
       WaitFor(() => ToUI().Skip(lSeen).Any(t => ControllerAction.PrepareUIAndLinkUpEngine.Equals(t.Item1.ActionCommand)));
       string lRunning = (string)ToUI().Skip(lSeen).First(t => ControllerAction.PrepareUIAndLinkUpEngine.Equals(t.Item1.ActionCommand)).Item2;
       lSeen = ToUI().Count;
-      InUI(() =>
+      TestWorld.InUI(() =>
       {
         ucUIABaseUI lBaseUI = new ucUIABaseUI();
-        lBaseUI.Controller = FController;
+        lBaseUI.Controller = FWorld.Controller;
         lBaseUI.CallExecuteInUI(new TCommandWithCallerID(ControllerAction.PrepareUIAndLinkUpEngine, UIAControl.Desc), lRunning);
       });
 

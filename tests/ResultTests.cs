@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Data;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -31,9 +30,7 @@ namespace OptimizeIndexes.Tests
       TParaBase.ParameterKey.UIAWorkloadReport_ShowImpactedSQLDetails_Stat, TParaBase.ParameterKey.UIAWorkloadReport_ShowImpactedSQLDetails_OtherStats,
       TParaBase.ParameterKey.UIAWorkloadReport_ShowImpactedSQLDetails_SQLText, TParaBase.ParameterKey.UIAWorkloadReport_ShowImpactedSQLDetails_ExplainPlans
     };
-    private readonly string FFolder = Path.Combine(Path.GetTempPath(), "result-tests-" + Guid.NewGuid().ToString("N"));
-    private readonly UIAController FController;
-    private readonly UIALib.Engine FEngine = new UIALib.Engine();
+    private readonly TestWorld FWorld = new TestWorld("result-tests", true);
     private readonly Set FSet;
     private readonly Gen FGen;
 
@@ -52,22 +49,6 @@ namespace OptimizeIndexes.Tests
 
     public ResultTests()
     {
-      Directory.CreateDirectory(FFolder);
-      string lDir = AppDomain.CurrentDomain.BaseDirectory;
-      while (lDir != null && !File.Exists(Path.Combine(lDir, "stubs", "OracleDb", "sample", "ORCL.xml")))
-        lDir = Path.GetDirectoryName(lDir.TrimEnd(Path.DirectorySeparatorChar));
-      Environment.SetEnvironmentVariable(TParaBase.SettingsFolderVariable, FFolder);
-      Environment.SetEnvironmentVariable(OracleDb.OracleDatabase.FolderVariable, Path.Combine(lDir, "stubs", "OracleDb", "sample"));
-      Environment.SetEnvironmentVariable("UIALIB_WORKLOAD_DIR", Path.Combine(FFolder, "Workloads"));
-      TConnectionManager.Load();
-      ConnectionProfile[] lProfiles = { new ConnectionProfile { ProfileString = cProfile, Pin = "manager", OverrideSavePin = true } };
-      DataTable lTable = new DataTable();
-      string[] lVersions = new string[1];
-      Assert.Equal(0, TConnectionManager.CheckAndGetProfile(ref lProfiles, ref lTable, ref lVersions));
-      System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ControllerTests).TypeHandle);
-      FController = UIAController.GetInstance(null);
-      ControllerTestEngine.Handler = (c, r) => FEngine.Execute(c, r);
-
       // A workload of the OrderEntry statements, searched for indexes, and the summary of its result.
       string lID = Run<List<Set>>(UIACommand.NewSet, new Set { Name = "Order entry" })[0].ID;
       Set lCriteria = new Set
@@ -105,20 +86,18 @@ namespace OptimizeIndexes.Tests
 
     public void Dispose()
     {
-      ControllerTestEngine.Handler = (c, r) => 0;
-      Environment.SetEnvironmentVariable("UIALIB_WORKLOAD_DIR", null);
-      try { Directory.Delete(FFolder, true); } catch (IOException) { }
+      FWorld.Dispose();
     }
 
     private T Run<T>(UIACommand aCommand, object aMessage) where T : class
     {
-      return FController.ExecuteInController(new TCommandWithCallerID(aCommand, UIAControl.Desc), aMessage) as T;
+      return FWorld.Controller.ExecuteInController(new TCommandWithCallerID(aCommand, UIAControl.Desc), aMessage) as T;
     }
 
     private ScriptPage NewScriptPage()
     {
       ScriptPage lPage = new ScriptPage { TheSet = FSet };
-      lPage.ExecuteInController = (c, m) => FController.ExecuteInController(new TCommandWithCallerID(c, UIAControl.GenDetailIndexScript), m);
+      lPage.ExecuteInController = (c, m) => FWorld.Controller.ExecuteInController(new TCommandWithCallerID(c, UIAControl.GenDetailIndexScript), m);
       return lPage;
     }
 
@@ -192,7 +171,7 @@ namespace OptimizeIndexes.Tests
         };
         lReport.OnGetAllIndexScript -= aPage.ucPrintControl_OnGetAllIndexScript;
         lReport.OnGetAllIndexScript += g => (string)aScript.ExecuteInUIFromUserControl(UIToUI.GetIndexScriptText, g);
-        string lPath = Path.Combine(FFolder, "report.txt");
+        string lPath = Path.Combine(FWorld.Folder, "report.txt");
         lReport.CreateDocument();
         lReport.ExportToText(lPath);
         return File.ReadAllText(lPath);
@@ -209,7 +188,7 @@ namespace OptimizeIndexes.Tests
       using (ScriptPage lScript = NewScriptPage())
       using (ucPrintControl lPrint = new ucPrintControl())
       {
-        lPage.ExecuteInController = (c, m) => FController.ExecuteInController(new TCommandWithCallerID(c, UIAControl.WorkloadReport), m);
+        lPage.ExecuteInController = (c, m) => FWorld.Controller.ExecuteInController(new TCommandWithCallerID(c, UIAControl.WorkloadReport), m);
         lPage.Set(FGen);
 
         string lText = ReportText(lPage, lSummary, lScript);

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -11,7 +10,6 @@ using Quest.Tuning.Oracle.Common;
 using Quest.Tuning.Oracle.ConnectionPoolWrapper;
 using Quest.Tuning.Oracle.SQLWorkload;
 using Quest.Tuning.Oracle.UIA;
-using Quest.Tuning.Preferences;
 using Quest.Tuning.SQLWorkload;
 using Xunit;
 using CollectCriteria = Quest.Tuning.Oracle.SQLWorkload.CollectCriteria;
@@ -28,9 +26,7 @@ namespace OptimizeIndexes.Tests
   {
     private const string cProfile = "SYSTEM@ORCL";
     private static readonly DateTime cDay = new DateTime(2026, 12, 10);
-    private readonly string FFolder = Path.Combine(Path.GetTempPath(), "sqltab-tests-" + Guid.NewGuid().ToString("N"));
-    private readonly UIAController FController;
-    private readonly UIALib.Engine FEngine = new UIALib.Engine();
+    private readonly TestWorld FWorld = new TestWorld("sqltab-tests");
 
     private class SourcePage : ucUIAChooseSource
     {
@@ -46,38 +42,17 @@ namespace OptimizeIndexes.Tests
 
     public SqlTabTests()
     {
-      Directory.CreateDirectory(FFolder);
-      string lDir = AppDomain.CurrentDomain.BaseDirectory;
-      while (lDir != null && !File.Exists(Path.Combine(lDir, "stubs", "OracleDb", "sample", "ORCL.xml")))
-        lDir = Path.GetDirectoryName(lDir.TrimEnd(Path.DirectorySeparatorChar));
-      Environment.SetEnvironmentVariable(TParaBase.SettingsFolderVariable, FFolder);
-      Environment.SetEnvironmentVariable(OracleDb.OracleDatabase.FolderVariable, Path.Combine(lDir, "stubs", "OracleDb", "sample"));
-      Environment.SetEnvironmentVariable("UIALIB_WORKLOAD_DIR", Path.Combine(FFolder, "Workloads"));
-      TConnectionManager.Load();
-      Assert.Equal(0, Connect(cProfile, "manager", true));
-      System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ControllerTests).TypeHandle);
-      FController = UIAController.GetInstance(null);
-      ControllerTestEngine.Handler = (c, r) => FEngine.Execute(c, r);
+      Assert.Equal(0, TestWorld.Connect(cProfile, "manager", true));
     }
 
     public void Dispose()
     {
-      ControllerTestEngine.Handler = (c, r) => 0;
-      Environment.SetEnvironmentVariable("UIALIB_WORKLOAD_DIR", null);
-      try { Directory.Delete(FFolder, true); } catch (IOException) { }
-    }
-
-    private static int Connect(string aProfile, string aPassword, bool aSavePassword)
-    {
-      ConnectionProfile[] lProfiles = { new ConnectionProfile { ProfileString = aProfile, Pin = aPassword, SavePin = aSavePassword, OverrideSavePin = true } };
-      DataTable lTable = new DataTable();
-      string[] lVersions = new string[1];
-      return TConnectionManager.CheckAndGetProfile(ref lProfiles, ref lTable, ref lVersions);
+      FWorld.Dispose();
     }
 
     private T Run<T>(UIACommand aCommand, object aMessage) where T : class
     {
-      return FController.ExecuteInController(new TCommandWithCallerID(aCommand, UIAControl.Collect), aMessage) as T;
+      return FWorld.Controller.ExecuteInController(new TCommandWithCallerID(aCommand, UIAControl.Collect), aMessage) as T;
     }
 
     private static T Field<T>(object aObject, string aName)
@@ -144,7 +119,7 @@ namespace OptimizeIndexes.Tests
       lPage.ExecuteInController = (c, m) =>
       {
         lSaved.Add((Set)m);
-        return FController.ExecuteInController(new TCommandWithCallerID(c, UIAControl.ChooseSource), m);
+        return FWorld.Controller.ExecuteInController(new TCommandWithCallerID(c, UIAControl.ChooseSource), m);
       };
 
       WhenShown<frmLicenseAgreement>(f => f.CancelButton.PerformClick());
@@ -169,7 +144,7 @@ namespace OptimizeIndexes.Tests
     [Fact]
     public void ConnectionChooserListsTheProfilesAndTheChosenOnesDetails()
     {
-      Assert.Equal(0, Connect("APP@ORCL", "app", false));
+      Assert.Equal(0, TestWorld.Connect("APP@ORCL", "app", false));
       using (ucChooseConnection lChooser = new ucChooseConnection())
       {
         lChooser.GetConnectionInfo();
@@ -275,7 +250,7 @@ namespace OptimizeIndexes.Tests
     [Fact]
     public void SecondConnectionDialogRefusesAConnectionThatCannotRecommendIndexes()
     {
-      Assert.Equal(0, Connect("APP@ORCL", "app", true));
+      Assert.Equal(0, TestWorld.Connect("APP@ORCL", "app", true));
       using (frmSecondConnectionSchema lForm = new frmSecondConnectionSchema("APP@ORCL", "", true, true))
       {
         lForm.Show();

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -18,29 +19,38 @@ namespace OptimizeIndexes.Tests
 {
   /// <summary>
   /// What a test of the running program stands on: settings and workloads in a temporary folder, the sample database,
-  /// the one controller handing its commands to a fresh engine stand-in, and the main window built as Program.Main
-  /// builds it, the controller delivering to its ucUIABaseUI. Also the user's hand: clicks, keys, answers to dialogs.
+  /// the one controller handing its commands to a fresh engine stand-in (a test may swap it), if asked a connection as
+  /// SYSTEM@ORCL, and the main window built as Program.Main builds it, the controller delivering to its ucUIABaseUI.
+  /// Also the user's hand: clicks, keys, answers to dialogs.
   /// </summary>
   internal sealed class TestWorld : IDisposable
   {
     private const BindingFlags cAny = BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public;
     private static readonly FieldInfo FToUIField = typeof(TWinBaseController).GetField("FExecuteInUI", cAny);
-    private readonly string FFolder;
+    public const string Profile = "SYSTEM@ORCL";
     private readonly object FToUI;
+    /// <summary>The temporary folder of settings and workloads; the sample database's folder.</summary>
+    public readonly string Folder, Database;
     public readonly UIAController Controller;
-    public readonly UIALib.Engine Engine = new UIALib.Engine();
+    public UIALib.Engine Engine;
+    /// <summary>What the controller delivered to the main window, in order.</summary>
+    public readonly List<TCommandWithCallerID> Answers = new List<TCommandWithCallerID>();
 
-    public TestWorld(string aName)
+    public TestWorld(string aName, bool aConnect = false)
     {
-      FFolder = Path.Combine(Path.GetTempPath(), aName + "-" + Guid.NewGuid().ToString("N"));
-      Directory.CreateDirectory(FFolder);
+      Folder = Path.Combine(Path.GetTempPath(), aName + "-" + Guid.NewGuid().ToString("N"));
+      Directory.CreateDirectory(Folder);
       string lDir = AppDomain.CurrentDomain.BaseDirectory;
       while (lDir != null && !File.Exists(Path.Combine(lDir, "stubs", "OracleDb", "sample", "ORCL.xml")))
         lDir = Path.GetDirectoryName(lDir.TrimEnd(Path.DirectorySeparatorChar));
-      Environment.SetEnvironmentVariable(TParaBase.SettingsFolderVariable, FFolder);
-      Environment.SetEnvironmentVariable(OracleDb.OracleDatabase.FolderVariable, Path.Combine(lDir, "stubs", "OracleDb", "sample"));
-      Environment.SetEnvironmentVariable("UIALIB_WORKLOAD_DIR", Path.Combine(FFolder, "Workloads"));
+      Database = Path.Combine(lDir, "stubs", "OracleDb", "sample");
+      Environment.SetEnvironmentVariable(TParaBase.SettingsFolderVariable, Folder);
+      Environment.SetEnvironmentVariable(OracleDb.OracleDatabase.FolderVariable, Database);
+      Environment.SetEnvironmentVariable("UIALIB_WORKLOAD_DIR", Path.Combine(Folder, "Workloads"));
       TConnectionManager.Load();
+      Engine = new UIALib.Engine();
+      if (aConnect)
+        Assert.Equal(0, Connect(Profile, "manager", false));
       // The controller is one per process, made by ControllerTests with its recorder as the UI.
       System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ControllerTests).TypeHandle);
       Controller = UIAController.GetInstance(null);
@@ -61,7 +71,15 @@ namespace OptimizeIndexes.Tests
           lConnected.SetValue(null, Delegate.Remove((Delegate)lConnected.GetValue(null), lHandler));
       ControllerTestEngine.Handler = (c, r) => 0;
       Environment.SetEnvironmentVariable("UIALIB_WORKLOAD_DIR", null);
-      try { Directory.Delete(FFolder, true); } catch (IOException) { }
+      try { Directory.Delete(Folder, true); } catch (IOException) { }
+    }
+
+    public static int Connect(string aProfile, string aPassword, bool aSavePassword)
+    {
+      ConnectionProfile[] lProfiles = { new ConnectionProfile { ProfileString = aProfile, Pin = aPassword, SavePin = aSavePassword, OverrideSavePin = true } };
+      DataTable lTable = new DataTable();
+      string[] lVersions = new string[1];
+      return TConnectionManager.CheckAndGetProfile(ref lProfiles, ref lTable, ref lVersions);
     }
 
     public object Run(UIACommand aCommand, object aMessage)
@@ -89,6 +107,8 @@ namespace OptimizeIndexes.Tests
       TExecuteInUI lRecorder = FToUI as TExecuteInUI;
       FToUIField.SetValue(Controller, new TExecuteInUI((a, m) =>
       {
+        lock (Answers)
+          Answers.Add((TCommandWithCallerID)a);
         lRecorder?.Invoke(a, m);
         return lBaseUI.ExecuteInUI(a, m);
       }));
