@@ -21,6 +21,8 @@ namespace Quest.Tuning.Common
   public abstract class TWinBaseController
   {
     private static readonly Dictionary<TMessageLocation, TWinBaseController> FControllers = new Dictionary<TMessageLocation, TWinBaseController>();
+    /// <summary>Each command type's answer class (see Answer), found once.</summary>
+    private static readonly Dictionary<Type, Type> FReturnTypes = new Dictionary<Type, Type>();
     private readonly TExecuteInUI FExecuteInUI;
     private readonly List<TDispatcherQueue> FQueues = new List<TDispatcherQueue>();
     private readonly object FEngineLock = new object();
@@ -434,16 +436,18 @@ namespace Quest.Tuning.Common
       if (aCommand == null || aCommand.ActionCommand == null)
         return;
       Type lCommandType = aCommand.ActionCommand.GetType();
-      Type lBase = typeof(BaseCommandReturn<>).MakeGenericType(lCommandType);
-      foreach (Type lType in lCommandType.Assembly.GetTypes())
+      Type lReturnType;
+      lock (FReturnTypes)
       {
-        if (lType.IsSubclassOf(lBase) && !lType.IsAbstract)
+        if (!FReturnTypes.TryGetValue(lCommandType, out lReturnType))
         {
-          object lAnswer = Activator.CreateInstance(lType, aCommand.ActionCommand, aType, aMessage);
-          ExecuteInUI(new TCommandWithCallerID(lAnswer, aCommand.UserControlID), aMessage);
-          return;
+          Type lBase = typeof(BaseCommandReturn<>).MakeGenericType(lCommandType);
+          lReturnType = Array.Find(lCommandType.Assembly.GetTypes(), t => t.IsSubclassOf(lBase) && !t.IsAbstract);
+          FReturnTypes[lCommandType] = lReturnType;
         }
       }
+      if (lReturnType != null)
+        ExecuteInUI(new TCommandWithCallerID(Activator.CreateInstance(lReturnType, aCommand.ActionCommand, aType, aMessage), aCommand.UserControlID), aMessage);
     }
     #endregion
 
