@@ -1138,8 +1138,8 @@ namespace Quest.Tuning.Oracle.UIA
                             NedxtStart = DateTimeRelativeToNow(set.SearchTime.NextStart);
                         }
                         // Only a non-empty relative time goes into the "next at" message.
-                        // Otherwise the message without a time is used, and the empty string
-                        // passed to it has nothing to fill.
+                        // Otherwise the message without a time is used; its slot takes the empty
+                        // string.
                         if (NedxtStart != "")
                         {
                             _Search = String.Format(Z_IndexSearchProcessSleeping, NedxtStart);

@@ -52,7 +52,7 @@ namespace Quest.Tuning.Oracle.UIA {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to 01.
+        ///   Looks up a localized string similar to {0} {1}.
         /// </summary>
         internal static string _01 {
             get {
@@ -79,7 +79,7 @@ namespace Quest.Tuning.Oracle.UIA {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to {0} SQL improved out of {1} Affected by technique {2}.
+        ///   Looks up a localized string similar to {0} SQL improved out of {1} Affected.
         /// </summary>
         internal static string _0SQLImprovedOutOf1Affected {
             get {
@@ -106,7 +106,7 @@ namespace Quest.Tuning.Oracle.UIA {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to A connection with saved password is required for scheduled runs. {0} (Save password and Continue or Cancel for entering the password manually). {0} (Save password and Continue or Cancel for entering the password manually).
+        ///   Looks up a localized string similar to A connection with saved password is required for scheduled runs. (Save password and Continue or Cancel for entering the password manually).
         /// </summary>
         internal static string AConnectionWithSavedPasswordIsRequiredForScheduledRunsSavePasswordAndContinue {
             get {
@@ -115,7 +115,7 @@ namespace Quest.Tuning.Oracle.UIA {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to {0} under {1}.
+        ///   Looks up a localized string similar to Action under {0} in {1}.
         /// </summary>
         internal static string ActionUnder0In1 {
             get {
@@ -142,7 +142,7 @@ namespace Quest.Tuning.Oracle.UIA {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to An Index search for SQL Workload &apos;0&apos; is currently running. You can run or schedule only one Index search at a time. Continuing will stop that SQL Workloads Index search. Do you wish to continue?.
+        ///   Looks up a localized string similar to An Index search for SQL Workload &apos;{0}&apos; is currently running. You can run or schedule only one Index search at a time. Continuing will stop that SQL Workloads Index search. Do you wish to continue?.
         /// </summary>
         internal static string AnIndexSearchForSQLWorkload0IsCurrentlyRunningYouCanRunOrScheduleOnlyOneIndexSearchAtATimeContinuingWillStopThatSQLWorkloadSIndexSearchDoYouWishToContinue {
             get {
@@ -286,7 +286,7 @@ namespace Quest.Tuning.Oracle.UIA {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Click to select {0} under {1}.
+        ///   Looks up a localized string similar to Click to select action under {0} in {1}.
         /// </summary>
         internal static string ClickToSelectActionUnder0In1 {
             get {
@@ -295,7 +295,7 @@ namespace Quest.Tuning.Oracle.UIA {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Click to select {0} under {1}.
+        ///   Looks up a localized string similar to Click to select module under {0} in {1}.
         /// </summary>
         internal static string ClickToSelectModuleUnder0In1 {
             get {
@@ -394,7 +394,7 @@ namespace Quest.Tuning.Oracle.UIA {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Connected to {0}.
+        ///   Looks up a localized string similar to Connected as {0}.
         /// </summary>
         internal static string Connected0 {
             get {
@@ -430,7 +430,7 @@ namespace Quest.Tuning.Oracle.UIA {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to [Set].
+        ///   Looks up a localized string similar to ({0} Set).
         /// </summary>
         internal static string CountSet {
             get {
@@ -529,7 +529,7 @@ namespace Quest.Tuning.Oracle.UIA {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Delete Workload.
+        ///   Looks up a localized string similar to Delete Workload &quot;{0}&quot;?.
         /// </summary>
         internal static string DeleteWorkload {
             get {
@@ -583,7 +583,7 @@ namespace Quest.Tuning.Oracle.UIA {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to E*.
+        ///   Looks up a localized string similar to Error.
         /// </summary>
         internal static string Error {
             get {
@@ -691,7 +691,7 @@ namespace Quest.Tuning.Oracle.UIA {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Estimated Resource Reduction for Impacted SQL.
+        ///   Looks up a localized string similar to Estimated Resource Reduction for {0} Impacted SQL.
         /// </summary>
         internal static string EstimatedResourceReductionFor0ImpactedSQL {
             get {
@@ -700,7 +700,7 @@ namespace Quest.Tuning.Oracle.UIA {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Estimated Resource Reduction for Impacted SQL In List.
+        ///   Looks up a localized string similar to Estimated Resource Reduction for {0} Impacted SQL In List.
         /// </summary>
         internal static string EstimatedResourceReductionFor0ImpactedSQL1 {
             get {
@@ -709,7 +709,7 @@ namespace Quest.Tuning.Oracle.UIA {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Estimated Resource Reduction for Impacted SQL in List.
+        ///   Looks up a localized string similar to Estimated Resource Reduction for {0} Impacted SQL in List.
         /// </summary>
         internal static string EstimatedResourceReductionFor0ImpactedSQL2 {
             get {
@@ -871,7 +871,7 @@ namespace Quest.Tuning.Oracle.UIA {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Index Search is Not Running, Press &apos;Schedule&apos; to Activate Daily Search.
+        ///   Looks up a localized string similar to Index Search is Not Running, Press &apos;Schedule&apos; to Activate Scheduled Search.
         /// </summary>
         internal static string IndexSearchIsNotRunningPressScheduleToActi {
             get {
@@ -943,7 +943,7 @@ namespace Quest.Tuning.Oracle.UIA {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Index Search Scheduled to Run.
+        ///   Looks up a localized string similar to Index Search Scheduled to Run{0}.
         /// </summary>
         internal static string IndexSearchScheduledToRun {
             get {
@@ -1015,7 +1015,7 @@ namespace Quest.Tuning.Oracle.UIA {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to I.
+        ///   Looks up a localized string similar to Invalid.
         /// </summary>
         internal static string Invalid {
             get {
@@ -1078,7 +1078,7 @@ namespace Quest.Tuning.Oracle.UIA {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Recommendations.
+        ///   Looks up a localized string similar to Recommendations ({0}).
         /// </summary>
         internal static string lblRecommenedIndexes {
             get {
@@ -1303,7 +1303,7 @@ namespace Quest.Tuning.Oracle.UIA {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to of SQL.
+        ///   Looks up a localized string similar to # of SQL.
         /// </summary>
         internal static string OfSQL {
             get {
@@ -1366,7 +1366,7 @@ namespace Quest.Tuning.Oracle.UIA {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to QSO_Plan.Original.
+        ///   Looks up a localized string similar to Original Plan.
         /// </summary>
         internal static string OriginalPlanCaption {
             get {
@@ -1384,7 +1384,7 @@ namespace Quest.Tuning.Oracle.UIA {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Other Table Indexes_01.
+        ///   Looks up a localized string similar to Other Table Indexes ({0}.{1}).
         /// </summary>
         internal static string OtherTableIndexes01 {
             get {
@@ -1393,7 +1393,7 @@ namespace Quest.Tuning.Oracle.UIA {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Use.
+        ///   Looks up a localized string similar to Pause.
         /// </summary>
         internal static string PaUse {
             get {
@@ -1438,7 +1438,7 @@ namespace Quest.Tuning.Oracle.UIA {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to OLTP.
+        ///   Looks up a localized string similar to {0}% OLTP.
         /// </summary>
         internal static string Pcent_OLTP {
             get {
@@ -1447,7 +1447,7 @@ namespace Quest.Tuning.Oracle.UIA {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Data Warehouse.
+        ///   Looks up a localized string similar to {0}% Data Warehouse.
         /// </summary>
         internal static string PcentDataWarehouse {
             get {
@@ -1456,7 +1456,7 @@ namespace Quest.Tuning.Oracle.UIA {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to QSO_Plan.Statistics.
+        ///   Looks up a localized string similar to Plan Statistics.
         /// </summary>
         internal static string PlanStatistics {
             get {
@@ -1474,7 +1474,7 @@ namespace Quest.Tuning.Oracle.UIA {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Press &apos;Start like Run Once ImmediatelyOR &apos;Schedule&apos; like Daily at HH:MM Every Day&apos; to try again in Process page or Reset the Workload in Criteria page..
+        ///   Looks up a localized string similar to Press &apos;Start&apos; or &apos;Schedule&apos; to try again in Process page or Reset the Workload in Criteria page..
         /// </summary>
         internal static string PressStartScheduleToTryAgainInProcessPageOrResetTheWorkloadInCriteriaPage {
             get {
@@ -1483,7 +1483,7 @@ namespace Quest.Tuning.Oracle.UIA {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Press &apos;Start like Run Once ImmediatelyOR &apos;Schedule&apos; like Daily at HH:MM Every Day&apos; to try again or Reset the Workload in Criteria page..
+        ///   Looks up a localized string similar to Press &apos;Start&apos; or &apos;Schedule&apos; to try again or Reset the Workload in Criteria page..
         /// </summary>
         internal static string PressStartScheduleToTryAgainOrResetTheWorkloadInCriteriaPage {
             get {
@@ -1492,7 +1492,7 @@ namespace Quest.Tuning.Oracle.UIA {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to SQL Improvement.
+        ///   Looks up a localized string similar to {0} SQL Improvement.
         /// </summary>
         internal static string PrimaryGoalSQLImprovement {
             get {
@@ -1519,7 +1519,7 @@ namespace Quest.Tuning.Oracle.UIA {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Total.
+        ///   Looks up a localized string similar to Total ({0} Executions).
         /// </summary>
         internal static string Projection_Total {
             get {
@@ -1548,7 +1548,7 @@ namespace Quest.Tuning.Oracle.UIA {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to QSO_Plan.Recommended + QSO_Helper.CountIndex.
+        ///   Looks up a localized string similar to Recommended Plan.
         /// </summary>
         internal static string RecommendedIdxPlanCaption {
             get {
@@ -1629,7 +1629,7 @@ namespace Quest.Tuning.Oracle.UIA {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Are you sure you wish to skip searching for improvement or collect SQL again?.
+        ///   Looks up a localized string similar to Are you sure you wish to skip searching for improvement or collect SQL again from {0}?.
         /// </summary>
         internal static string ResetCollectQ {
             get {
@@ -1665,7 +1665,7 @@ namespace Quest.Tuning.Oracle.UIA {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Result Summary.
+        ///   Looks up a localized string similar to Result Summary: {0} Indexes, {1} SQL, Generated at {2}.
         /// </summary>
         internal static string ResultSummary {
             get {
@@ -1683,7 +1683,7 @@ namespace Quest.Tuning.Oracle.UIA {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Just hit refresh on this Review Tab to update with any new SQL collected since you last reviewed.
+        ///   Looks up a localized string similar to Review/Adjust Workload SQL.
         /// </summary>
         internal static string ReviewAdjustWorkloadSQL {
             get {
@@ -1710,7 +1710,7 @@ namespace Quest.Tuning.Oracle.UIA {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Scan option {0} selected..
+        ///   Looks up a localized string similar to Scan options selected..
         /// </summary>
         internal static string ScanOptionSSelected {
             get {
@@ -1764,7 +1764,7 @@ namespace Quest.Tuning.Oracle.UIA {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to ng.
+        ///   Looks up a localized string similar to Scheduling.
         /// </summary>
         internal static string Scheduling {
             get {
@@ -1791,7 +1791,7 @@ namespace Quest.Tuning.Oracle.UIA {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Search time distribution between B*Tree and Bitmap indexes: {0} OLTP, {1} Data Warehouse.
+        ///   Looks up a localized string similar to Search time distribution between B*Tree and Bitmap indexes: {0}% OLTP, {1}% Data Warehouse.
         /// </summary>
         internal static string SearchTimeDistributionBetweenBTreeAndBitmapIndexes0OLTP1DataWarehouse {
             get {
@@ -1800,7 +1800,7 @@ namespace Quest.Tuning.Oracle.UIA {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Search time distribution between B*Tree and Bitmap indexes {0}: Auto-detect.
+        ///   Looks up a localized string similar to Search time distribution between B*Tree and Bitmap indexes: Auto-detect.
         /// </summary>
         internal static string SearchTimeDistributionBetweenBTreeAndBitmapIndexesAutoDetect {
             get {
@@ -1809,7 +1809,7 @@ namespace Quest.Tuning.Oracle.UIA {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Search time distribution between B*Tree and Bitmap indexes {0}: No Bitmap.
+        ///   Looks up a localized string similar to Search time distribution between B*Tree and Bitmap indexes: No Bitmap.
         /// </summary>
         internal static string SearchTimeDistributionBetweenBTreeAndBitmapIndexesNoBitmap {
             get {
@@ -1944,7 +1944,7 @@ namespace Quest.Tuning.Oracle.UIA {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to SQL State.
+        ///   Looks up a localized string similar to {0}.
         /// </summary>
         internal static string SQLStateDisplay {
             get {
@@ -2286,7 +2286,7 @@ namespace Quest.Tuning.Oracle.UIA {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to When no further Improvement found in {0} Minutes.
+        ///   Looks up a localized string similar to When no further Improvement found in {0}.
         /// </summary>
         internal static string WhenNoFurtherImprovementFoundIn0 {
             get {
@@ -2295,7 +2295,7 @@ namespace Quest.Tuning.Oracle.UIA {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Workload on.
+        ///   Looks up a localized string similar to Workload on {0}.
         /// </summary>
         internal static string WorkloadOn {
             get {

@@ -75,7 +75,7 @@ namespace Quest.Tuning.Oracle.UIA {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to SQL tuning scripts should be run on a database at the same version and patch level as the database they were captured on..
+        ///   Looks up a localized string similar to SQL tuning scripts generated on {0} should be run on a database at the same version and patch level as the database they were captured on..
         /// </summary>
         internal static string C_ScriptIntroduction {
             get {
@@ -93,7 +93,7 @@ namespace Quest.Tuning.Oracle.UIA {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Impacted SQL Details.
+        ///   Looks up a localized string similar to Impacted SQL Details {0} of {1}: {2}.
         /// </summary>
         internal static string lblImpactedSQLDetails_Header {
             get {
@@ -130,7 +130,7 @@ namespace Quest.Tuning.Oracle.UIA {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Recommended index that may increase or reduce performance..
+        ///   Looks up a localized string similar to Recommended index {0} of {1} that may increase or reduce performance..
         /// </summary>
         internal static string lblRecommendedIndexDetailsHeader {
             get {
@@ -139,7 +139,7 @@ namespace Quest.Tuning.Oracle.UIA {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to recommended index.
+        ///   Looks up a localized string similar to {0} recommended index.
         /// </summary>
         internal static string lblRecommenedIndex {
             get {
@@ -148,7 +148,7 @@ namespace Quest.Tuning.Oracle.UIA {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to recommended indexes.
+        ///   Looks up a localized string similar to {0} recommended indexes.
         /// </summary>
         internal static string lblRecommenedIndexes {
             get {
@@ -166,7 +166,7 @@ namespace Quest.Tuning.Oracle.UIA {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Total.
+        ///   Looks up a localized string similar to Total ({0} Executions).
         /// </summary>
         internal static string Projection_Total {
             get {

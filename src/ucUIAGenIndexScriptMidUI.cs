@@ -197,7 +197,7 @@ namespace Quest.Tuning.Oracle.UIA
         return string.Empty;
       StringBuilder lScript = new StringBuilder();
       lScript.AppendLine("-- " + rcUIA.IndexScript + (CurrentSet != null ? ": " + CurrentSet.Name : string.Empty) + " (" + aGen.ResultTime + ")");
-      lScript.AppendLine("-- " + rcUIA_TempForReport.C_ScriptIntroduction);
+      lScript.AppendLine("-- " + string.Format(rcUIA_TempForReport.C_ScriptIntroduction, DateTime.Now));
       lScript.AppendLine();
       List<RecommendedIndex> lDrops = new List<RecommendedIndex>();
       foreach (RecommendedIndex lIndex in aGen.Indexes)

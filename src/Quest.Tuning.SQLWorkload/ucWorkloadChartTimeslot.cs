@@ -28,7 +28,8 @@ namespace Quest.Tuning.SQLWorkload
       Controls.Add(FSQLCountChart);
       Controls.Add(FTotalBox);
       FStatChart.LabelOf = FSQLCountChart.LabelOf = s => s.StartTimeTextShort;
-      FStatChart.NameOf = FSQLCountChart.NameOf = FieldName;
+      FStatChart.NameOf = FieldName;
+      FSQLCountChart.NameOf = d => FieldName(d) + (d == CriteriaGraphData.SQLCountOfScanned ? " scanned" : " captured");
       FStatChart.ToolTipOf = s => ToolTipText(s, true);
       FSQLCountChart.ToolTipOf = s => ToolTipText(s, false);
       FSQLCountChart.Series = new List<CriteriaGraphData> { CriteriaGraphData.SQLCountOfScanned, CriteriaGraphData.SQLCountOfSniped };
