@@ -175,7 +175,7 @@ namespace Quest.Tuning.Oracle.UIA
             new RangeValue(15, 19, "15 ~ 19 indexes"),
             new RangeValue(20, 29, "20 ~ 29 indexes"),
             new RangeValue(30, 39, "30 ~ 39 indexes"),
-            new RangeValue(40, 49, "49 ~ 49 indexes"),
+            new RangeValue(40, 49, "40 ~ 49 indexes"),
             new RangeValue(50, 69, "50 ~ 69 indexes"),
             new RangeValue(70, 99, "70 ~ 99 indexes"),
             new RangeValue(100, 199, "100 ~ 199 indexes"),
@@ -186,7 +186,7 @@ namespace Quest.Tuning.Oracle.UIA
 
         private static RangeValue[] Range_NumberOfTablesInWorkload = new RangeValue[]
         {
-            new RangeValue(0, 5, "< 5"),
+            new RangeValue(0, 4, "< 5"),
             new RangeValue(5, 9, "5 ~ 9"),
             new RangeValue(10, 19, "10 ~ 19"),
             new RangeValue(20, 29, "20 ~ 29"),

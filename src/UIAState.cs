@@ -139,9 +139,7 @@ namespace Quest.Tuning.Oracle.UIA {
 
         /// <summary>包括 working 和 pause</summary>
         public static bool IsGAStage(SetState state) {
-            // Despite the name, these are only SCScheduled and the TL states; no GA or IC state is
-            // included.
-            if (state == SetState.SCScheduled || state == SetState.TLFillingTable || state == SetState.TLAllFilled || state == SetState.TLPausedTable || state == SetState.TLPausingTable || state == SetState.TLErrorFillingTable) {
+            if (state == SetState.SCScheduled || IsAdviseStage(state)) {
                 return true;
             }
 

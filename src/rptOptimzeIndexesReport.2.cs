@@ -32,9 +32,9 @@ namespace Quest.Tuning.Oracle.UIA{
             this.dtlPlan.Visible = TParaUIA.Instance.UIAWorkloadReport_ShowImpactedSQLDetails_ExplainPlan;
             this.dtlSQLText.Visible = TParaUIA.Instance.UIAWorkloadReport_ShowImpactedSQLDetails_SQLText;
             this.dtlOtherStat.Visible = TParaUIA.Instance.UIAWorkloadReport_ShowImpactedSQLDetails_OtherStats;
-            // The chained assignment gives all three bands the Stat preference, and the
-            // per-statement handler sets the summary and projection bands again for each row.
-            this.dtlSQLSummary.Visible = this.dtlProjection.Visible = this.dtlRecommendedIndex.Visible = TParaUIA.Instance.UIAWorkloadReport_ShowImpactedSQLDetails_Stat;
+            // The chained assignment gives both bands the Stat preference, and the per-statement
+            // handler sets them again for each row.
+            this.dtlSQLSummary.Visible = this.dtlProjection.Visible = TParaUIA.Instance.UIAWorkloadReport_ShowImpactedSQLDetails_Stat;
 
             // With no generation there is nothing to bind, so the data bands are hidden and the
             // row cursors are left untouched.

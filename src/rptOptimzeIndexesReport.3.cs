@@ -238,11 +238,11 @@ namespace Quest.Tuning.Oracle.UIA
                     // The X axis line is hidden while any goal got worse and is drawn black when
                     // none did.
                     diagram.AxisX.Color = Color.Transparent;
-                    // A drop beyond -0.35 sets the axis floor to that value minus 10. A smaller
-                    // drop gets a fixed floor of -50.
+                    // A drop beyond -0.35 sets the axis floor to that value in percent minus 10. A
+                    // smaller drop gets a fixed floor of -50.
                     if (oMinChange < -0.35)
                     {
-                        oMinChange = oMinChange - 10;
+                        oMinChange = SQLWorkloadString.ToPercent(oMinChange) - 10;
                         diagram.AxisY.VisualRange.MinValue = diagram.AxisY.WholeRange.MinValue = oMinChange;
                     }
                     else

@@ -369,6 +369,7 @@ namespace Quest.Tuning.Oracle.UIA
                     //if "Schedule across sessions", and the Workload has been "sc" and "SC_COMPLETE_TIME" is NOT NULL (i.e."tl" Start for first time",
                     //then it's from the second session, the "Custom OptimizeIndexes" should NOT record.
                     case SetState.SCFillingSQL:
+                    case SetState.SCAllFilled:
                     case SetState.SCNoSQLError:
                     case SetState.SCFilledAimedSQLError:
                     case SetState.TLPartialFillingError:
@@ -1880,7 +1881,7 @@ namespace Quest.Tuning.Oracle.UIA
             Dictionary<String, String> dictionary = UIACustomUsageStatistics.UsageStatistics_Custom_OptimizeIndexes_Percentage_of_Improved_SQL_in_Viewed_Result();
             UserStatisticsCollector.Instance.SendFeatureEvent(
                                   "OptimizeIndexes"
-                                , "Custom OptimizeIndexes Percentage Improvement of Viewed Result"
+                                , "Custom OptimizeIndexes Percentage of Improved SQL in Viewed Result"
                                 , dictionary);
         }
 

@@ -295,8 +295,9 @@ namespace Quest.Tuning.Oracle.UIA
         {
             switch (aCommandReturn.Type)
             {
-                // A failed, cancelled or missing load ends the LoadGenSummary marker. Any SQLs
-                // already held are still converted for the collect source and redrawn.
+                // A finished, failed, cancelled or missing load ends the LoadGenSummary marker. Any
+                // SQLs already held are still converted for the collect source and redrawn.
+                case ReturnType.Return:
                 case ReturnType.Error:
                 case ReturnType.Cancel:
                 case ReturnType.NotExist:

@@ -1057,6 +1057,7 @@ namespace Quest.Tuning.Oracle.UIA {
                 if (aNewName != lSet.Name) {
                     Set lCopySet = lSet.IDCopy();
                     lCopySet.Name = aNewName;
+                    lCopySet.IsUserDefinedName = true;
                     ExecuteInController(UIACommand.ModifySetName, lCopySet);
                 }
             }

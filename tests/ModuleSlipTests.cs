@@ -1,0 +1,206 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using DevExpress.XtraCharts;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraPrinting.Control;
+using DevExpress.XtraReports.UI;
+using DevExpress.XtraTab;
+using Quest.Tuning.Common;
+using Quest.Tuning.Common.TabComponent;
+using Quest.Tuning.Oracle.Common;
+using Quest.Tuning.Oracle.ConnectionPoolWrapper;
+using Quest.Tuning.Oracle.SQLWorkload;
+using Quest.Tuning.Oracle.UIA;
+using Quest.Tuning.Preferences;
+using Quest.Tuning.SQLWorkload;
+using Xunit;
+using CollectCriteria = Quest.Tuning.Oracle.SQLWorkload.CollectCriteria;
+using Set = Quest.Tuning.Oracle.UIA.Set;
+
+namespace OptimizeIndexes.Tests
+{
+  /// <summary>
+  /// The module's own rules as the main window joins them: the Home summary of a search, deleting a workload whose
+  /// result was viewed, the report's sections, the Home list's rename; and the rules of the report chart and usage
+  /// statistics.
+  /// </summary>
+  [Collection("Controller")]
+  public class ModuleSlipTests : IDisposable
+  {
+    private const BindingFlags cAny = BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public;
+    private readonly TestWorld FWorld = new TestWorld("slip-tests", true);
+
+    public void Dispose()
+    {
+      FWorld.Dispose();
+    }
+
+    private static Control Command(Control aParent, string aText)
+    {
+      return TestWorld.Find<Label>(aParent, l => l.Text == aText && l.Visible);
+    }
+
+    private static Panel Row(Form aWindow, string aName)
+    {
+      return TestWorld.FindAll<Panel>(TestWorld.Find<ucRecentBrowser>(aWindow, r => true), p => p.Tag is Set).FirstOrDefault(p => p.Controls["name"].Text == aName);
+    }
+
+    private static T Shown<T>(Form aWindow) where T : Control
+    {
+      return TestWorld.Find<T>(aWindow, c => c.Visible);
+    }
+
+    private static void ShowTab(Form aWindow, int aIndex)
+    {
+      TestWorld.Find<XtraTabControl>(TestWorld.Find<ucThirdPageTabControl>(aWindow, t => true), t => true).SelectedTabPageIndex = aIndex;
+    }
+
+    /// <summary>Whether the controller has delivered aCommand's answer of aType since its aFrom-th delivery.</summary>
+    private bool Answered(UIACommand aCommand, ReturnType aType, int aFrom = 0)
+    {
+      lock (FWorld.Answers)
+        return FWorld.Answers.Skip(aFrom).Any(a => a.ActionCommand is CommandReturn r && r.Command == aCommand && r.Type == aType);
+    }
+
+    [Fact]
+    public void ASearchIsSummarisedOnHomeItsViewedResultIsReportedWithoutStatisticsAndTheWorkloadDeleted()
+    {
+      // A workload of the statements SALES ran for the OrderEntry module, collected from the SQL area.
+      string lID = ((List<Set>)FWorld.Run(UIACommand.NewSet, new Set { Name = "Order entry" }))[0].ID;
+      Set lCriteria = new Set
+      {
+        ID = lID, State = SetState.SetupCriteria, ConnectionProfile = TestWorld.Profile, ParsingSchema = "SALES", SourceConnectionProfile = TestWorld.Profile,
+        SourceParsingSchema = "SALES", CollectCriteria = new CollectCriteria { Source = CollectSource.SQLArea, SQLSchema = "SALES", Module = "OrderEntry" }
+      };
+      FWorld.Run(UIACommand.ModifyCollectCriteria, lCriteria);
+      FWorld.Run(UIACommand.StartCollect, lCriteria);
+      // The report's sections: recommended indexes without the statements' statistics.
+      foreach (TParaBase.ParameterKey lKey in new[] { TParaBase.ParameterKey.UIAWorkloadReport_ShowWorkloadSummary, TParaBase.ParameterKey.UIAWorkloadReport_ShowIndexScripts,
+        TParaBase.ParameterKey.UIAWorkloadReport_ShowImpactedSQL, TParaBase.ParameterKey.UIAWorkloadReport_ShowImpactedSQLDetails_Stat })
+        TConnectionManager.SetParameterValue(lKey, "F");
+      TConnectionManager.SetParameterValue(TParaBase.ParameterKey.UIAWorkloadReport_ShowRecommendedIndexes, "T");
+      // The engine holds the search after its first result until the test lets it go on.
+      ManualResetEvent lHeld = new ManualResetEvent(false), lGoOn = new ManualResetEvent(false);
+      ControllerTestEngine.Handler = (c, r) => FWorld.Engine.Execute(c, x =>
+      {
+        r(x);
+        if (x.Contains("<" + UIAXMLConsts.XML_Gen + " ") && ControllerTestEngine.NameOf(c) == UIAString.From(UIACommand.StartIndex))
+          lGoOn.WaitOne(lHeld.Set() ? 20000 : 0);
+      });
+      List<string> lSaid = new List<string>();
+      TestWorld.InUI(() =>
+      {
+        using (Form lWindow = FWorld.ShowMainWindow())
+        {
+          TestWorld.Click(Row(lWindow, "Order entry").Controls["name"]);
+          ShowTab(lWindow, 1);
+          TestWorld.Pump(() => Shown<ucUIAAdvise>(lWindow) != null && TestWorld.Find<Control>(lWindow, c => c.Name == "btnStart").Enabled);
+          TestWorld.Click(TestWorld.Find<Control>(lWindow, c => c.Name == "btnStart"));
+
+          // While it searches, Home's summary of the active workload shows its best result so far.
+          TestWorld.Pump(() => lHeld.WaitOne(0));
+          TestWorld.Click(TestWorld.Find<LinkLabel>(lWindow, l => l.Text == "Home"));
+          ucUIAHomeMidUI lHome = Shown<ucUIAHomeMidUI>(lWindow);
+          Control lIndexes = TestWorld.Find<Control>(lHome, c => c.Name == "lblNumIndex");
+          TestWorld.Pump(() => lIndexes.Visible && lIndexes.Text != rcUIA.NotAvailable);
+          lGoOn.Set();
+
+          // The finished search's result summary, and its report.
+          TestWorld.Pump(() => Answered(UIACommand.StartIndex, ReturnType.Return));
+          int lSeen;
+          lock (FWorld.Answers)
+            lSeen = FWorld.Answers.Count;
+          TestWorld.Click(Row(lWindow, "Order entry").Controls["name"]);
+          TestWorld.Pump(() => Answered(UIACommand.LoadSet, ReturnType.Return, lSeen));
+          ShowTab(lWindow, 2);
+          TestWorld.Pump(() => Answered(UIACommand.LoadGenSummary, ReturnType.Return));
+          GridView lIndexView = (GridView)TestWorld.Find<GridControl>(lWindow, g => g.Name == "gridIndex").MainView;
+          List<string> lIndexNames = Enumerable.Range(0, lIndexView.RowCount).Select(i => ((RecommendedIndex)lIndexView.GetRow(i)).Name).ToList();
+          Assert.NotEmpty(lIndexNames);
+          TestWorld.Click(TestWorld.Find<Control>(lWindow, c => c.Name == "hypReport"));
+          PrintControl lPreview = null;
+          TestWorld.Pump(() => (lPreview = Shown<PrintControl>(lWindow)) != null && lPreview.PrintingSystem?.Document != null);
+          List<string> lTexts = lPreview.PrintingSystem.Document.Texts.ToList();
+          Assert.All(lIndexNames, n => Assert.Contains(n, lTexts));
+
+          // Home deletes the workload whose result was viewed, once the user confirms.
+          TestWorld.Click(TestWorld.Find<LinkLabel>(lWindow, l => l.Text == "Home"));
+          TestWorld.WhenShown(f => f.GetType().Name == "MessageBoxForm", f =>
+          {
+            f.FormClosed += (s, e) => TestWorld.AnswerMessage(DialogResult.OK, lSaid);
+            f.DialogResult = DialogResult.Yes;
+          });
+          TestWorld.Click(Command(Row(lWindow, "Order entry"), "Delete"));
+          Assert.Empty(lSaid);
+          TestWorld.Pump(() => Row(lWindow, "Order entry") == null);
+        }
+      });
+      Assert.DoesNotContain((List<Set>)FWorld.Run(UIACommand.LoadSetList, true), s => s.ID == lID);
+    }
+
+    [Fact]
+    public void ANameGivenOnHomeStaysWhenASourceIsChosen()
+    {
+      string lID = ((List<Set>)FWorld.Run(UIACommand.NewSet, new Set { Name = "Monday" }))[0].ID;
+      TestWorld.InUI(() =>
+      {
+        using (Form lWindow = FWorld.ShowMainWindow())
+        {
+          Panel lRow = Row(lWindow, "Monday");
+          TestWorld.Click(Command(lRow, "Rename"));
+          TextBox lEdit = TestWorld.Find<TextBox>(lRow, t => t.Visible);
+          lEdit.Text = "Weekly orders";
+          TestWorld.Press(lEdit, Keys.Enter);
+          TestWorld.Click(Row(lWindow, "Weekly orders").Controls["name"]);
+          TestWorld.Pump(() => Shown<ucUIAChooseSource>(lWindow) != null);
+          TestWorld.Click(TestWorld.Find<Control>(lWindow, c => c.Name == "btnSQLArea"));
+          TestWorld.Pump(() => Shown<ucUIACriteriaInputMidUI>(lWindow) != null);
+          Assert.Equal("Weekly orders", TestWorld.Find<ucThirdPageTabControl>(lWindow, t => true).SessionName);
+        }
+      });
+      Assert.Equal("Weekly orders", ((List<Set>)FWorld.Run(UIACommand.LoadSetList, true)).Single(s => s.ID == lID).Name);
+    }
+
+    [Theory]
+    [InlineData(SetState.SCAllFilled, true)]
+    [InlineData(SetState.GAPausedIndexes, false)]
+    public void OnlyTheStartOfACollectedWorkloadIsTheSessionsFirst(SetState aState, bool aFirst)
+    {
+      typeof(UIAMidLvl).GetField("FCurrentSet", cAny).SetValue(null, new Set { ID = "1", State = aState });
+      using (ucUIAAdvise lPage = new ucUIAAdvise())
+        Assert.Equal(aFirst, typeof(ucUIAAdvise).GetMethod("IsTheSessionFirstTimeClickStart", cAny).Invoke(lPage, null));
+    }
+
+    [Fact]
+    public void UsageBucketsHoldTheCountsTheirLabelsName()
+    {
+      UIACustomUsageStatistics.CurrentSet = new Set { NumberOfTableToRecommendIndexes = 5 };
+      UIACustomUsageStatistics.CurrentGen = new Gen { Counters = new GenCounters { Index = 45 } };
+      Assert.Equal("5 ~ 9", UIACustomUsageStatistics.UsageStatistics_Custom_OptimizeIndexes_Number_of_Tables_in_Workload()["Number of Tables in Workload"]);
+      Assert.Equal("40 ~ 49 indexes", UIACustomUsageStatistics.UsageStatistics_Custom_OptimizeIndexes_Indexes_Recommended_in_Viewed_Result()["Indexes Recommended in Viewed Result"]);
+    }
+
+    [Fact]
+    public void TheReportChartReachesDownToAGoalThatGotMuchWorse()
+    {
+      // Cost halved; I/O tripled, a change of -200%.
+      GoalStat lStat = new GoalStat();
+      lStat.Original[Goal.Cost] = lStat.Original[Goal.IO] = 100;
+      lStat.Improved[Goal.Cost] = 50;
+      lStat.Improved[Goal.IO] = 300;
+      Gen lGen = new Gen { Goal = Goal.Cost, Stat = new TimeslotStat<GoalStat> { Total = lStat } };
+      using (ucUIAWorkloadReport lPage = new ucUIAWorkloadReport())
+      using (rptOptimzeIndexesReport lReport = new rptOptimzeIndexesReport(new Set(), lGen, lPage))
+      {
+        lReport.UpdateSummary(lGen);
+        XRChart lChart = (XRChart)typeof(rptOptimzeIndexesReport).GetField("devExpressReportChart1", cAny).GetValue(lReport);
+        Assert.True(Convert.ToDouble(((XYDiagram)lChart.Diagram).AxisY.WholeRange.MinValue) <= -200);
+      }
+    }
+  }
+}
