@@ -38,6 +38,7 @@ namespace DevExpress.XtraGrid.Views.Base
     private int FFocusedRowHandle = GridControl.InvalidRowHandle;
     private GridColumn FFocusedColumn;
     private object FOwnDataSource;
+    private IBindingList FBindingList;
     private bool FDataBuilt;
 
     public ColumnView()
@@ -90,7 +91,14 @@ namespace DevExpress.XtraGrid.Views.Base
       if (FDataRows.Count > 0) FFocusedRowHandle = FVisibleRows.Count > 0 ? FirstDataOrVisible() : 0;
       RaiseDataSourceChanged();
       LayoutChanged();
-      if (lPrev != FFocusedRowHandle || FFocusedRowHandle != GridControl.InvalidRowHandle) FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(lPrev, FFocusedRowHandle));
+      if (lPrev != FFocusedRowHandle || FFocusedRowHandle != GridControl.InvalidRowHandle) RaiseFocusMoved(lPrev);
+    }
+
+    /// <summary>The view moved the focus itself (its list loaded or changed): a multi-select view selects the focused row, then FocusedRowChanged.</summary>
+    private void RaiseFocusMoved(int aPrev)
+    {
+      if (IsMultiSelect && IsDataRow(FFocusedRowHandle)) SelectOnly(FFocusedRowHandle);
+      FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(aPrev, FFocusedRowHandle));
     }
 
     private int FirstDataOrVisible() { return GroupColumnCount > 0 && FVisibleRows.Count > 0 ? FVisibleRows[0] : 0; }
@@ -103,7 +111,7 @@ namespace DevExpress.XtraGrid.Views.Base
       if (FDataRows.Count == 0) FFocusedRowHandle = GridControl.InvalidRowHandle;
       else if (!IsValidRowHandle(FFocusedRowHandle)) FFocusedRowHandle = lPrev >= FDataRows.Count ? FDataRows.Count - 1 : FirstDataOrVisible();
       LayoutChanged();
-      if (lPrev != FFocusedRowHandle) FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(lPrev, FFocusedRowHandle));
+      if (lPrev != FFocusedRowHandle) RaiseFocusMoved(lPrev);
     }
 
     protected virtual void BuildData()
@@ -111,6 +119,7 @@ namespace DevExpress.XtraGrid.Views.Base
       FDataBuilt = true;
       FUnboundCache.Clear();
       FListRows = ListSourceHelper.GetRows(DataSource);
+      FollowList(FListRows as IBindingList);
       var lOldSelected = new HashSet<int>(FSelected);
       FSelected.Clear();
       FDataRows.Clear();
@@ -123,6 +132,17 @@ namespace DevExpress.XtraGrid.Views.Base
       if (SortInfo.Count > 0) FDataRows.Sort(CompareListRows);
       BuildGroups();
     }
+
+    /// <summary>Listens to the shown list's changes (rows added, removed, changed) to show them, as the grid does.</summary>
+    private void FollowList(IBindingList aList)
+    {
+      if (FBindingList == aList) return;
+      if (FBindingList != null) FBindingList.ListChanged -= List_ListChanged;
+      FBindingList = aList;
+      if (aList != null) aList.ListChanged += List_ListChanged;
+    }
+
+    private void List_ListChanged(object sender, ListChangedEventArgs e) { RefreshData(); }
 
     private bool IsListRowVisible(int aListIndex)
     {
