@@ -8,6 +8,9 @@ namespace DevExpress.XtraEditors
 {
   public class LookUpEditBase : PopupBaseEdit
   {
+    private object FChosenKey;
+    private bool FChosen;
+
     public LookUpEditBase() { Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor; }
     public new RepositoryItemLookUpEditBase Properties { get { return (RepositoryItemLookUpEditBase)base.Properties; } }
     protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemLookUpEditBase(); }
@@ -30,8 +33,9 @@ namespace DevExpress.XtraEditors
       Action lChoose = () =>
       {
         var lIndex = lList.SelectedIndex;
+        FChosen = lIndex >= 0 && lIndex < lItems.Count;
+        if (FChosen) FChosenKey = lItems[lIndex].Key;
         ClosePopup();
-        if (lIndex >= 0 && lIndex < lItems.Count) EditValue = lItems[lIndex].Key;
       };
       lList.MouseClick += (s, e) => lChoose();
       lList.KeyDown += (s, e) => { if (e.KeyCode == Keys.Enter) lChoose(); };
@@ -39,6 +43,14 @@ namespace DevExpress.XtraEditors
     }
 
     protected virtual int DropDownRows { get { return 7; } }
+
+    /// <summary>The row picked in the drop-down becomes EditValue as it closes, before Closed is raised, as the look-up does.</summary>
+    protected override void OnPopupClosed(DevExpress.XtraEditors.Controls.PopupCloseMode aMode)
+    {
+      if (FChosen) EditValue = FChosenKey;
+      FChosen = false;
+      base.OnPopupClosed(aMode);
+    }
 
     /// <summary>The data source row whose ValueMember equals aValue, or null.</summary>
     public object GetDataSourceRowByKeyValue(object aValue)
