@@ -18,10 +18,13 @@ namespace Quest.Tuning.Common
     }
 
     /// <summary>
-    /// Hiding a dialog ends it, as closing does (under Mono a hidden dialog left its owner disabled).
+    /// Hiding a dialog ends it, as closing does (under Mono a hidden dialog left its owner disabled). A dialog shown
+    /// again starts with no result, as ShowDialog does on .NET (Mono keeps the last one, so the hide did not end it).
     /// </summary>
     protected override void SetVisibleCore(bool value)
     {
+      if (value && Modal)
+        DialogResult = DialogResult.None;
       if (!value && Modal && DialogResult == DialogResult.None)
         DialogResult = DialogResult.Cancel;
       else
