@@ -191,17 +191,7 @@ namespace OptimizeIndexes.Tests
           {
             GridView lView = (GridView)TestWorld.Find<GridControl>(f, g => g.Name == "gridControl1").MainView;
             // The user picks once the list has loaded and nothing more arrives (its end focuses the first row).
-            int lDelivered = -1;
-            TestWorld.Pump(() =>
-            {
-              int lNow;
-              lock (FWorld.Answers)
-                lNow = FWorld.Answers.Count;
-              bool lQuiet = lNow == lDelivered;
-              lDelivered = lNow;
-              System.Threading.Thread.Sleep(300);
-              return lQuiet && lView.RowCount == 2;
-            });
+            FWorld.Settle(() => lView.RowCount == 2);
             for (int i = 0; i < lView.RowCount; i++)
               lListed.Add(((Set)lView.GetRow(i)).Name);
             int lTuesday = lListed.IndexOf("Tuesday");

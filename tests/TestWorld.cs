@@ -151,6 +151,22 @@ namespace OptimizeIndexes.Tests
       Assert.True(Wait(aCondition));
     }
 
+    /// <summary>The UI thread handles what comes until the controller has delivered nothing more for a while and aCondition holds.</summary>
+    public void Settle(Func<bool> aCondition)
+    {
+      int lSeen = -1;
+      Pump(() =>
+      {
+        int lNow;
+        lock (Answers)
+          lNow = Answers.Count;
+        bool lQuiet = lNow == lSeen;
+        lSeen = lNow;
+        Thread.Sleep(300);
+        return lQuiet && aCondition();
+      });
+    }
+
     public static IEnumerable<T> FindAll<T>(Control aParent, Func<T, bool> aWhich) where T : Control
     {
       foreach (Control lChild in aParent.Controls)
