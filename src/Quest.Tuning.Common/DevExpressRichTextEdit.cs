@@ -191,6 +191,9 @@ namespace Quest.Tuning.Common
         string lValue = lIndex >= 0 ? aArg(lIndex) : null;
         if (lValue != null)
         {
+          // A value right after a control word (\b, \fs16) would be read as part of it: a space ends the word.
+          if (lValue.Length > 0 && EndsInControlWord(lResult))
+            lResult.Append(' ');
           lResult.Append(lValue);
           i += lLength;
         }
@@ -201,6 +204,28 @@ namespace Quest.Tuning.Common
         }
       }
       return lResult.ToString();
+    }
+
+    private static bool EndsInControlWord(StringBuilder aRtf)
+    {
+      int i = aRtf.Length - 1;
+      while (i >= 0 && char.IsDigit(aRtf[i]))
+        i--;
+      if (i >= 0 && i < aRtf.Length - 1 && aRtf[i] == '-')
+        i--;
+      int lLetters = i;
+      while (i >= 0 && (aRtf[i] >= 'a' && aRtf[i] <= 'z' || aRtf[i] >= 'A' && aRtf[i] <= 'Z'))
+        i--;
+      if (i == lLetters || i < 0 || aRtf[i] != '\\')
+        return false;
+      // An even run of backslashes is escaped ones, then the letters are text.
+      int lSlashes = 0;
+      while (i >= 0 && aRtf[i] == '\\')
+      {
+        lSlashes++;
+        i--;
+      }
+      return lSlashes % 2 == 1;
     }
 
     private static int PlaceholderAt(string aText, int aPos, out int aLength)
@@ -226,20 +251,19 @@ namespace Quest.Tuning.Common
     {
       if (FLinks.Count == 0 || TextLength == 0)
         return null;
+      // The index is of the character boundary nearest the point: the character under it may be the one before.
       int lIndex = GetCharIndexFromPosition(aPoint);
+      if (lIndex > 0 && GetPositionFromCharIndex(lIndex).X > aPoint.X)
+        lIndex--;
+      // The point must be on that character, not beside or below its line's end.
+      Point lCharPos = GetPositionFromCharIndex(lIndex);
+      Point lNextPos = GetPositionFromCharIndex(Math.Min(lIndex + 1, TextLength));
+      int lRight = lIndex + 1 < TextLength && lNextPos.Y == lCharPos.Y ? lNextPos.X : lCharPos.X + Font.Height / 2;
+      if (aPoint.X < lCharPos.X || aPoint.X > lRight || aPoint.Y < lCharPos.Y || aPoint.Y > lCharPos.Y + Font.Height + 2)
+        return null;
       foreach (TLink lLink in FLinks)
-      {
-        if (lIndex < lLink.Start || lIndex >= lLink.Start + lLink.Length)
-          continue;
-        // The nearest character of a point past a line's end is that line's last one: check the point is on it.
-        Point lCharPos = GetPositionFromCharIndex(lIndex);
-        Point lNextPos = GetPositionFromCharIndex(Math.Min(lIndex + 1, TextLength));
-        if (aPoint.X < lCharPos.X - 1 || aPoint.Y < lCharPos.Y - 1)
-          return null;
-        if (lNextPos.Y == lCharPos.Y && lIndex + 1 < TextLength && aPoint.X > lNextPos.X + 1)
-          return null;
-        return lLink;
-      }
+        if (lIndex >= lLink.Start && lIndex < lLink.Start + lLink.Length)
+          return lLink;
       return null;
     }
 
@@ -292,7 +316,22 @@ namespace Quest.Tuning.Common
 
     protected override void OnHandleCreated(EventArgs e)
     {
+      // Mono gives the whole text the control's own font and colour as the handle is made: the formatting (links) is
+      // put back, less the paragraph mark Mono's RTF ends its last line with.
+      string lRtf = TextLength > 0 ? Rtf : null;
       base.OnHandleCreated(e);
+      if (lRtf != null)
+      {
+        FFormatting = true;
+        try
+        {
+          Rtf = lRtf.Remove(lRtf.LastIndexOf(@"\par"), 4);
+        }
+        finally
+        {
+          FFormatting = false;
+        }
+      }
       if (FDesignedHeight < 0)
         FDesignedHeight = Height;
       FitHeight();
