@@ -69,10 +69,13 @@ namespace Quest.Tuning.Common
       lSize = new Size(Math.Max(lSize.Width, PopupFormMinSize.Width), Math.Max(lSize.Height, PopupFormMinSize.Height));
       bool lBar = ShowPopupCloseButton || PopupSizeable;
 
-      Panel lFrame = new Panel { Size = new Size(lSize.Width, lSize.Height + (lBar ? cBarHeight : 0)), Padding = Padding.Empty, BackColor = BackColor };
+      // The frame keeps the panel's font (the drop-down's own is larger) and has its window before the panel goes in:
+      // Mono does not move a panel's window into a frame whose window comes later, and the popup showed empty.
+      Panel lFrame = new Panel { Size = new Size(lSize.Width, lSize.Height + (lBar ? cBarHeight : 0)), Padding = Padding.Empty, BackColor = BackColor, Font = Font };
       if (Parent != null)
         Parent.Controls.Remove(this);
       Dock = DockStyle.Fill;
+      lFrame.CreateControl();
       lFrame.Controls.Add(this);
       if (lBar)
         lFrame.Controls.Add(CreateBar(lFrame));
@@ -141,8 +144,6 @@ namespace Quest.Tuning.Common
         return;
       FPopup = null;
       Panel lFrame = FFrame;
-      if (PopupSizeable && lFrame.Height > cBarHeight)
-        FPopupFormSize = new Size(lFrame.Width, lFrame.Height - cBarHeight);
       InPopup = false;
       BeginInvokeOrRun(() =>
       {

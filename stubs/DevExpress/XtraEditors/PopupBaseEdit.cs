@@ -70,6 +70,8 @@ namespace DevExpress.XtraEditors
         FDropDown = new ToolStripDropDown { Padding = Padding.Empty, AutoSize = true };
         FDropDown.Closing += (s, e) =>
         {
+          // A click on the editor is not an outside click: its own click closes the popup, which would otherwise reopen at once.
+          if (e.CloseReason == ToolStripDropDownCloseReason.AppClicked && ClientRectangle.Contains(PointToClient(MousePosition))) { e.Cancel = true; return; }
           var lQuery = new CancelEventArgs();
           QueryCloseUp?.Invoke(this, lQuery);
           if (lQuery.Cancel && e.CloseReason != ToolStripDropDownCloseReason.CloseCalled) e.Cancel = true;

@@ -18,8 +18,10 @@ namespace DevExpress.XtraEditors
       if (lControl == null) return null;
       lControl.OwnerEdit = this;
       lControl.InPopup = true;
-      if (lControl.Parent != null && !(lControl.Parent is ToolStrip)) { lControl.HomeParent = lControl.Parent; lControl.Parent.Controls.Remove(lControl); }
+      // It keeps the font it has on its page (the drop-down's own is larger) and sits at the drop-down's corner.
+      if (lControl.Parent != null && !(lControl.Parent is ToolStrip)) { lControl.HomeParent = lControl.Parent; lControl.Font = lControl.Font; lControl.Parent.Controls.Remove(lControl); }
       lControl.Dock = DockStyle.None;
+      lControl.Location = Point.Empty;
       lControl.Visible = true;
       return lControl;
     }

@@ -18,6 +18,8 @@ namespace DevExpress.XtraEditors
     {
       SetInnerControl(FSpin);
       FSpin.ValueChanged += (s, e) => SetEditValueFromInner(FSpin.Value);
+      // A typed number is the value at once, as the arrows make it: Tab or Return in a drop-down may not validate the box.
+      FSpin.TextChanged += (s, e) => { decimal lTyped; if (decimal.TryParse(FSpin.Text, out lTyped)) SetEditValueFromInner(lTyped); };
       base.EditValue = 0m;
       Size = new Size(100, 20);
       OnPropertiesChanged();
