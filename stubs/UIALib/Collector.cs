@@ -252,9 +252,11 @@ namespace UIALib
           lLines[i] = lLines[i].TrimEnd().Substring(0, lLines[i].TrimEnd().Length - o.ContinChar.Length) + " ";
       }
       string lBody = string.Join("\n", lLines);
-      if (!o.SkipComment)
+      // A program source's SQL stands in its string literals; any other text is read as a script.
+      bool lProgram = s.Type == ScanType.File && SqlReader.IsProgramSource(s.FileName);
+      if (!o.SkipComment && !lProgram)
         lBody = System.Text.RegularExpressions.Regex.Replace(lBody, @"--|/\*|\*/", m => new string(' ', m.Length));
-      List<Tuple<int, string>> lFound = SqlReader.Split(lBody);
+      List<Tuple<int, string>> lFound = lProgram ? SqlReader.SplitSource(lBody, s.FileName, o.SkipComment, o.MatchKeyWord) : SqlReader.Split(lBody, o.MatchKeyWord);
       ScannedSQLs lAll = new ScannedSQLs();
       for (int i = 0; i < lFound.Count && !r.Job.Stopping; i++)
       {
@@ -327,7 +329,7 @@ namespace UIALib
         List<Gathered> lGathered;
         try
         {
-          lGathered = Gather(lSet);
+          lGathered = Gather(lSet, r.Job);
         }
         catch (Exception ex)
         {
@@ -336,21 +338,25 @@ namespace UIALib
           Send(r, lSet, SetState.SCErrorFillingSQL, null, null);
           throw;
         }
+        if (!r.Job.Stopping)
+        {
+          WorkloadSQLs lSQLs = Build(lSet, lGathered);
+          lock (lSet)
+          {
+            lSet.SQLs = lSQLs;
+            lSet.SQLCounters = WorkloadStore.Count(lSQLs);
+            lSet.UpdatedPlanSQLID = -1;
+          }
+          for (int i = 0; i < lSQLs.Count && !r.Job.Stopping; i += 20)
+            Send(r, lSet, SetState.SCFillingSQL, null, lSQLs.Skip(i).Take(20));
+        }
+        // A stop while the statements are gathered aborts the collection.
         if (r.Job.Stopping)
         {
           Send(r, lSet, SetState.SCAbortingSQL, null, null);
           Send(r, lSet, SetState.SCAbortedSQL, null, null);
           return;
         }
-        WorkloadSQLs lSQLs = Build(lSet, lGathered);
-        lock (lSet)
-        {
-          lSet.SQLs = lSQLs;
-          lSet.SQLCounters = WorkloadStore.Count(lSQLs);
-          lSet.UpdatedPlanSQLID = -1;
-        }
-        for (int i = 0; i < lSQLs.Count; i += 20)
-          Send(r, lSet, SetState.SCFillingSQL, null, lSQLs.Skip(i).Take(20));
       }
       Validate(r, lSet);
     }
@@ -376,18 +382,22 @@ namespace UIALib
       r.Send(lDoc);
     }
 
-    private static List<Gathered> Gather(Set aSet)
+    /// <summary>The statements of the set's source; a stop asked for ends the gathering early.</summary>
+    private static List<Gathered> Gather(Set aSet, Job aJob)
     {
       CollectCriteria c = aSet.CollectCriteria ?? new CollectCriteria { Source = CollectSource.SGA };
       List<Gathered> lList = new List<Gathered>();
       if (c.Source == CollectSource.Manual)
       {
         List<ScannedSQL> lScanned = (c.ScannedSQLs ?? new ScannedSQLs()).ToList();
-        foreach (ScannedSQL s in lScanned.Any(x => x.Selected) ? lScanned.Where(x => x.Selected) : lScanned)
+        foreach (ScannedSQL s in (lScanned.Any(x => x.Selected) ? lScanned.Where(x => x.Selected) : lScanned).TakeWhile(x => !aJob.Stopping))
         {
-          Gathered g = new Gathered { Key = s.ID, Text = s.SQLText };
+          Gathered g = new Gathered { Text = s.SQLText };
           g.Keys["SOURCE"] = s.Source ?? s.SourceType ?? "";
           g.Keys["FILE_OR_OBJECT"] = s.FileOrObject ?? "";
+          // A statement from a database object runs as the object's owner.
+          if (s.SourceType != "File" && !string.IsNullOrEmpty(s.PathOrOwner))
+            g.Keys["OWNER"] = s.PathOrOwner;
           g.Info["LINE"] = s.Line;
           g.Info["COLUMN"] = s.Column;
           g.Total["REF"] = Math.Max(1, s.REF);
@@ -398,7 +408,7 @@ namespace UIALib
       OracleSession lSession = Engine.Session(aSet.SourceConnectionProfile ?? aSet.ConnectionProfile);
       if (c.Source == CollectSource.SGA)
       {
-        foreach (DataRow lRow in lSession.GetSqlArea(null, null, null).Rows)
+        foreach (DataRow lRow in lSession.GetSqlArea(null, null, null).Select().TakeWhile(x => !aJob.Stopping))
         {
           if (!Matches(Str(lRow, "PARSING_SCHEMA_NAME"), c.SQLSchema) || !Matches(Str(lRow, "MODULE"), c.Module) || !Matches(Str(lRow, "ACTION"), c.Action))
             continue;
@@ -426,7 +436,7 @@ namespace UIALib
       if (lSnaps.Count == 0)
         lSnaps = DaySnapshots(lSession, c.Date).Select().Select(s => (int)Num(s, "SNAP_ID")).ToList();
       Dictionary<string, Gathered> lByID = new Dictionary<string, Gathered>();
-      foreach (DataRow lRow in (SnapshotStats(lSession, lSnaps) ?? new DataTable()).Rows)
+      foreach (DataRow lRow in (SnapshotStats(lSession, lSnaps) ?? new DataTable()).Select().TakeWhile(x => !aJob.Stopping))
       {
         if (!Passes(lRow, c))
           continue;
@@ -462,7 +472,8 @@ namespace UIALib
       foreach (Gathered g in aGathered.Where(x => !string.IsNullOrWhiteSpace(x.Text)))
       {
         int lID = lSQLs.Count;
-        WorkloadSQL s = new WorkloadSQL(lID.ToString()) { Name = "SQL " + (lID + 1), CollectedSQLID = lID.ToString(), CollectedSQLName = g.Key, SQLText = g.Text.Trim() };
+        // A statement without an id of its own (manual or scanned SQL) is named as the SQL tab names it.
+        WorkloadSQL s = new WorkloadSQL(lID.ToString()) { Name = "SQL " + (lID + 1), CollectedSQLID = lID.ToString(), CollectedSQLName = g.Key ?? "SQL " + (lID + 1), SQLText = g.Text.Trim() };
         string lConverted = SqlReader.RemoveSelectInto(s.SQLText);
         if (lConverted != null)
         {
@@ -495,13 +506,19 @@ namespace UIALib
       return lSQLs;
     }
 
-    /// <summary>The schemas a table without schema is looked for in: the target's, the statement's own, the session's.</summary>
+    /// <summary>
+    /// The schemas a table without schema is looked for in: the owner of the object the statement was scanned from
+    /// alone, else the target's, the statement's own and the session's.
+    /// </summary>
     internal static IEnumerable<string> Schemas(Set aSet, WorkloadSQL aSQL, OracleSession aSession)
     {
-      object lSchema = null;
+      object lSchema = null, lOwner = null;
       if (aSQL.SQLKeyList != null)
+      {
         aSQL.SQLKeyList.TryGetValue("PARSING_SCHEMA_NAME", out lSchema);
-      return new[] { aSet.ParsingSchema, lSchema as string, aSession.CurrentSchema };
+        aSQL.SQLKeyList.TryGetValue("OWNER", out lOwner);
+      }
+      return lOwner != null ? new[] { lOwner as string } : new[] { aSet.ParsingSchema, lSchema as string, aSession.CurrentSchema };
     }
 
     /// <summary>Explains the statements on the target, from where the last pause left off, in batches.</summary>

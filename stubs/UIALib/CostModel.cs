@@ -67,6 +67,8 @@ namespace UIALib
     public TableInfo Table;
     public string Alias;
     public readonly Dictionary<string, PredKind> Filters = new Dictionary<string, PredKind>();
+    /// <summary>The range operators the statement compares each column with, as written.</summary>
+    public readonly Dictionary<string, List<string>> Ranges = new Dictionary<string, List<string>>();
     public readonly List<Tuple<string, BoundTable, string>> Joins = new List<Tuple<string, BoundTable, string>>();
     public readonly HashSet<string> Columns = new HashSet<string>();
     public bool All;
@@ -219,6 +221,12 @@ namespace UIALib
           PredKind lKind;
           if (!lCol.Item1.Filters.TryGetValue(lCol.Item2, out lKind) || lPred.Kind < lKind)
             lCol.Item1.Filters[lCol.Item2] = lPred.Kind;
+          if (lPred.Kind == PredKind.Range)
+          {
+            if (!lCol.Item1.Ranges.ContainsKey(lCol.Item2))
+              lCol.Item1.Ranges[lCol.Item2] = new List<string>();
+            lCol.Item1.Ranges[lCol.Item2].Add(lPred.Op);
+          }
         }
       }
       foreach (ColRef lRef in aShape.Referenced)
@@ -290,7 +298,7 @@ namespace UIALib
       }
     }
 
-    private static string PredText(string aColumn, PredKind aKind)
+    private static string PredText(BoundTable aTable, string aColumn, PredKind aKind)
     {
       string lColumn = aColumn.Contains("(") ? aColumn : "\"" + aColumn + "\"";
       switch (aKind)
@@ -298,7 +306,8 @@ namespace UIALib
         case PredKind.Eq: return lColumn + "=:B";
         case PredKind.In: return lColumn + " IN (:B)";
         case PredKind.Like: return lColumn + " LIKE :B";
-        default: return lColumn + ">=:B";
+        // The statement's own comparisons; BETWEEN as Oracle shows it, from and to.
+        default: return string.Join(" AND ", aTable.Ranges[aColumn].SelectMany(o => o == "BETWEEN" ? new[] { ">=", "<=" } : new[] { o }).Select(o => lColumn + o + ":B"));
       }
     }
 
@@ -326,7 +335,7 @@ namespace UIALib
       Access lBest = new Access
       {
         IO = Math.Ceiling(B / 8) + 1, Rows = R, Card = lCard,
-        Node = new PlanNode { Operation = "TABLE ACCESS", Options = "FULL", Owner = t.Owner, Object = t.Name, Filter = Join(lFilters.Select(f => PredText(f.Key, f.Value))) }
+        Node = new PlanNode { Operation = "TABLE ACCESS", Options = "FULL", Owner = t.Owner, Object = t.Name, Filter = Join(lFilters.Select(f => PredText(aTable, f.Key, f.Value))) }
       };
       double lBestTotal = lBest.IO + SortIO(aOrder, lCard);
       foreach (IndexDef lIndex in aIndexes)
@@ -359,7 +368,7 @@ namespace UIALib
         PlanNode lScan = new PlanNode
         {
           Operation = lIndex.Bitmap ? "BITMAP INDEX" : "INDEX", Options = lIndex.Bitmap ? (lRange ? "RANGE SCAN" : "SINGLE VALUE") : lUnique ? "UNIQUE SCAN" : lPrefix == 0 ? "FULL SCAN" : "RANGE SCAN",
-          Owner = lIndex.Owner, Object = lIndex.Name, Cost = Height(R) + lLeaf, Card = lRows, Access = Join(lUsed.Select(c => PredText(c, lFilters[c])))
+          Owner = lIndex.Owner, Object = lIndex.Name, Cost = Height(R) + lLeaf, Card = lRows, Access = Join(lUsed.Select(c => PredText(aTable, c, lFilters[c])))
         };
         if (lIndex.Bitmap)
         {
@@ -373,7 +382,7 @@ namespace UIALib
           lNode = new PlanNode
           {
             Operation = "TABLE ACCESS", Options = "BY INDEX ROWID", Owner = t.Owner, Object = t.Name, Cost = lIO, Card = lCard,
-            Filter = Join(lFilters.Where(f => !lUsed.Contains(f.Key)).Select(f => PredText(f.Key, f.Value)))
+            Filter = Join(lFilters.Where(f => !lUsed.Contains(f.Key)).Select(f => PredText(aTable, f.Key, f.Value)))
           };
           lNode.Children.Add(lScan);
         }

@@ -61,6 +61,8 @@ namespace UIALib
     /// <summary>Null while it runs; "Abort" or "Pause" once asked to stop.</summary>
     public volatile string StopKind;
     public readonly ManualResetEvent Done = new ManualResetEvent(false);
+    /// <summary>Set once someone listens to its messages.</summary>
+    public readonly ManualResetEvent Linked = new ManualResetEvent(false);
 
     public bool Stopping
     {
@@ -79,6 +81,7 @@ namespace UIALib
         }
         FListeners.Add(aListener);
         lLast = FLast;
+        Linked.Set();
       }
       if (lLast != null)
         aListener(lLast);
@@ -104,6 +107,8 @@ namespace UIALib
   public class Engine : ISQLTuningEngine
   {
     private const int cSuccess = (int)UIA_RESULT.UIA_RESULT_SUCCESS;
+    /// <summary>How long (ms) a job nobody asked for waits for the program to link up before it runs.</summary>
+    private const int cLinkupWait = 10000;
     private readonly List<Job> FJobs = new List<Job>();
     private Action<string> FUnsolicited;
     internal readonly WorkloadStore Store;
@@ -223,6 +228,11 @@ namespace UIALib
     /// </summary>
     internal void RunJob(Request r, Action<Request> aWork)
     {
+      RunJob(Begin(r), r, aWork);
+    }
+
+    private Job Begin(Request r)
+    {
       Job lJob = new Job { SetID = r.Set == null ? null : r.Set.ID, Command = r.Command, Xml = r.Xml };
       lock (FJobs)
       {
@@ -233,43 +243,55 @@ namespace UIALib
         r.Job = lJob;
         FJobs.Add(lJob);
       }
+      return lJob;
+    }
+
+    private void RunJob(Job aJob, Request r, Action<Request> aWork)
+    {
       try
       {
         aWork(r);
-        if (lJob.Stopping)
-          lJob.Send("<" + lJob.StopKind + "/>");
+        if (aJob.Stopping)
+          aJob.Send("<" + aJob.StopKind + "/>");
       }
       catch (Exception ex)
       {
         if (!(ex is EngineError || ex is OracleDbException))
           TLogMessage.SendException(LogCategory.error, ex);
-        lJob.Send(TNonDispatchCOMError.ToXML(ex.Message));
+        aJob.Send(TNonDispatchCOMError.ToXML(ex.Message));
       }
       finally
       {
         lock (FJobs)
-          FJobs.Remove(lJob);
-        lJob.Done.Set();
+          FJobs.Remove(aJob);
+        aJob.Done.Set();
       }
     }
 
-    /// <summary>Starts a job nobody asked for (a schedule came due) and tells the program so it can link up.</summary>
+    /// <summary>
+    /// Starts a job nobody asked for (a schedule came due): tells the program so it can link up, and once it has (or
+    /// has not within a while) runs it, so that the program sees every message to the last.
+    /// </summary>
     internal void StartUnsolicited(Request r, Action<Request> aWork)
     {
-      new Thread(() => RunJob(r, aWork)) { IsBackground = true, Name = "UIALib " + r.Command }.Start();
-      Thread.Sleep(100);
-      NotifyRunning();
+      Job lJob = Begin(r);
+      bool lTold = NotifyRunning(new List<Job> { lJob });
+      new Thread(() =>
+      {
+        if (lTold)
+          lJob.Linked.WaitOne(cLinkupWait);
+        RunJob(lJob, r, aWork);
+      }) { IsBackground = true, Name = "UIALib " + r.Command }.Start();
     }
 
-    /// <summary>The PreSQLSelection status listing the running commands, on the channel UIReady left open.</summary>
-    private void NotifyRunning()
+    /// <summary>The PreSQLSelection status listing the running commands aJobs, on the channel UIReady left open.</summary>
+    private bool NotifyRunning(List<Job> aJobs)
     {
-      List<Job> lJobs;
-      lock (FJobs)
-        lJobs = FJobs.ToList();
       Action<string> lTo = FUnsolicited;
-      if (lTo != null && lJobs.Count > 0)
-        lTo(UIAXML.WriteRunningCommands(lJobs.Select(j => j.SetID).ToList(), lJobs.Select(j => j.Command).ToList(), lJobs.Select(j => j.Xml).ToList()));
+      if (lTo == null || aJobs.Count == 0)
+        return false;
+      lTo(UIAXML.WriteRunningCommands(aJobs.Select(j => j.SetID).ToList(), aJobs.Select(j => j.Command).ToList(), aJobs.Select(j => j.Xml).ToList()));
+      return true;
     }
 
     private void Linkup(XElement aCommand, Action<string> aReply)
@@ -305,7 +327,14 @@ namespace UIALib
       r.Send(UIAXML.WriteUIReady(lRunning == 0 ? 0 : 1));
       // The list goes out once this call has returned, so the program takes it as unsolicited.
       if (lRunning > 0)
-        ThreadPool.QueueUserWorkItem(o => { Thread.Sleep(500); NotifyRunning(); });
+        ThreadPool.QueueUserWorkItem(o =>
+        {
+          Thread.Sleep(500);
+          List<Job> lJobs;
+          lock (FJobs)
+            lJobs = FJobs.ToList();
+          NotifyRunning(lJobs);
+        });
     }
 
     private static readonly Dictionary<SetState, SetState> FRepair = new Dictionary<SetState, SetState>

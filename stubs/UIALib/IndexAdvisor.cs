@@ -162,10 +162,20 @@ namespace UIALib
       int lMaxIndexes = lOptions.MaxNumIndex > 0 ? lOptions.MaxNumIndex : TConnectionManager.GetIntParameterValue(TParaBase.ParameterKey.DEFAULT_NUM_OF_RECOMMENDED_INDEX);
       List<IndexDef> lChosen = new List<IndexDef>();
       Func<List<IndexDef>, Func<TableInfo, IEnumerable<IndexDef>>> lIndexesOf = c => t => t.Indexes.Concat(c.Where(i => i.Table == t));
+      // A search stopped before goes on from the indexes of its latest result.
+      Gen lLatest;
+      lock (lSet)
+        lLatest = lSet.Gens == null ? null : lSet.Gens.GetLatest();
+      if (lLatest != null && lLatest.Indexes != null)
+        lChosen = lCandidates.Where(c => lLatest.Indexes.Any(x => x.TableSchema == c.Table.Owner && x.TableName == c.Table.Name && x.Columns.SequenceEqual(c.Columns)
+          && (x.IndexTypeString == "BITMAP") == c.Bitmap)).ToList();
       foreach (Item lItem in lItems)
-        lItem.Original = lItem.Current = CostModel.Explain(lItem.Bound, lIndexesOf(lChosen), lUpkeep);
+      {
+        lItem.Original = CostModel.Explain(lItem.Bound, lIndexesOf(new List<IndexDef>()), lUpkeep);
+        lItem.Current = CostModel.Explain(lItem.Bound, lIndexesOf(lChosen), lUpkeep);
+      }
       double lOriginal = lItems.Sum(i => i.Weight * i.Original.Figures.Get(lGoal));
-      double lTotal = lOriginal;
+      double lTotal = lItems.Sum(i => i.Weight * i.Current.Figures.Get(lGoal));
       DateTime lGAStart = DateTime.Now;
       DateTime lLastImprove = lGAStart;
       lock (lSet)
@@ -407,7 +417,7 @@ namespace UIALib
         s.IndexIDs = aChosen.Where(x => i.Current.Used.Contains(x)).Select(x => x.ID).ToList();
         s.NumIndex = s.IndexIDs.Count;
         s.OriginalSQLStatus = SQLState.Adviced;
-        s.ProjectionStats = new ProjectionStats { TimeslotID = "Total", Total = Projection(new[] { i }, null) };
+        s.ProjectionStats = new ProjectionStats { TimeslotID = "", Total = Projection(new[] { i }, null) };
         lGen.SQLs.Add(s);
         if (s.ImprovedPlanStat.IsBetter(aGoal))
         {
@@ -436,8 +446,9 @@ namespace UIALib
       List<string> lSlots = aItems.Where(i => i.SQL.NumOfExecution != null).SelectMany(i => i.SQL.NumOfExecution.Timeslots.Keys).Distinct().OrderBy(k => k).ToList();
       foreach (string lSlot in lSlots)
         lGen.Stat.Timeslots[lSlot] = Stat(aItems, lSlot);
-      lGen.ProjectionStats = lSlots.Count == 0 ? new List<ProjectionStats> { new ProjectionStats { TimeslotID = "Total", Total = Projection(aItems, null) } }
-        : lSlots.Select(lSlot => new ProjectionStats { TimeslotID = lSlot, Total = Projection(aItems, lSlot) }).ToList();
+      // The whole period (TimeslotID "") and each timeslot.
+      lGen.ProjectionStats = new List<ProjectionStats> { new ProjectionStats { TimeslotID = "", Total = Projection(aItems, null) } };
+      lGen.ProjectionStats.AddRange(lSlots.Select(lSlot => new ProjectionStats { TimeslotID = lSlot, Total = Projection(aItems, lSlot) }));
       return lGen;
     }
 

@@ -30,6 +30,8 @@ namespace UIALib
     public ColRef Col;
     public PredKind Kind;
     public ColRef Other;
+    /// <summary>The operator as written: =, &lt;, &lt;=, &gt;, &gt;=, IN, LIKE or BETWEEN.</summary>
+    public string Op;
   }
 
   internal class TableRef
@@ -55,7 +57,7 @@ namespace UIALib
   internal static class SqlReader
   {
     private static readonly Regex FToken = new Regex(@"\s+|--[^\n]*|/\*.*?\*/|'(?:[^']|'')*'|""[^""]*""|:\w+|\?|\d+(?:\.\d+)?|[A-Za-z_][\w$#]*|<=|>=|<>|!=|\|\||.", RegexOptions.Singleline);
-    private static readonly Regex FStart = new Regex(@"\b(SELECT|INSERT|UPDATE|DELETE|MERGE|WITH)\b", RegexOptions.IgnoreCase);
+    private static readonly Regex FStart = new Regex(@"(SELECT|INSERT|UPDATE|DELETE|MERGE|WITH)$", RegexOptions.IgnoreCase);
     private static readonly HashSet<string> FKeywords = new HashSet<string>(("SELECT FROM WHERE JOIN INNER LEFT RIGHT FULL OUTER CROSS NATURAL ON USING GROUP ORDER BY HAVING " +
       "UNION ALL MINUS INTERSECT CONNECT START SET VALUES INTO WHEN THEN ELSE END AND OR NOT IN IS NULL LIKE BETWEEN AS WITH FETCH FOR UPDATE DELETE " +
       "INSERT MERGE MATCHED PARTITION SAMPLE DISTINCT CASE EXISTS ASC DESC NULLS FIRST LAST OFFSET ROWS ONLY PRIOR SYSDATE ROWNUM LEVEL").Split(' '));
@@ -71,9 +73,10 @@ namespace UIALib
     #region Statements in a text
     /// <summary>
     /// The statements of aText: split at ';' and at lines holding only '/', each starting at its first
-    /// SELECT/INSERT/UPDATE/DELETE/MERGE/WITH (so SQL inside PL/SQL is found). Item1 is the offset in aText.
+    /// SELECT/INSERT/UPDATE/DELETE/MERGE/WITH (so SQL inside PL/SQL is found). Item1 is the offset in aText. With
+    /// aWholeWord a keyword counts only as a word of its own; without, also where a longer word ends in it ("xSELECT").
     /// </summary>
-    public static List<Tuple<int, string>> Split(string aText)
+    public static List<Tuple<int, string>> Split(string aText, bool aWholeWord)
     {
       List<Tuple<int, string>> lResult = new List<Tuple<int, string>>();
       int lStart = 0;
@@ -83,11 +86,11 @@ namespace UIALib
         bool lSlash = lMatch.Value == "/" && LineOnly(lText, lMatch.Index);
         if (lMatch.Value == ";" || lSlash)
         {
-          Add(lResult, lText, lStart, lMatch.Index);
+          Add(lResult, lText, lStart, lMatch.Index, aWholeWord);
           lStart = lMatch.Index + 1;
         }
       }
-      Add(lResult, lText, lStart, lText.Length);
+      Add(lResult, lText, lStart, lText.Length, aWholeWord);
       return lResult;
     }
 
@@ -98,17 +101,18 @@ namespace UIALib
       return aText.Substring(lBegin, (lEnd < 0 ? aText.Length : lEnd) - lBegin).Trim() == "/";
     }
 
-    private static void Add(List<Tuple<int, string>> aList, string aText, int aFrom, int aTo)
+    private static void Add(List<Tuple<int, string>> aList, string aText, int aFrom, int aTo, bool aWholeWord)
     {
       string lChunk = aText.Substring(aFrom, aTo - aFrom);
       // The statement starts at its first keyword outside comments and strings.
       foreach (Match lMatch in FToken.Matches(lChunk))
       {
-        if (FStart.IsMatch(lMatch.Value) && lMatch.Length == FStart.Match(lMatch.Value).Length)
+        Match lKeyword = FStart.Match(lMatch.Value);
+        if (lKeyword.Success && (lKeyword.Index == 0 || (!aWholeWord && (char.IsLetter(lMatch.Value[0]) || lMatch.Value[0] == '_'))))
         {
-          string lSQL = lChunk.Substring(lMatch.Index).Trim();
+          string lSQL = lChunk.Substring(lMatch.Index + lKeyword.Index).Trim();
           if (lSQL.Length > 0)
-            aList.Add(Tuple.Create(aFrom + lMatch.Index, lSQL));
+            aList.Add(Tuple.Create(aFrom + lMatch.Index + lKeyword.Index, lSQL));
           return;
         }
       }
@@ -130,6 +134,107 @@ namespace UIALib
       foreach (Tok lTok in Tokens(aSQL))
         lText.Append(lText.Length > 0 ? " " : "").Append(lTok.Text);
       return lText.ToString();
+    }
+    #endregion
+
+    #region Statements in a program source
+    /// <summary>How a program language writes comments and string literals and joins literals into one string.</summary>
+    private class Language
+    {
+      public string[] Line = { "//" };
+      public string[][] Block = { new[] { "/*", "*/" } };
+      public string Quotes = "\"'";
+      /// <summary>Whether three quotes open a literal of many lines.</summary>
+      public bool Triple;
+      /// <summary>A backslash escapes the next character; otherwise a doubled quote stands for one.</summary>
+      public bool Backslash = true;
+      /// <summary>The operators between two literals that make one string of them (literals side by side join too).</summary>
+      public string[] Joins = { "+" };
+    }
+
+    private static readonly Language FC = new Language { Triple = true };
+    private static readonly Dictionary<string, Language> FLanguages = new Dictionary<string, Language>(StringComparer.OrdinalIgnoreCase)
+    {
+      { ".java", FC }, { ".c", FC }, { ".cpp", FC }, { ".h", FC }, { ".cs", FC }, { ".pc", FC },
+      { ".php", new Language { Line = new[] { "//", "#" }, Joins = new[] { "." } } },
+      { ".py", new Language { Line = new[] { "#" }, Block = new string[0][], Triple = true } },
+      { ".vb", new Language { Line = new[] { "'" }, Block = new string[0][], Quotes = "\"", Backslash = false, Joins = new[] { "&", "+", "_" } } },
+      { ".pas", new Language { Block = new[] { new[] { "{", "}" }, new[] { "(*", "*)" } }, Quotes = "'", Backslash = false } },
+      { ".cob", new Language { Line = new[] { "*>" }, Block = new string[0][], Backslash = false, Joins = new[] { "&" } } }
+    };
+
+    /// <summary>Whether aFileName is a program source (by its extension), whose SQL stands in its string literals.</summary>
+    public static bool IsProgramSource(string aFileName)
+    {
+      return FLanguages.ContainsKey(System.IO.Path.GetExtension(aFileName ?? ""));
+    }
+
+    private static bool At(string aText, int aPos, string aWhat)
+    {
+      return string.CompareOrdinal(aText, aPos, aWhat, 0, aWhat.Length) == 0;
+    }
+
+    /// <summary>
+    /// The statements in the string literals of the program source aText (aFileName gives its language): literals
+    /// joined by the language's operators, or side by side, make one string, read as Split reads a script. Item1 is
+    /// the offset in aText where the statement starts. With aSkipComment, literals inside comments are passed over.
+    /// </summary>
+    public static List<Tuple<int, string>> SplitSource(string aText, string aFileName, bool aSkipComment, bool aWholeWord)
+    {
+      Language l = FLanguages[System.IO.Path.GetExtension(aFileName)];
+      List<Tuple<int, string>> lResult = new List<Tuple<int, string>>();
+      StringBuilder lString = new StringBuilder();
+      List<int> lAt = new List<int>();
+      Action lEnd = () =>
+      {
+        lResult.AddRange(Split(lString.ToString(), aWholeWord).Select(x => Tuple.Create(lAt[x.Item1], x.Item2)));
+        lString.Clear();
+        lAt.Clear();
+      };
+      for (int i = 0; i < aText.Length;)
+      {
+        string[] lBlock = aSkipComment ? l.Block.FirstOrDefault(b => At(aText, i, b[0])) : null;
+        if (char.IsWhiteSpace(aText[i]))
+          i++;
+        else if (aSkipComment && l.Line.Any(c => At(aText, i, c)))
+          i = aText.IndexOf('\n', i) < 0 ? aText.Length : aText.IndexOf('\n', i);
+        else if (lBlock != null)
+          i = aText.IndexOf(lBlock[1], i + lBlock[0].Length) < 0 ? aText.Length : aText.IndexOf(lBlock[1], i + lBlock[0].Length) + lBlock[1].Length;
+        else if (l.Quotes.IndexOf(aText[i]) >= 0)
+        {
+          // A literal ends at its line's end, but for a C# verbatim (@"...") or a triple-quoted one.
+          char lQuote = aText[i];
+          bool lVerbatim = i > 0 && aText[i - 1] == '@';
+          string lClose = l.Triple && At(aText, i, new string(lQuote, 3)) ? new string(lQuote, 3) : lQuote.ToString();
+          for (i += lClose.Length; i < aText.Length; i++)
+          {
+            bool lDoubled = (!l.Backslash || lVerbatim) && lClose.Length == 1 && At(aText, i, new string(lQuote, 2));
+            if ((At(aText, i, lClose) && !lDoubled) || (aText[i] == '\n' && !lVerbatim && lClose.Length == 1))
+              break;
+            lAt.Add(i);
+            if (lDoubled)
+              i++;
+            else if (l.Backslash && !lVerbatim && aText[i] == '\\' && i + 1 < aText.Length)
+            {
+              char lEscaped = aText[++i];
+              lString.Append(lEscaped == 'n' ? '\n' : lEscaped == 't' ? '\t' : lEscaped == 'r' ? '\r' : lEscaped);
+              continue;
+            }
+            lString.Append(aText[i]);
+          }
+          i = Math.Min(aText.Length, i + lClose.Length);
+        }
+        else if (lString.Length > 0 && l.Joins.Any(j => At(aText, i, j)))
+          i += l.Joins.First(j => At(aText, i, j)).Length;
+        else
+        {
+          // Anything else ends the string the literals so far make.
+          lEnd();
+          i++;
+        }
+      }
+      lEnd();
+      return lResult;
     }
     #endregion
 
@@ -351,7 +456,7 @@ namespace UIALib
       ColRef lCol = ColBefore(t, i);
       if (lCol == null)
         return;
-      Pred lPred = new Pred { Col = lCol };
+      Pred lPred = new Pred { Col = lCol, Op = t[i].Text };
       switch (t[i].Text)
       {
         case "=": lPred.Kind = PredKind.Eq; break;
