@@ -113,6 +113,8 @@ namespace Quest.Tuning.Oracle.UIA
                 BaseUI.SetDisplayText(TStatusBarID.BottomLine, "");
                 BaseUI.SetDisplayText(TStatusBarID.Result, "");
                 BaseUI.SetDisplayText(TStatusBarID.BottomLine2, "");
+                BaseUI.SetDisplayText(TStatusBarID.Message01, "");
+                BaseUI.SetDisplayText(TStatusBarID.TaskStatus, "");
                 BaseUI.SetProgressbarVisible(false);
             }
         }

@@ -944,21 +944,19 @@ namespace Quest.Tuning.Oracle.UIA
                 case SetState.SCPausingPlan:
                 case SetState.SCErrorFillingPlan:
 
-                case SetState.TLPausedTable:
                 case SetState.TLPausingTable:
                 case SetState.TLErrorFillingTable:
 
-                case SetState.ICPausedIndexCandidates:
                 case SetState.ICPausingIndexCandidates:
                 case SetState.ICErrorFillingIndexCandidates:
 
-                case SetState.GAPausedIndexes:
                 case SetState.GAPausingIndexes:
                 case SetState.GAErrorFillingIndexes:
                     {
                         // Paused, pausing and error states show their state message without
-                        // looking at progress. The "StillScheduling" error variants are not listed
-                        // here, so they fall through and return an empty string.
+                        // looking at progress. Not listed, so giving an empty string: the paused
+                        // search states (TL, IC, GA: a finished or stopped search rests there and
+                        // goes on with Start, not Resume) and the "StillScheduling" error variants.
                         return ToStateMessage(state);
                     }
 

@@ -6,6 +6,7 @@ using System.Text;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using Quest.Tuning.Common;
+using Quest.Tuning.MessageBox;
 using Quest.Tuning.Oracle.Common;
 using Quest.Tuning.Oracle.SQLWorkload;
 
@@ -230,7 +231,8 @@ namespace Quest.Tuning.Oracle.UIA
     }
 
     /// <summary>
-    /// Prints the script in a fixed-width font, long lines wrapped, after the user picked the printer.
+    /// Prints the script in a fixed-width font, long lines wrapped, after the user picked the printer; a printing
+    /// error is shown to the user.
     /// </summary>
     public void PrintScript()
     {
@@ -260,7 +262,16 @@ namespace Quest.Tuning.Oracle.UIA
           e.HasMorePages = lNext < lLines.Count;
         };
         if (lDialog.ShowDialog(this) == DialogResult.OK)
-          lDocument.Print();
+        {
+          try
+          {
+            lDocument.Print();
+          }
+          catch (Exception ex)
+          {
+            ShowMessage.Error(ex.Message, MessageBoxButtons.OK);
+          }
+        }
       }
     }
     #endregion

@@ -139,7 +139,7 @@ namespace OptimizeIndexes.Tests
 
     private static string UsageLog
     {
-      get { return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "OptimizeIndexes", "UsageStatistics.log"); }
+      get { return Path.Combine(TParaBase.SettingsFolder, "UsageStatistics.log"); }
     }
 
     private static List<string> UsageLinesSince(long aLength)

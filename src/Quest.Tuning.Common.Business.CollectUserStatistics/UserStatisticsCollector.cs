@@ -2,12 +2,13 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Text;
+using Quest.Tuning.Preferences;
 
 namespace Quest.Tuning.Common.Business.CollectUserStatistics
 {
   /// <summary>
   /// Records feature-use events (a feature, a description, optional custom values; entering and leaving a feature)
-  /// one line each in UsageStatistics.log in the user's application data folder.
+  /// one line each in UsageStatistics.log in the settings folder.
   /// </summary>
   public class UserStatisticsCollector
   {
@@ -75,7 +76,7 @@ namespace Quest.Tuning.Common.Business.CollectUserStatistics
     {
       try
       {
-        string lFolder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "OptimizeIndexes");
+        string lFolder = TParaBase.SettingsFolder;
         lock (FLock)
         {
           Directory.CreateDirectory(lFolder);

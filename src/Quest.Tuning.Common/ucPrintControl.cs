@@ -6,6 +6,7 @@ using DevExpress.XtraPrinting;
 using DevExpress.XtraPrinting.Control;
 using DevExpress.XtraPrinting.Preview;
 using DevExpress.XtraReports.UI;
+using Quest.Tuning.MessageBox;
 using Quest.Tuning.Oracle.ConnectionPoolWrapper;
 using Quest.Tuning.Preferences;
 
@@ -13,8 +14,8 @@ namespace Quest.Tuning.Common
 {
   /// <summary>
   /// Preview of a report with its toolbar (print, export, zoom) and the report options: which sections the report
-  /// holds and how plans are drawn. An option change is stored at once and raises OnRegChange, on which the owner
-  /// builds the report again.
+  /// holds and how plans are drawn, as stored when a report is shown. An option change is stored at once and raises
+  /// OnRegChange, on which the owner builds the report again. A print or export error is shown to the user.
   /// </summary>
   public class ucPrintControl : BaseXtraUserControl
   {
@@ -90,7 +91,7 @@ namespace Quest.Tuning.Common
     public event EventHandler OnRegChange;
 
     /// <summary>
-    /// The report shown; setting one creates its document and shows it.
+    /// The report shown; setting one shows the stored options, creates its document and shows it.
     /// </summary>
     public XtraReport Report
     {
@@ -103,7 +104,10 @@ namespace Quest.Tuning.Common
         try
         {
           if (value != null)
+          {
+            LoadOptions();
             value.CreateDocument();
+          }
           printControl.PrintingSystem = value == null ? null : value.PrintingSystem;
         }
         finally
@@ -125,7 +129,17 @@ namespace Quest.Tuning.Common
 
     private void AddCommand(ToolStrip aBar, string aText, PrintingSystemCommand aCommand)
     {
-      aBar.Items.Add(aText, null, (s, e) => printControl.ExecCommand(aCommand));
+      aBar.Items.Add(aText, null, (s, e) =>
+      {
+        try
+        {
+          printControl.ExecCommand(aCommand);
+        }
+        catch (Exception ex)
+        {
+          ShowMessage.Error(ex.Message, MessageBoxButtons.OK);
+        }
+      });
     }
 
     private void LoadOptions()

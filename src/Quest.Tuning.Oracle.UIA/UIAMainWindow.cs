@@ -30,7 +30,7 @@ namespace Quest.Tuning.Oracle.UIA
       MenuStrip lMenu = new MenuStrip();
       ToolStripMenuItem lFile = new ToolStripMenuItem("&File");
       lFile.DropDownItems.Add("&New SQL Workload", null, (s, e) => Send(ControllerAction.NewSet_QAIT, UIAControl.Desc, null));
-      lFile.DropDownItems.Add("&Close All SQL Workloads", null, (s, e) => Send(ControllerAction.CloseAllOpenedSet, UIAControl.Desc, null));
+      lFile.DropDownItems.Add("&Close All SQL Workloads", null, (s, e) => CloseAll());
       lFile.DropDownItems.Add(new ToolStripSeparator());
       lFile.DropDownItems.Add("&Preferences...", null, (s, e) => ShowPreferences());
       lFile.DropDownItems.Add(new ToolStripSeparator());
@@ -44,6 +44,16 @@ namespace Quest.Tuning.Oracle.UIA
     private object Send(object aAction, UIAControl aControl, object aArgument)
     {
       return FBaseUI.ExecuteInUI(new TCommandWithCallerID(aAction, aControl), aArgument);
+    }
+
+    /// <summary>
+    /// Closes every opened workload and shows Home, as the tab's close button does for one.
+    /// </summary>
+    private void CloseAll()
+    {
+      Send(ControllerAction.CloseAllOpenedSet, UIAControl.Desc, null);
+      Send(UIToUI.SetCurrentSet, UIAControl.MainMid, null);
+      Send(UIToUI.ShowUI, UIAControl.MainMid, UIAControl.Desc);
     }
 
     /// <summary>
