@@ -1257,6 +1257,7 @@ namespace Quest.Tuning.Oracle.UIA
             comboEdtGoal.EditValue = null;
 #pragma warning restore 612, 618
             ucAdvancedOption1.Clear();
+            chkRchEdtPercent.Checked = chkRchEdtStagnantDuration.Checked = chkRchEdtTotalDuration.Checked = false;
             percentGoal = 0;
             processDura = new TimeSpan();
             stagnantDura = new TimeSpan();

@@ -117,6 +117,22 @@ namespace OptimizeIndexes.Tests
       return lForm;
     }
 
+    /// <summary>The UI thread handles what comes until nothing more arrives from the controller (within 300 ms).</summary>
+    public void Settle()
+    {
+      int lDelivered = -1;
+      Pump(() =>
+      {
+        int lNow;
+        lock (Answers)
+          lNow = Answers.Count;
+        bool lQuiet = lNow == lDelivered;
+        lDelivered = lNow;
+        Thread.Sleep(300);
+        return lQuiet;
+      });
+    }
+
     #region The user's hand
     /// <summary>Runs aAction on a UI thread of its own, to its end.</summary>
     public static void InUI(Action aAction)

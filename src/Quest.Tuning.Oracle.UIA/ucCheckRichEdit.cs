@@ -13,6 +13,8 @@ namespace Quest.Tuning.Oracle.UIA
   {
     private readonly CheckBox FCheck = new CheckBox();
     private readonly DevExpressRichTextEdit FRichEdit = new DevExpressRichTextEdit();
+    private string FRtf;
+    private object[] FArgsAndLinks;
 
     public event EventHandler CheckedChanged;
     public event LinkClickedEventHandler LinkClicked;
@@ -36,6 +38,27 @@ namespace Quest.Tuning.Oracle.UIA
       Size = new Size(260, 22);
     }
 
+    /// <summary>
+    /// A text given before the box had its handle loses its links' colour as the handle comes: it is given again.
+    /// </summary>
+    protected override void OnCreateControl()
+    {
+      base.OnCreateControl();
+      if (FRtf != null)
+        FRichEdit.RtfFormatWithLink(FRtf, FArgsAndLinks);
+    }
+
+    /// <summary>
+    /// A box whose window was made early (its text measured before its parent had a window) and hidden when the parent's
+    /// came is left outside the parent under Mono, so it would never show: its window is made again.
+    /// </summary>
+    protected override void SetVisibleCore(bool value)
+    {
+      if (value && IsHandleCreated && !Created)
+        RecreateHandle();
+      base.SetVisibleCore(value);
+    }
+
     public bool Checked
     {
       get { return FCheck.Checked; }
@@ -49,6 +72,8 @@ namespace Quest.Tuning.Oracle.UIA
 
     public void RtfFormatWithLink(string aRtf, params object[] aArgsAndLinks)
     {
+      FRtf = aRtf;
+      FArgsAndLinks = aArgsAndLinks;
       FRichEdit.RtfFormatWithLink(aRtf, aArgsAndLinks);
     }
   }

@@ -262,13 +262,14 @@ namespace UIALib
     /// Per statement and table: single columns of its filters and joins, the equality columns (most selective first)
     /// alone, with the first range column, with the ORDER BY columns and after a join column, and the GROUP BY
     /// columns; within the options' column limit, function-based only when allowed, bitmap for few distinct values
-    /// when the data-warehouse share and the bitmap choice allow it. Candidates an existing index already leads with
+    /// when the bitmap choice is auto-detect, or user-defined with a data-warehouse share of at least half (the share
+    /// counts only then, as the options page shows it only then). Candidates an existing index already leads with
     /// are left out.
     /// </summary>
     private static List<IndexDef> Candidates(List<Item> aItems, AdvancedOption aOptions)
     {
       int lMaxLength = aOptions.MaxLenCompositeIndex > 0 ? aOptions.MaxLenCompositeIndex : TConnectionManager.GetIntParameterValue(TParaBase.ParameterKey.DEFAULT_COMPOSITE_COLUMN_NUM);
-      bool lBitmap = aOptions.BitmapProbabilityType != BitmapProbabilityType.NoBitmap && aOptions.DWDegreePercent >= 50;
+      bool lBitmap = aOptions.BitmapProbabilityType == BitmapProbabilityType.Auto || aOptions.BitmapProbabilityType == BitmapProbabilityType.User && aOptions.DWDegreePercent >= 50;
       HashSet<TableInfo> lChanged = new HashSet<TableInfo>(aItems.Where(i => i.Bound.Type != TSQLStatementType.Select).Select(i => i.Bound.Tables[0].Table));
       Dictionary<string, IndexDef> lResult = new Dictionary<string, IndexDef>();
       Action<TableInfo, IEnumerable<string>, bool> lAdd = (t, aColumns, aIsBitmap) =>

@@ -1,0 +1,183 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using Quest.Tuning.Common.TabComponent;
+using Quest.Tuning.Oracle.Common;
+using Quest.Tuning.Oracle.SQLWorkload;
+using Quest.Tuning.Oracle.UIA;
+using Quest.Tuning.SQLWorkload;
+using Xunit;
+using CollectCriteria = Quest.Tuning.Oracle.SQLWorkload.CollectCriteria;
+using Set = Quest.Tuning.Oracle.UIA.Set;
+
+namespace OptimizeIndexes.Tests
+{
+  /// <summary>
+  /// The Process tab's stop conditions and advanced options in the main window as the program builds it, on workloads
+  /// collected from the sample database (its SQL area or a statement given) through the controller and the engine
+  /// stand-in.
+  /// </summary>
+  [Collection("Controller")]
+  public class StopConditionTests : IDisposable
+  {
+    private const string cProfile = "SYSTEM@ORCL";
+    private static readonly string[] cBoxes = { "chkRchEdtPercent", "chkRchEdtStagnantDuration", "chkRchEdtTotalDuration" };
+    private readonly TestWorld FWorld = new TestWorld("stop-tests", true);
+
+    public void Dispose()
+    {
+      FWorld.Dispose();
+    }
+
+    /// <summary>A workload collected as SALES: from the SQL area, the statements SALES parsed for aModule; else aManual.</summary>
+    private string Collect(string aName, string aModule, string aManual = null)
+    {
+      string lID = ((List<Set>)FWorld.Run(UIACommand.NewSet, new Set { Name = aName }))[0].ID;
+      Set lCriteria = new Set
+      {
+        ID = lID, State = SetState.SetupCriteria, ConnectionProfile = cProfile, ParsingSchema = "SALES", SourceConnectionProfile = cProfile, SourceParsingSchema = "SALES",
+        CollectCriteria = new CollectCriteria { Source = CollectSource.SQLArea, SQLSchema = "SALES", Module = aModule }
+      };
+      if (aManual != null)
+        lCriteria.CollectCriteria = new CollectCriteria { Source = CollectSource.Manual, ScannedSQLs = new ScannedSQLs { new ScannedSQL { ID = "1", Selected = true, SQLText = aManual } } };
+      FWorld.Run(UIACommand.ModifyCollectCriteria, lCriteria);
+      FWorld.Run(UIACommand.StartCollect, lCriteria);
+      return lID;
+    }
+
+    private StopCondition Stored(string aID)
+    {
+      return ((List<Set>)FWorld.Run(UIACommand.LoadSet, new Set { ID = aID, Datatypes = new List<Datatype> { Datatype.StopCondition } }))
+        .Select(s => s.StopCondition).FirstOrDefault(s => s != null);
+    }
+
+    /// <summary>
+    /// The user opens the workload from Home's list and clicks the Process tab; then the page's loads and saves are
+    /// answered (nothing more arrives), so none is left on its way to a window that is gone.
+    /// </summary>
+    private ucUIAAdvise OpenProcessTab(Form aWindow, string aName)
+    {
+      ucThirdPageTabControl lHeader = TestWorld.Find<ucThirdPageTabControl>(aWindow, t => true);
+      if (lHeader != null && lHeader.Visible)
+        TestWorld.Click(TestWorld.Find<LinkLabel>(lHeader, l => l.Text == "Home"));
+      TestWorld.Pump(() => TestWorld.Find<Label>(aWindow, l => l.Visible && l.Name == "name" && l.Text == aName) != null);
+      TestWorld.Click(TestWorld.Find<Label>(aWindow, l => l.Visible && l.Name == "name" && l.Text == aName));
+      TestWorld.Pump(() => lHeader.Visible && lHeader.SessionName == aName);
+      lHeader.SelectedTabPage = lHeader.PageSecond;
+      ucUIAAdvise lPage = null;
+      TestWorld.Pump(() => (lPage = TestWorld.Find<ucUIAAdvise>(aWindow, p => p.Visible)) != null);
+      FWorld.Settle();
+      return lPage;
+    }
+
+    /// <summary>The indexes the search recommends for the workload, as "TABLE(COLUMNS) TYPE".</summary>
+    private List<string> Search(string aID)
+    {
+      FWorld.Run(UIACommand.StartIndex, new Set { ID = aID, ConnectionProfile = cProfile, ParsingSchema = "SALES" });
+      Gens lGens = new Gens();
+      foreach (Set lPart in (List<Set>)FWorld.Run(UIACommand.LoadSet, new Set { ID = aID, Datatypes = new List<Datatype> { Datatype.Gens } }))
+        if (lPart.Gens != null)
+          lGens.Update(lPart.Gens);
+      Set lAsk = new Set { ID = aID, Gens = new Gens() };
+      lAsk.Gens.Add(new Gen { ID = lGens.GetLatest().ID });
+      return ((List<Set>)FWorld.Run(UIACommand.LoadGenSummary, lAsk)).Where(s => s.Gens != null && s.Gens[0].Indexes != null).SelectMany(s => s.Gens[0].Indexes)
+        .Select(i => i.TableName + "(" + string.Join(",", i.Columns) + ") " + i.IndexTypeString).OrderBy(x => x).ToList();
+    }
+
+    private static CheckBox Tick(ucUIAAdvise aPage, string aBox)
+    {
+      return TestWorld.Find<CheckBox>(TestWorld.Find<ucCheckRichEdit>(aPage, c => c.Name == aBox), c => true);
+    }
+
+    [Fact]
+    public void AnotherWorkloadsProcessTabShowsItsOwnStopConditions()
+    {
+      string lTicked = Collect("Ticked", "OrderEntry");
+      string lPlain = Collect("Plain", "Billing");
+      bool[] lShown = null;
+      TestWorld.InUI(() =>
+      {
+        using (Form lWindow = FWorld.ShowMainWindow())
+        {
+          ucUIAAdvise lPage = OpenProcessTab(lWindow, "Ticked");
+          foreach (string lBox in cBoxes)
+            TestWorld.Click(Tick(lPage, lBox));
+          lPage = OpenProcessTab(lWindow, "Plain");
+          lShown = cBoxes.Select(b => Tick(lPage, b).Checked).ToArray();
+        }
+      });
+      Assert.Equal(new[] { false, false, false }, lShown);
+      Assert.Null(Stored(lPlain));
+      StopCondition lSaved = Stored(lTicked);
+      Assert.True(lSaved.EnablePercentGoal && lSaved.EnableStagnantDuration && lSaved.EnableProcessDuration);
+    }
+
+    [Fact]
+    public void TheStopConditionValuesAreLinksOnceThePageHasLoaded()
+    {
+      Collect("Orders", "OrderEntry");
+      List<Color> lColours = new List<Color>();
+      TestWorld.InUI(() =>
+      {
+        using (Form lWindow = FWorld.ShowMainWindow())
+        {
+          ucUIAAdvise lPage = OpenProcessTab(lWindow, "Orders");
+          foreach (string lBox in cBoxes)
+          {
+            RichTextBox lText = TestWorld.Find<ucCheckRichEdit>(lPage, c => c.Name == lBox).RichEdit;
+            lText.Select(lText.Text.IndexOf('0'), 1);
+            lColours.Add(lText.SelectionColor);
+          }
+        }
+      });
+      Assert.All(lColours, c => Assert.Equal(Color.Blue.ToArgb(), c.ToArgb()));
+    }
+
+    [Fact]
+    public void WithAutoDetectAnOptionChangedAfterReopeningSearchesAsBefore()
+    {
+      // Two like workloads with the options a new workload gets (bitmap choice auto-detect), on a statement a bitmap
+      // index serves best.
+      const string cCount = "SELECT COUNT(*) FROM customers WHERE status = :1";
+      string lKept = Collect("Kept", null, cCount);
+      string lChanged = Collect("Changed", null, cCount);
+      AdvancedOption lNew = null;
+      TestWorld.InUI(() => new ucAdvancedOption().Set(ref lNew));
+      foreach (string lID in new[] { lKept, lChanged })
+        FWorld.Run(UIACommand.ModifyAdviseCriteria, new Set
+        {
+          ID = lID, Goal = Goal.Cost, AdvancedOption = lNew, StopCondition = new StopCondition { Enable = true },
+          Datatypes = new List<Datatype> { Datatype.Goal, Datatype.AdvancedOption, Datatype.StopCondition }
+        });
+      int lAnswers = 0;
+      TestWorld.InUI(() =>
+      {
+        using (Form lWindow = FWorld.ShowMainWindow())
+        {
+          // Reopened, an option is turned on and off again in the Advanced Options popup.
+          ucUIAAdvise lPage = OpenProcessTab(lWindow, "Changed");
+          ucAdvancedOption lOptions = TestWorld.Find<ucAdvancedOption>(lPage, o => true);
+          DevExpress.XtraEditors.PopupContainerEdit lEdit = TestWorld.Find<DevExpress.XtraEditors.PopupContainerEdit>(lPage, p => p.Name == "popEditAdvOption");
+          lEdit.ShowPopup();
+          CheckBox lFunctional = TestWorld.Find<CheckBox>(TestWorld.Find<Control>(lOptions, c => c.Name == "checkEditFunctionIndex"), c => true);
+          lock (FWorld.Answers)
+            lAnswers = FWorld.Answers.Count;
+          TestWorld.Click(lFunctional);
+          TestWorld.Click(lFunctional);
+          lEdit.ClosePopup();
+          // Both saves are through before the window goes.
+          TestWorld.Pump(() =>
+          {
+            lock (FWorld.Answers)
+              return FWorld.Answers.Skip(lAnswers).Select(a => a.ActionCommand as CommandReturn).Count(r => r != null && r.Command == UIACommand.ModifyAdviseCriteria && r.Type == ReturnType.Return) >= 2;
+          });
+        }
+      });
+      List<string> lIndexes = Search(lKept);
+      Assert.Contains(lIndexes, i => i.EndsWith("BITMAP"));
+      Assert.Equal(lIndexes, Search(lChanged));
+    }
+  }
+}
