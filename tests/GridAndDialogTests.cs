@@ -86,7 +86,7 @@ namespace OptimizeIndexes.Tests
           // Home > Open SQL Workload...: the row the list focuses as it loads can be opened at once; the user cancels.
           TestWorld.WhenShown(f => f is frmSetList, f =>
           {
-            FWorld.Settle(() => true);
+            FWorld.Settle();
             Assert.True(TestWorld.Find<Control>(f, c => c.Name == "btnOpen").Enabled);
             ((Button)TestWorld.Find<Control>(f, c => c.Name == "btnCancel")).PerformClick();
           });
@@ -105,7 +105,7 @@ namespace OptimizeIndexes.Tests
 
           // Result tab: an index on a table with another recommended index; its pane lists that one, and a click on it moves there.
           // (Once the Process tab has loaded the runs; the header's click selects the page.)
-          FWorld.Settle(() => true);
+          FWorld.Settle();
           XtraTabControl lTabs = TestWorld.Find<XtraTabControl>(lHeader, t => true);
           lTabs.SelectedTabPage = lTabs.TabPages.Cast<XtraTabPage>().Single(p => p.Text == "Result");
           GridControl lIndexes = Shown<GridControl>(lWindow, "gridIndex");

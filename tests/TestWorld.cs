@@ -117,22 +117,6 @@ namespace OptimizeIndexes.Tests
       return lForm;
     }
 
-    /// <summary>The UI thread handles what comes until nothing more arrives from the controller (within 300 ms).</summary>
-    public void Settle()
-    {
-      int lDelivered = -1;
-      Pump(() =>
-      {
-        int lNow;
-        lock (Answers)
-          lNow = Answers.Count;
-        bool lQuiet = lNow == lDelivered;
-        lDelivered = lNow;
-        Thread.Sleep(300);
-        return lQuiet;
-      });
-    }
-
     #region The user's hand
     /// <summary>Runs aAction on a UI thread of its own, to its end.</summary>
     public static void InUI(Action aAction)
@@ -168,7 +152,7 @@ namespace OptimizeIndexes.Tests
     }
 
     /// <summary>The UI thread handles what comes until the controller has delivered nothing more for a while and aCondition holds.</summary>
-    public void Settle(Func<bool> aCondition)
+    public void Settle(Func<bool> aCondition = null)
     {
       int lSeen = -1;
       Pump(() =>
@@ -179,7 +163,7 @@ namespace OptimizeIndexes.Tests
         bool lQuiet = lNow == lSeen;
         lSeen = lNow;
         Thread.Sleep(300);
-        return lQuiet && aCondition();
+        return lQuiet && (aCondition == null || aCondition());
       });
     }
 
