@@ -147,6 +147,8 @@ namespace OptimizeIndexes.Tests
             Control lEditor = Field<Control>(lOptions, lName);
             Assert.True(lShown.Contains(lEditor.RectangleToScreen(lEditor.ClientRectangle)), lName + " shown whole");
           }
+          CheckEdit lCheck = Field<CheckEdit>(lOptions, "checkEditFunctionIndex");
+          Assert.True(lCheck.Width > TextRenderer.MeasureText(lCheck.Text, lCheck.Font).Width, "the check box shows its whole caption");
           lEdit.ClosePopup();
         }
       });

@@ -53,14 +53,18 @@ namespace DevExpress.XtraEditors
     {
       FBox.Text = Properties.Caption;
       FBox.AutoCheck = !Properties.ReadOnly;
-      if (Properties.AutoWidth && IsHandleCreated) Width = FBox.PreferredSize.Width + 4;
+      if (Properties.AutoWidth && IsHandleCreated) Width = CaptionWidth;
       base.OnPropertiesChanged();
     }
+
+    /// <summary>The caption's width with the check glyph before it: Mono's CheckBox measures no text unless it sizes itself.</summary>
+    private int CaptionWidth { get { return TextRenderer.MeasureText(FBox.Text, FBox.Font).Width + cGlyphWidth + 4; } }
+    private const int cGlyphWidth = 19;
 
     protected override void OnHandleCreated(EventArgs e)
     {
       base.OnHandleCreated(e);
-      if (Properties.AutoWidth) Width = FBox.PreferredSize.Width + 4;
+      if (Properties.AutoWidth) Width = CaptionWidth;
     }
   }
 }
