@@ -94,6 +94,18 @@ namespace OptimizeIndexes.Tests
       return lSQLs;
     }
 
+    /// <summary>A new workload aName whose criteria (SALES's statements in the SQL area) the engine has.</summary>
+    private Set SalesArea(string aName)
+    {
+      Set lCriteria = new Set
+      {
+        ID = RunSet(UIACommand.NewSet, new Set { Name = aName })[0].ID, State = SetState.SetupCriteria, ConnectionProfile = cProfile, ParsingSchema = "SALES",
+        SourceConnectionProfile = cProfile, SourceParsingSchema = "SALES", CollectCriteria = new CollectCriteria { Source = CollectSource.SQLArea, SQLSchema = "SALES" }
+      };
+      FWorld.Run(UIACommand.ModifyCollectCriteria, lCriteria);
+      return lCriteria;
+    }
+
     private static Set Target(string aID, string aSchema)
     {
       return new Set { ID = aID, ConnectionProfile = cProfile, ParsingSchema = aSchema };
@@ -193,13 +205,7 @@ namespace OptimizeIndexes.Tests
     [Fact]
     public void AStopWhileTheStatementsAreGatheredAbortsTheCollection()
     {
-      string lID = RunSet(UIACommand.NewSet, new Set { Name = "Stopped" })[0].ID;
-      Set lCriteria = new Set
-      {
-        ID = lID, State = SetState.SetupCriteria, ConnectionProfile = cProfile, ParsingSchema = "SALES", SourceConnectionProfile = cProfile, SourceParsingSchema = "SALES",
-        CollectCriteria = new CollectCriteria { Source = CollectSource.SQLArea, SQLSchema = "SALES" }
-      };
-      FWorld.Run(UIACommand.ModifyCollectCriteria, lCriteria);
+      Set lCriteria = SalesArea("Stopped");
       // The user stops as the first statements come in.
       ControllerTestEngine.Handler = (c, r) => FWorld.Engine.Execute(c, x =>
       {
@@ -214,6 +220,28 @@ namespace OptimizeIndexes.Tests
 
       Assert.Equal(new[] { SetState.SCAbortingSQL, SetState.SCAbortedSQL }, lStates.Skip(lStates.Count - 2).ToArray());
       Assert.DoesNotContain(SetState.SCFillingPlan, lStates);
+    }
+
+    [Fact]
+    public void ASearchStartedWhileTheStatementsAreValidatedRunsOnceTheyAre()
+    {
+      Set lCriteria = SalesArea("Early");
+      // The user presses Start as the first plans come in, as the Process page allows.
+      List<Set> lSearch = null;
+      System.Threading.Thread lStart = null;
+      ControllerTestEngine.Handler = (c, r) => FWorld.Engine.Execute(c, x =>
+      {
+        r(x);
+        Set lSet;
+        UIAXML.Read(x, out lSet);
+        if (lSet != null && lSet.State == SetState.SCFillingPlan && lStart == null)
+          (lStart = new System.Threading.Thread(() => lSearch = RunSet(UIACommand.StartIndex, Target(lCriteria.ID, "SALES")))).Start();
+      });
+
+      RunSet(UIACommand.StartCollect, lCriteria);
+
+      Assert.True(lStart.Join(60000));
+      Assert.Contains(lSearch, s => s.Gens != null && s.Gens.Any(g => g.Indexes != null));
     }
 
     [Fact]

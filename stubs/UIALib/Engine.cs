@@ -234,6 +234,14 @@ namespace UIALib
     private Job Begin(Request r)
     {
       Job lJob = new Job { SetID = r.Set == null ? null : r.Set.ID, Command = r.Command, Xml = r.Xml };
+      // The page lets a search start while the statements are still collected: it begins once they are (not if stopped).
+      Job lCollect = RunningJob(lJob.SetID);
+      if ((r.Command == UIACommand.StartIndex || r.Command == UIACommand.StartSchedule) && lCollect != null
+        && (lCollect.Command == UIACommand.StartCollect || lCollect.Command == UIACommand.Resume))
+      {
+        lCollect.Done.WaitOne();
+        lJob.StopKind = lCollect.StopKind;
+      }
       lock (FJobs)
       {
         if (r.Command != UIACommand.Scan && RunningJob(lJob.SetID) != null)
@@ -250,7 +258,8 @@ namespace UIALib
     {
       try
       {
-        aWork(r);
+        if (!aJob.Stopping)
+          aWork(r);
         if (aJob.Stopping)
           aJob.Send("<" + aJob.StopKind + "/>");
       }
