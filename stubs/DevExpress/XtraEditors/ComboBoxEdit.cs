@@ -1,5 +1,6 @@
 // Stand-in for DevExpress XtraEditors' ComboBoxEdit: a popup editor listing Properties.Items; the chosen item is the EditValue.
 using System;
+using System.Linq;
 using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraEditors.Repository;
@@ -66,7 +67,8 @@ namespace DevExpress.XtraEditors
       foreach (var lItem in ItemList) lList.Items.Add(base.GetDisplayText(ValueOfItem(lItem)) is string lText && lText.Length > 0 ? lText : Convert.ToString(lItem));
       lList.SelectedIndex = SelectedIndex;
       var lRows = Math.Max(1, Math.Min(ItemList.Count, Properties.DropDownRows > 0 ? Properties.DropDownRows : 7));
-      lList.Size = new Size(Width, lRows * lList.ItemHeight + 4);
+      var lWidest = lList.Items.Cast<object>().Select(i => TextRenderer.MeasureText(i.ToString(), lList.Font).Width + 8).DefaultIfEmpty(0).Max();
+      lList.Size = new Size(Math.Max(Width, lWidest), lRows * lList.ItemHeight + 4);
       lList.MouseClick += (s, e) => ChooseFromList(lList);
       lList.KeyDown += (s, e) => { if (e.KeyCode == Keys.Enter) ChooseFromList(lList); };
       return lList;
