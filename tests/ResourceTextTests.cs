@@ -62,5 +62,14 @@ namespace OptimizeIndexes.Tests
         Assert.True(lValues.All(v => lShown.Contains((string)v)) && !Regex.IsMatch(lShown, @"\{\d"), lText.Item1 + " shows \"" + lShown + "\"");
       }
     }
+
+    [Fact]
+    public void TheOtherIndexGridsShowTheirCategoryOnlyInTheGroupRowNotAsItsCodeName()
+    {
+      foreach (Type lPage in new[] { typeof(ucUIAGenDetailSQLMidUI), typeof(ucUIAGenDetailIndexMidUI) })
+      {
+        Assert.False((bool)new ComponentResourceManager(lPage).GetObject("grdColIndexCategory.Visible"), lPage.Name);
+      }
+    }
   }
 }
