@@ -147,6 +147,12 @@ namespace OptimizeIndexes.Tests
             Control lEditor = Field<Control>(lOptions, lName);
             Assert.True(lShown.Contains(lEditor.RectangleToScreen(lEditor.ClientRectangle)), lName + " shown whole");
           }
+          // Their texts too: the check box's caption and every choice of the bitmap list.
+          CheckEdit lCheck = Field<CheckEdit>(lOptions, "checkEditFunctionIndex");
+          Assert.True(lCheck.Width > TextRenderer.MeasureText(lCheck.Text, lCheck.Font).Width, lCheck.Text);
+          ImageComboBoxEdit lBitmap = Field<ImageComboBoxEdit>(lOptions, "imageComboBoxEditBitmap");
+          foreach (DevExpress.XtraEditors.Controls.ImageComboBoxItem lItem in lBitmap.Properties.Items)
+            Assert.True(lBitmap.Width > TextRenderer.MeasureText(lItem.Description, lBitmap.Font).Width, lItem.Description);
           lEdit.ClosePopup();
         }
       });

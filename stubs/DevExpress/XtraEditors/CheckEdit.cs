@@ -53,14 +53,17 @@ namespace DevExpress.XtraEditors
     {
       FBox.Text = Properties.Caption;
       FBox.AutoCheck = !Properties.ReadOnly;
-      if (Properties.AutoWidth && IsHandleCreated) Width = FBox.PreferredSize.Width + 4;
+      if (Properties.AutoWidth && IsHandleCreated) Width = CaptionWidth();
       base.OnPropertiesChanged();
     }
 
     protected override void OnHandleCreated(EventArgs e)
     {
       base.OnHandleCreated(e);
-      if (Properties.AutoWidth) Width = FBox.PreferredSize.Width + 4;
+      if (Properties.AutoWidth) Width = CaptionWidth();
     }
+
+    // The glyph and the caption; under Mono a box that does not size itself reports its own size as preferred.
+    private int CaptionWidth() { return TextRenderer.MeasureText(FBox.Text, FBox.Font).Width + 24; }
   }
 }
