@@ -417,7 +417,7 @@ namespace Quest.Tuning.Oracle.ConnectionPoolWrapper
       {
         return true;
       }
-      if (InUI(() => System.Windows.Forms.MessageBox.Show(MainChildForm.Form, aMessage, aCaption, MessageBoxButtons.YesNo, MessageBoxIcon.Question)) != DialogResult.Yes)
+      if (InUI(() => System.Windows.Forms.MessageBox.Show(MainChildForm.Form, aMessage, aCaption, MessageBoxButtons.OKCancel, MessageBoxIcon.Question)) != DialogResult.OK)
       {
         return false;
       }
