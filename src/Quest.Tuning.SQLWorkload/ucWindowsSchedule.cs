@@ -64,6 +64,8 @@ namespace Quest.Tuning.SQLWorkload
     public void DisplaySchedule()
     {
       FLink.Text = Describe(Schedule) + (IsSettingInEffect ? " (active)" : string.Empty);
+      // A shorter text shrinks the link; the panel paints again what the longer one covered.
+      pnlWindowSchedulePanel.Invalidate();
     }
 
     public void ResetScheduleWidth()
