@@ -136,6 +136,51 @@ namespace OptimizeIndexes.Tests
     }
 
     [Fact]
+    public void ARunSetBackToAtOnceShowsTheSearchTimeLimitAndRepaintsTheRunLink()
+    {
+      string lID = Collect("Nightly", "OrderEntry");
+      WindowsSchedule lNightly = new WindowsSchedule
+      {
+        Mode = WindowsScheduleMode.Daily, Enable = true, Every = 1, StartDate = DateTime.Today, StartTime = DateTime.Today.AddHours(22), Duration = TimeSpan.FromHours(2)
+      };
+      FWorld.Run(UIACommand.ModifyAdviseCriteria, new Set { ID = lID, Schedule = lNightly, Datatypes = new List<Datatype> { Datatype.Schedule } });
+      bool lHidden = false, lShown = false, lRepainted = false;
+      TestWorld.InUI(() =>
+      {
+        using (Form lWindow = FWorld.ShowMainWindow())
+        {
+          ucUIAAdvise lPage = OpenProcessTab(lWindow, "Nightly");
+          ucCheckRichEdit lLimit = TestWorld.Find<ucCheckRichEdit>(lPage, c => c.Name == "chkRchEdtTotalDuration");
+          lHidden = !lLimit.Visible;
+          // The user clicks the run link and picks "Run at once, when Start is pressed".
+          ucWindowsSchedule lRun = TestWorld.Find<ucWindowsSchedule>(lPage, c => true);
+          Label lLink = TestWorld.Find<Label>(lRun, l => l.Text.StartsWith("Every day"));
+          int lLong = lLink.Width;
+          // What the longer text covered is painted again once the link has shrunk.
+          lRun.pnlWindowSchedulePanel.Invalidated += (s, e) => lRepainted |= lLink.Width < lLong && e.InvalidRect.Right >= lLong;
+          Timer lTimer = new Timer { Interval = 50 };
+          lTimer.Tick += (s, e) =>
+          {
+            Form lEditor = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "ScheduleEditor" && f.Visible);
+            if (lEditor == null)
+              return;
+            lTimer.Stop();
+            TestWorld.Find<RadioButton>(lEditor, r => r.Text.StartsWith("Run at once")).Checked = true;
+            ((Button)lEditor.AcceptButton).PerformClick();
+          };
+          lTimer.Start();
+          TestWorld.Click(lLink);
+          lTimer.Dispose();
+          FWorld.Settle();
+          lShown = lLimit.Visible && lLimit.Created;
+        }
+      });
+      Assert.True(lHidden);
+      Assert.True(lShown);
+      Assert.True(lRepainted);
+    }
+
+    [Fact]
     public void WithAutoDetectAnOptionChangedAfterReopeningSearchesAsBefore()
     {
       // Two like workloads with the options a new workload gets (bitmap choice auto-detect), on a statement a bitmap
