@@ -338,7 +338,7 @@ namespace Quest.Tuning.Oracle.UIA
 
             if (CurrentSet != null)
             {
-                if (CurrentSet.StopCondition != null && !CurrentSet.StopCondition.Enable)
+                if (CurrentSet.StopCondition != null && CurrentSet.StopCondition.Enable)
                 {
                     if (CurrentSet.StopCondition.EnablePercentGoal)
                         UsageStatistics_stop_improvement = true;

@@ -179,10 +179,12 @@ namespace OptimizeIndexes.Tests
     [Fact]
     public void UsageBucketsHoldTheCountsTheirLabelsName()
     {
-      UIACustomUsageStatistics.CurrentSet = new Set { NumberOfTableToRecommendIndexes = 5 };
+      UIACustomUsageStatistics.CurrentSet = new Set { NumberOfTableToRecommendIndexes = 5,
+        StopCondition = new StopCondition { Enable = true, EnablePercentGoal = true, EnableStagnantDuration = true } };
       UIACustomUsageStatistics.CurrentGen = new Gen { Counters = new GenCounters { Index = 45 } };
       Assert.Equal("5 ~ 9", UIACustomUsageStatistics.UsageStatistics_Custom_OptimizeIndexes_Number_of_Tables_in_Workload()["Number of Tables in Workload"]);
       Assert.Equal("40 ~ 49 indexes", UIACustomUsageStatistics.UsageStatistics_Custom_OptimizeIndexes_Indexes_Recommended_in_Viewed_Result()["Indexes Recommended in Viewed Result"]);
+      Assert.Equal("Improvement reached + No further improvement", UIACustomUsageStatistics.UsageStatistics_Custom_OptimizeIndexes_StopConditions()["Stop Conditions"]);
     }
 
     [Fact]
