@@ -84,9 +84,8 @@ namespace Quest.Tuning.Oracle.UIA
         Quest.Tuning.Oracle.SQLWorkload.CollectCriteria Criteria = aSet.CollectCriteria;
         if (Criteria != null)
         {
-          SwitchSource(Criteria.Source);
-
           ucChooseConnectionSource.lkpConnection.EditValue = ucChooseConnectionSource.EnsureMatch(aSet.SourceConnectionProfile);
+          SwitchSource(Criteria.Source);
 
           ucCriteriaTimeChart1.SetHasConnection(HasSourceConnection());
           ucCriteriaItemChart1.SetHasConnection(HasSourceConnection());

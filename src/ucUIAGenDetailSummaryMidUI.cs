@@ -302,6 +302,7 @@ namespace Quest.Tuning.Oracle.UIA
                 case ReturnType.Cancel:
                 case ReturnType.NotExist:
                     this.ConcurrentRemove(aSet.ID, Processing.LoadGenSummary);
+                    this.BaseExecuteUIToUI(UIToUI.LoadingGenSummary, UIAControl.WorkloadReport, aSet);
                     if (CurrentSet != null && CurrentSet.SQLs != null)
                     {
                         TWorkloadGridCommon.FixWorkloadSQLsDataType(ref CurrentSet.SQLs, CurrentSet.CollectCriteria.Source);

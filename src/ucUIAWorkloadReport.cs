@@ -143,6 +143,11 @@ namespace Quest.Tuning.Oracle.UIA
                     return null;
                 }
             }
+            // A report shown before the result's summary had loaded is made again from the loaded result.
+            else if (aAction is UIToUI && (UIToUI)aAction == UIToUI.LoadingGenSummary && this.Visible && IsCurrent(wSet))
+            {
+                this.ShowReport();
+            }
             return null;
         }
 
