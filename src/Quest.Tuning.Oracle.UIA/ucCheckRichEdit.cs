@@ -13,8 +13,6 @@ namespace Quest.Tuning.Oracle.UIA
   {
     private readonly CheckBox FCheck = new CheckBox();
     private readonly DevExpressRichTextEdit FRichEdit = new DevExpressRichTextEdit();
-    private string FRtf;
-    private object[] FArgsAndLinks;
 
     public event EventHandler CheckedChanged;
     public event LinkClickedEventHandler LinkClicked;
@@ -36,16 +34,6 @@ namespace Quest.Tuning.Oracle.UIA
       Controls.Add(FRichEdit);
       Controls.Add(FCheck);
       Size = new Size(260, 22);
-    }
-
-    /// <summary>
-    /// A text given before the box had its handle loses its links' colour as the handle comes: it is given again.
-    /// </summary>
-    protected override void OnCreateControl()
-    {
-      base.OnCreateControl();
-      if (FRtf != null)
-        FRichEdit.RtfFormatWithLink(FRtf, FArgsAndLinks);
     }
 
     /// <summary>
@@ -72,8 +60,6 @@ namespace Quest.Tuning.Oracle.UIA
 
     public void RtfFormatWithLink(string aRtf, params object[] aArgsAndLinks)
     {
-      FRtf = aRtf;
-      FArgsAndLinks = aArgsAndLinks;
       FRichEdit.RtfFormatWithLink(aRtf, aArgsAndLinks);
     }
   }
