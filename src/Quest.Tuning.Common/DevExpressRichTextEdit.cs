@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 
 namespace Quest.Tuning.Common
@@ -317,7 +318,7 @@ namespace Quest.Tuning.Common
     protected override void OnHandleCreated(EventArgs e)
     {
       // Mono gives the whole text the control's own font and colour as the handle is made: the formatting (links) is
-      // put back, less the paragraph mark Mono's RTF ends its last line with.
+      // put back, less the paragraph mark Mono's RTF ends its last line with where it has one (not after a closing link).
       string lRtf = TextLength > 0 ? Rtf : null;
       base.OnHandleCreated(e);
       if (lRtf != null)
@@ -325,7 +326,7 @@ namespace Quest.Tuning.Common
         FFormatting = true;
         try
         {
-          Rtf = lRtf.Remove(lRtf.LastIndexOf(@"\par"), 4);
+          Rtf = Regex.Replace(lRtf, @"\\par(?=\s*}\s*$)", string.Empty);
         }
         finally
         {
