@@ -128,7 +128,7 @@ namespace Quest.Tuning.Common
       FBar.RefreshChildList(lIndex);
       // One menu, refilled: Mono crashes when a closed drop-down is disposed.
       if (FMenu == null)
-        FMenu = new ContextMenuStrip();
+        FMenu = new ContextMenuStrip { Renderer = new TEntryRenderer() };
       ContextMenuStrip lMenu = FMenu;
       lMenu.Items.Clear();
       if (FDataSource != null)
@@ -141,6 +141,19 @@ namespace Quest.Tuning.Common
       if (lMenu.Items.Count == 0)
         lMenu.Items.Add("(none)").Enabled = false;
       lMenu.Show(this, new Point(ArrowBounds.Left, Height));
+    }
+
+    /// <summary>
+    /// Mono clips an entry's text to its measured height, which cuts off the underscores (IX_SHIPMENTS_1 showed as
+    /// "IX SHIPMENTS 1"): the text is drawn unclipped.
+    /// </summary>
+    private class TEntryRenderer : ToolStripProfessionalRenderer
+    {
+      protected override void OnRenderItemText(ToolStripItemTextRenderEventArgs e)
+      {
+        e.TextFormat |= TextFormatFlags.NoClipping;
+        base.OnRenderItemText(e);
+      }
     }
   }
 }
