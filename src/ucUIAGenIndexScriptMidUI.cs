@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Printing;
+using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
@@ -49,10 +50,15 @@ namespace Quest.Tuning.Oracle.UIA
       grdIndexes.Columns.Add(new DataGridViewTextBoxColumn { HeaderText = "Columns", ReadOnly = true });
       grdIndexes.Columns.AddRange(new DataGridViewColumn[] { colSchema, colName, colTablespace });
       grdIndexes.CellValueChanged += grdIndexes_CellValueChanged;
-      grdIndexes.CurrentCellDirtyStateChanged += (s, e) =>
+      // A pick in a list is committed at once, so it reaches the script without leaving the cell (Mono's list does not
+      // mark the cell dirty). Both lists share one editing control.
+      grdIndexes.EditingControlShowing += (s, e) =>
       {
-        if (grdIndexes.CurrentCell is DataGridViewComboBoxCell)
-          grdIndexes.CommitEdit(DataGridViewDataErrorContexts.Commit);
+        ComboBox lList = e.Control as ComboBox;
+        if (lList == null)
+          return;
+        lList.SelectionChangeCommitted -= List_SelectionChangeCommitted;
+        lList.SelectionChangeCommitted += List_SelectionChangeCommitted;
       };
       txtScript = new TextBox
       {
@@ -62,6 +68,11 @@ namespace Quest.Tuning.Oracle.UIA
       splitContainerControl1.Panel1.Controls.Add(grdIndexes);
       splitContainerControl1.Panel2.Controls.Add(txtScript);
       Controls.Add(splitContainerControl1);
+    }
+
+    private void List_SelectionChangeCommitted(object sender, EventArgs e)
+    {
+      grdIndexes.CommitEdit(DataGridViewDataErrorContexts.Commit);
     }
 
     #region Content
@@ -140,7 +151,7 @@ namespace Quest.Tuning.Oracle.UIA
 
     private static void FillChoices(DataGridViewComboBoxCell aCell, List<string> aChoices, params string[] aAlso)
     {
-      List<string> lItems = new List<string>(aAlso);
+      List<string> lItems = new List<string>(aAlso.Distinct());
       foreach (string lChoice in aChoices)
         if (!lItems.Contains(lChoice))
           lItems.Add(lChoice);
