@@ -487,6 +487,7 @@ namespace DevExpress.XtraGrid.Views.Grid
       FocusedRowHandle = lHandle;
       if (e.Button == MouseButtons.Left && e.Clicks == 1) RowCellClick?.Invoke(this, new RowCellClickEventArgs(e, lHandle, aHit.Column) { CellValue = GetRowCellValue(lHandle, aHit.Column) });
       if (e.Button == MouseButtons.Left && aHit.InRowCell && aHit.Column.ColumnEdit is RepositoryItemCheckEdit) ToggleCheckCell(lHandle, aHit.Column);
+      if (e.Button == MouseButtons.Left && aHit.InRowCell && aHit.Column.ColumnEdit is RepositoryItemSpinEdit) ShowSpinEditor(lHandle, aHit.Column);
     }
 
     private void ClearSelectionSilently() { foreach (var lHandle in GetSelectedRows()) UnselectRow(lHandle); }
@@ -507,6 +508,41 @@ namespace DevExpress.XtraGrid.Views.Grid
       }
       if (!aColumn.IsUnbound) SetRowCellValue(aRowHandle, aColumn, lNew);
       RefreshRow(aRowHandle);
+    }
+
+    /// <summary>
+    /// A click into an editable spin-edit cell: ShowingEditor, then a SpinEdit over the cell. Its number becomes the cell's
+    /// value (of the cell's own type) when Return is pressed or the editor is left; Escape drops it.
+    /// </summary>
+    private void ShowSpinEditor(int aRowHandle, GridColumn aColumn)
+    {
+      var lRepository = (RepositoryItemSpinEdit)aColumn.ColumnEdit;
+      if (!OptionsBehavior.Editable || OptionsBehavior.ReadOnly || !aColumn.OptionsColumn.AllowEdit || aColumn.OptionsColumn.ReadOnly || lRepository.ReadOnly) return;
+      if (!RaiseShowingEditor()) return;
+      var lLayout = CalcLayout(GridControl.ViewBounds);
+      var lCell = lLayout.Columns.Find(p => p.Key == aColumn).Value;
+      var lRow = lLayout.Rows.Find(p => p.Key == aRowHandle).Value;
+      var lValue = GetRowCellValue(aRowHandle, aColumn);
+      var lEditor = new DevExpress.XtraEditors.SpinEdit { Bounds = new Rectangle(lCell.Left, lRow.Top, lCell.Width, lRow.Height) };
+      lEditor.Properties.MinValue = lRepository.MinValue;
+      lEditor.Properties.MaxValue = lRepository.MaxValue;
+      lEditor.Properties.IsFloatValue = lRepository.IsFloatValue;
+      lEditor.Properties.Increment = lRepository.Increment;
+      lEditor.EditValue = lValue;
+      var lClosed = false;
+      Action<bool> lClose = aKeep =>
+      {
+        if (lClosed) return;
+        lClosed = true;
+        if (aKeep) SetRowCellValue(aRowHandle, aColumn, lValue == null ? lEditor.EditValue : Convert.ChangeType(lEditor.EditValue, lValue.GetType()));
+        lEditor.Visible = false;
+        GridControl.Focus();
+        GridControl.BeginInvoke((Action)(() => { GridControl.Controls.Remove(lEditor); lEditor.Dispose(); }));
+      };
+      lEditor.KeyDown += (s, e) => { if (e.KeyCode == Keys.Return || e.KeyCode == Keys.Escape) { e.Handled = true; lClose(e.KeyCode == Keys.Return); } };
+      lEditor.Leave += (s, e) => lClose(true);
+      GridControl.Controls.Add(lEditor);
+      lEditor.Focus();
     }
 
     protected internal override void RaiseMouseUp(MouseEventArgs e)
