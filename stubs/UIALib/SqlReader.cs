@@ -150,20 +150,23 @@ namespace UIALib
       public bool Backslash = true;
       /// <summary>The operators between two literals that make one string of them (literals side by side join too).</summary>
       public string[] Joins = { "+" };
+      /// <summary>What ends embedded SQL ("EXEC SQL ... ;" in Pro*C, "EXEC SQL ... END-EXEC" in COBOL); null when there is none.</summary>
+      public string Exec;
     }
 
     private static readonly Language FC = new Language { Triple = true };
     private static readonly Dictionary<string, Language> FLanguages = new Dictionary<string, Language>(StringComparer.OrdinalIgnoreCase)
     {
-      { ".java", FC }, { ".c", FC }, { ".cpp", FC }, { ".h", FC }, { ".cs", FC }, { ".pc", FC },
+      { ".java", FC }, { ".c", FC }, { ".cpp", FC }, { ".h", FC }, { ".cs", FC }, { ".pc", new Language { Exec = ";" } },
       { ".php", new Language { Line = new[] { "//", "#" }, Joins = new[] { "." } } },
       { ".py", new Language { Line = new[] { "#" }, Block = new string[0][], Triple = true } },
       { ".vb", new Language { Line = new[] { "'" }, Block = new string[0][], Quotes = "\"", Backslash = false, Joins = new[] { "&", "+", "_" } } },
       { ".pas", new Language { Block = new[] { new[] { "{", "}" }, new[] { "(*", "*)" } }, Quotes = "'", Backslash = false } },
-      { ".cob", new Language { Line = new[] { "*>" }, Block = new string[0][], Backslash = false, Joins = new[] { "&" } } }
+      { ".cob", new Language { Line = new[] { "*>" }, Block = new string[0][], Backslash = false, Joins = new[] { "&" }, Exec = "END-EXEC" } }
     };
+    private static readonly Regex FExec = new Regex(@"\GEXEC\s+SQL\b", RegexOptions.IgnoreCase);
 
-    /// <summary>Whether aFileName is a program source (by its extension), whose SQL stands in its string literals.</summary>
+    /// <summary>Whether aFileName is a program source (by its extension), whose SQL stands in its string literals or embedded SQL.</summary>
     public static bool IsProgramSource(string aFileName)
     {
       return FLanguages.ContainsKey(System.IO.Path.GetExtension(aFileName ?? ""));
@@ -176,8 +179,9 @@ namespace UIALib
 
     /// <summary>
     /// The statements in the string literals of the program source aText (aFileName gives its language): literals
-    /// joined by the language's operators, or side by side, make one string, read as Split reads a script. Item1 is
-    /// the offset in aText where the statement starts. With aSkipComment, literals inside comments are passed over.
+    /// joined by the language's operators, or side by side, make one string, read as Split reads a script; and those
+    /// of its embedded SQL. Item1 is the offset in aText where the statement starts. With aSkipComment, literals and
+    /// embedded SQL inside comments are passed over.
     /// </summary>
     public static List<Tuple<int, string>> SplitSource(string aText, string aFileName, bool aSkipComment, bool aWholeWord)
     {
@@ -194,12 +198,22 @@ namespace UIALib
       for (int i = 0; i < aText.Length;)
       {
         string[] lBlock = aSkipComment ? l.Block.FirstOrDefault(b => At(aText, i, b[0])) : null;
+        Match lExec = l.Exec == null || (i > 0 && char.IsLetterOrDigit(aText[i - 1])) ? null : FExec.Match(aText, i);
         if (char.IsWhiteSpace(aText[i]))
           i++;
         else if (aSkipComment && l.Line.Any(c => At(aText, i, c)))
           i = aText.IndexOf('\n', i) < 0 ? aText.Length : aText.IndexOf('\n', i);
         else if (lBlock != null)
           i = aText.IndexOf(lBlock[1], i + lBlock[0].Length) < 0 ? aText.Length : aText.IndexOf(lBlock[1], i + lBlock[0].Length) + lBlock[1].Length;
+        else if (lExec != null && lExec.Success)
+        {
+          // Embedded SQL up to its end is read as a script.
+          lEnd();
+          int lFrom = i + lExec.Length;
+          int lTo = aText.IndexOf(l.Exec, lFrom, StringComparison.OrdinalIgnoreCase) < 0 ? aText.Length : aText.IndexOf(l.Exec, lFrom, StringComparison.OrdinalIgnoreCase);
+          lResult.AddRange(Split(aText.Substring(lFrom, lTo - lFrom), aWholeWord).Select(x => Tuple.Create(lFrom + x.Item1, x.Item2)));
+          i = Math.Min(aText.Length, lTo + l.Exec.Length);
+        }
         else if (l.Quotes.IndexOf(aText[i]) >= 0)
         {
           // A literal ends at its line's end, but for a C# verbatim (@"...") or a triple-quoted one.
