@@ -343,12 +343,19 @@ namespace UIALib
           WorkloadSQLs lSQLs = Build(lSet, lGathered);
           lock (lSet)
           {
-            lSet.SQLs = lSQLs;
-            lSet.SQLCounters = WorkloadStore.Count(lSQLs);
+            lSet.SQLs = new WorkloadSQLs();
             lSet.UpdatedPlanSQLID = -1;
           }
+          // The set holds the statements sent so far, so that an aborted collection keeps those the program has.
           for (int i = 0; i < lSQLs.Count && !r.Job.Stopping; i += 20)
+          {
+            lock (lSet)
+            {
+              lSet.SQLs.AddRange(lSQLs.Skip(i).Take(20));
+              lSet.SQLCounters = WorkloadStore.Count(lSet.SQLs);
+            }
             Send(r, lSet, SetState.SCFillingSQL, null, lSQLs.Skip(i).Take(20));
+          }
         }
         // A stop while the statements are gathered aborts the collection.
         if (r.Job.Stopping)
