@@ -575,8 +575,14 @@ namespace UIALib
           lBatch.Clear();
         }
       }
+      string lMissing;
       lock (aSet)
+      {
         aSet.SQLCounters = WorkloadStore.Count(lSQLs);
+        // The tables the used statements read, which the index search works on.
+        aSet.NumberOfTableToRecommendIndexes = lSQLs.Where(WorkloadStore.IsUsed).Select(s => lCatalog.Bind(SqlReader.Read(s.SQLText), Schemas(aSet, s, lCatalog.Session), out lMissing))
+          .Where(b => b != null).SelectMany(b => b.Tables.Select(t => t.Table)).Distinct().Count();
+      }
       Send(r, aSet, SetState.SCAllFilled, new Progress { Type = "Collect", Stage = "Done", Percent = 100 }, null);
     }
 
