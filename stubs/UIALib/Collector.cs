@@ -415,6 +415,9 @@ namespace UIALib
       OracleSession lSession = Engine.Session(aSet.SourceConnectionProfile ?? aSet.ConnectionProfile);
       if (c.Source == CollectSource.SGA)
       {
+        // The SQL area holds the statements of now: the workload is collected on the day it is read.
+        lock (aSet)
+          c.Date = DateTime.Now;
         foreach (DataRow lRow in lSession.GetSqlArea(null, null, null).Select().TakeWhile(x => !aJob.Stopping))
         {
           if (!Matches(Str(lRow, "PARSING_SCHEMA_NAME"), c.SQLSchema) || !Matches(Str(lRow, "MODULE"), c.Module) || !Matches(Str(lRow, "ACTION"), c.Action))
