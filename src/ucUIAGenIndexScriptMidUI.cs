@@ -204,7 +204,8 @@ namespace Quest.Tuning.Oracle.UIA
       foreach (RecommendedIndex lIndex in aGen.Indexes)
       {
         RecommendedIndex lShown = Effective(aGen, lIndex);
-        string lType = string.IsNullOrEmpty(lShown.IndexTypeString) ? string.Empty : lShown.IndexTypeString.ToUpperInvariant() + " ";
+        // A B-tree index ("NORMAL") is created without a type keyword.
+        string lType = string.IsNullOrEmpty(lShown.IndexTypeString) || lShown.IndexTypeString == UIAGenDetailIdxMidUIConsts.NORMAL ? string.Empty : lShown.IndexTypeString.ToUpperInvariant() + " ";
         lScript.Append("CREATE " + lType + "INDEX " + lShown.SchemaDotIndexName + " ON " + lShown.Table + " (" + lShown.ColumnsString + ")");
         if (!string.IsNullOrEmpty(lShown.Tablespace))
           lScript.Append(" TABLESPACE " + lShown.Tablespace);

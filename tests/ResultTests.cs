@@ -147,7 +147,7 @@ namespace OptimizeIndexes.Tests
         Assert.Equal(FGen.Indexes.Count, lCreates.Count);
         RecommendedIndex lFirst = FGen.Indexes[0];
         Assert.Equal(string.Format("CREATE {0}INDEX {1}.ORDERS_BY_CUSTOMER ON {2} ({3}) TABLESPACE INDX;",
-          string.IsNullOrEmpty(lFirst.IndexTypeString) ? "" : lFirst.IndexTypeString + " ", lFirst.Schema, lFirst.Table, lFirst.ColumnsString), lCreates[0]);
+          lFirst.IndexTypeString == "BITMAP" ? "BITMAP " : "", lFirst.Schema, lFirst.Table, lFirst.ColumnsString), lCreates[0]);
         foreach (RecommendedIndex lIndex in FGen.Indexes.Skip(1))
           Assert.Contains(lCreates, c => c.Contains("INDEX " + lIndex.SchemaDotIndexName + " ON " + lIndex.Table + " (" + lIndex.ColumnsString + ")"));
       }

@@ -432,7 +432,7 @@ namespace UIALib
         lGen.Indexes.Add(new RecommendedIndex(x.ID)
         {
           Name = x.Name, Schema = x.Owner, Tablespace = x.Tablespace, TableSchema = x.Table.Owner, TableName = x.Table.Name, Columns = x.Columns.ToList(),
-          IndexTypeString = x.Bitmap ? "BITMAP" : "", SQLIDs = lSQLIDs, NumSQL = lSQLIDs.Count,
+          IndexTypeString = x.Bitmap ? "BITMAP" : "NORMAL", SQLIDs = lSQLIDs, NumSQL = lSQLIDs.Count,
           NumOfTotalSQLPercent = Math.Round(lSQLIDs.Count * 100.0 / Math.Max(1, lGen.Counters.UsedSQL), 2)
         });
         lGen.Counters.Index++;
