@@ -178,6 +178,7 @@ namespace UIALib
       double lTotal = lItems.Sum(i => i.Weight * i.Current.Figures.Get(lGoal));
       DateTime lGAStart = DateTime.Now;
       DateTime lLastImprove = lGAStart;
+      DateTime lShown = lGAStart;
       lock (lSet)
         lSet.SearchDuration = new SearchDuration { Total = lBefore + (lGAStart - lStart), InitializeTime = lGAStart - lStart, GAStarted = true };
       Send(r, lSet, SetState.GAFillingIndexes, new Progress { Type = "GA", Stage = "Searching" }, null);
@@ -199,6 +200,25 @@ namespace UIALib
         double lBestTotal = lTotal - Math.Max(1e-9, lTotal * 1e-7);
         foreach (List<IndexDef> lMove in lMoves.TakeWhile(m => !r.Job.Stopping))
         {
+          // Each second the time searched and since the last improvement go out as they grow, with the results so far
+          // for a page opened meanwhile (its own load of them waits for the search's end).
+          if (DateTime.Now - lShown >= TimeSpan.FromSeconds(1))
+          {
+            string lDoc;
+            lShown = DateTime.Now;
+            lock (lSet)
+            {
+              lSet.SearchDuration = new SearchDuration { Total = lBefore + (lShown - lStart), SinceLastImprove = lShown - lLastImprove, InitializeTime = lGAStart - lStart, GAStarted = true };
+              Set lReply = WorkloadStore.Base(lSet);
+              if (lSet.Gens != null)
+              {
+                lReply.Gens = new Gens();
+                lReply.Gens.AddRange(lSet.Gens.Select(g => WorkloadStore.GenSummary(g, false)));
+              }
+              lDoc = Engine.Doc(lReply);
+            }
+            r.Send(lDoc);
+          }
           TableInfo lChanged = lMove.Count > lChosen.Count ? lMove.Last().Table : lChosen.First(c => !lMove.Contains(c)).Table;
           Dictionary<Item, Plan> lPlans = lItems.Where(i => i.Tables.Contains(lChanged)).ToDictionary(i => i, i => CostModel.Explain(i.Bound, lIndexesOf(lMove), lUpkeep));
           double lMoveTotal = lTotal + lPlans.Sum(p => p.Key.Weight * (p.Value.Figures.Get(lGoal) - p.Key.Current.Figures.Get(lGoal)));
