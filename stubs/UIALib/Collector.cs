@@ -343,12 +343,19 @@ namespace UIALib
           WorkloadSQLs lSQLs = Build(lSet, lGathered);
           lock (lSet)
           {
-            lSet.SQLs = lSQLs;
-            lSet.SQLCounters = WorkloadStore.Count(lSQLs);
+            lSet.SQLs = new WorkloadSQLs();
             lSet.UpdatedPlanSQLID = -1;
           }
+          // The set holds the statements sent so far, so that an aborted collection keeps those the program has.
           for (int i = 0; i < lSQLs.Count && !r.Job.Stopping; i += 20)
+          {
+            lock (lSet)
+            {
+              lSet.SQLs.AddRange(lSQLs.Skip(i).Take(20));
+              lSet.SQLCounters = WorkloadStore.Count(lSet.SQLs);
+            }
             Send(r, lSet, SetState.SCFillingSQL, null, lSQLs.Skip(i).Take(20));
+          }
         }
         // A stop while the statements are gathered aborts the collection.
         if (r.Job.Stopping)
@@ -408,6 +415,9 @@ namespace UIALib
       OracleSession lSession = Engine.Session(aSet.SourceConnectionProfile ?? aSet.ConnectionProfile);
       if (c.Source == CollectSource.SGA)
       {
+        // The SQL area holds the statements of now: the workload is collected on the day it is read.
+        lock (aSet)
+          c.Date = DateTime.Now;
         foreach (DataRow lRow in lSession.GetSqlArea(null, null, null).Select().TakeWhile(x => !aJob.Stopping))
         {
           if (!Matches(Str(lRow, "PARSING_SCHEMA_NAME"), c.SQLSchema) || !Matches(Str(lRow, "MODULE"), c.Module) || !Matches(Str(lRow, "ACTION"), c.Action))
@@ -568,8 +578,14 @@ namespace UIALib
           lBatch.Clear();
         }
       }
+      string lMissing;
       lock (aSet)
+      {
         aSet.SQLCounters = WorkloadStore.Count(lSQLs);
+        // The tables the used statements read, which the index search works on.
+        aSet.NumberOfTableToRecommendIndexes = lSQLs.Where(WorkloadStore.IsUsed).Select(s => lCatalog.Bind(SqlReader.Read(s.SQLText), Schemas(aSet, s, lCatalog.Session), out lMissing))
+          .Where(b => b != null).SelectMany(b => b.Tables.Select(t => t.Table)).Distinct().Count();
+      }
       Send(r, aSet, SetState.SCAllFilled, new Progress { Type = "Collect", Stage = "Done", Percent = 100 }, null);
     }
 
