@@ -1279,8 +1279,22 @@ namespace Quest.Tuning.Oracle.UIA
                             gridViewSQL, Z_Layout_SQLGrid_Manual, Z_Layout_SQLGrid_Manual_Multiversion);
                         break;
                 }
-                // Estimated elapsed time is placed right after estimated CPU.
+                // Estimated elapsed time is placed right after estimated CPU. The actual elapsed
+                // column is placed right after it. AWR data names that column with the _DELTA key,
+                // and the names follow the CreateExtraColumn pattern.
                 UIAGenDetailMidLvl.ShowHideColumnFor12c(CurrentSet, grdColEstimatedElapsedTime, false, this.grdColEstimatedCPU.VisibleIndex + 1);
+                switch (CurrentSet.CollectCriteria.Source)
+                {
+                    case CollectSource.PrivateActivity:
+                    case CollectSource.SQLArea:
+                        GridColumn tCol1 = gridViewSQL.Columns.ColumnByFieldName("Unbound_ActualStatListELAPSED_TIME");
+                        UIAGenDetailMidLvl.ShowHideColumnFor12c(CurrentSet, tCol1, true, this.grdColEstimatedElapsedTime.VisibleIndex + 1);
+                        break;
+                    case CollectSource.AWR:
+                        GridColumn tCol2 = gridViewSQL.Columns.ColumnByFieldName("Unbound_ActualStatListELAPSED_TIME_DELTA");
+                        UIAGenDetailMidLvl.ShowHideColumnFor12c(CurrentSet, tCol2, true, this.grdColEstimatedElapsedTime.VisibleIndex + 1);
+                        break;
+                }
             }
         }
         #endregion Layout
@@ -1495,8 +1509,8 @@ namespace Quest.Tuning.Oracle.UIA
 
         /// <summary>
         /// Column names follow "Unbound_" plus list plus key. For example, list ActualStatList with
-        /// key ELAPSED_TIME gives "Unbound_ActualStatListELAPSED_TIME". FieldName equals Name so saved
-        /// layouts can match it.
+        /// key ELAPSED_TIME gives "Unbound_ActualStatListELAPSED_TIME", which is the name
+        /// LoadMultiversionLayout looks up. FieldName equals Name so saved layouts can match it.
         /// </summary>
         private void CreateExtraColumn(String aSourceList, string aFieldName, UnboundColumnType aColType, CollectSource aSource)
         {

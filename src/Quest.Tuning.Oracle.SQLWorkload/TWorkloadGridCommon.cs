@@ -71,10 +71,12 @@ namespace Quest.Tuning.Oracle.SQLWorkload
     }
 
     /// <summary>
-    /// Numbers with thousands separators, times as date and time.
+    /// Numbers with thousands separators, times as date and time; the column as wide as its caption needs, so that
+    /// "Elapsed Time (microsec)" is told apart from an estimated "Elapsed Time" beside it.
     /// </summary>
     public static void SetColumnDisplayStringAccordingToUnboundedType(UnboundColumnType aType, ref GridColumn aColumn)
     {
+      aColumn.Width = Math.Max(aColumn.Width, System.Windows.Forms.TextRenderer.MeasureText(aColumn.Caption ?? string.Empty, System.Windows.Forms.Control.DefaultFont).Width + 16);
       switch (aType)
       {
         case UnboundColumnType.Integer:
