@@ -155,10 +155,9 @@ namespace Quest.Tuning.Oracle.UIA
             checkEditFunctionIndex.Checked = FAdvancedOption.FunctionalIndex;
             imageComboBoxEditBitmap.EditValue = FAdvancedOption.BitmapProbabilityType;
 
-            // The degree is loaded only for the user-defined choice. Otherwise the slider keeps
-            // its position.
-            if (FAdvancedOption.BitmapProbabilityType == BitmapProbabilityType.User
-                && FAdvancedOption.DWDegreePercent != TOracleCommon.DEFAULT_NUMBER)
+            // The stored degree is loaded whatever the choice, so that an edit of another option
+            // writes it back unchanged and User-defined shows it.
+            if (FAdvancedOption.DWDegreePercent != TOracleCommon.DEFAULT_NUMBER)
             {
                 trackBarControlDegree.Value = FAdvancedOption.DWDegreePercent / BITMAP_TRACK_STEP;
             }
