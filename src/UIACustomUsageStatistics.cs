@@ -782,10 +782,10 @@ namespace Quest.Tuning.Oracle.UIA
                 {
                     // A best result whose reduction is negative is reported as "(b) No improvement
                     // found", the same as a missing best result.
-                    if (CurrentSet.Best != null &&  CurrentSet.Best.Stat.Total.GetReduceValue(CurrentSet.Goal) >= 0)
+                    if (CurrentSet.Best != null &&  CurrentSet.Best.Stat.Total.GetReduceValue(CurrentSet.Best.Goal) >= 0)
                     {
                         int pos = Between(
-                                    SQLWorkloadString.ToPercent(CurrentSet.Best.Stat.Total.GetReduceValue(CurrentSet.Goal)), 
+                                    SQLWorkloadString.ToPercent(CurrentSet.Best.Stat.Total.GetReduceValue(CurrentSet.Best.Goal)), 
                                    Range_PercentageImprovement);
                 
                         if (pos >= 0)
@@ -878,7 +878,7 @@ namespace Quest.Tuning.Oracle.UIA
             {
                 if (UIAState.IsAdviseStage(CurrentSet.State))
                 {
-                    if (CurrentSet.Best != null && CurrentSet.Best.SQLs != null && CurrentSet.SQLCounters != null)
+                    if (CurrentSet.Best != null && CurrentSet.Best.Counters != null && CurrentSet.SQLCounters != null)
                     {
                         int pos = Between(
                                     SQLWorkloadString.ToPercent(
