@@ -237,11 +237,7 @@ namespace UIALib
             lOld.ProjectionStats = null;
             lStream.Add(WorkloadStore.GenSummary(lOld, false));
           }
-          Gen lCopy = WorkloadStore.GenSummary(lGen, true);
-          lCopy.SQLs = new WorkloadSQLs();
-          foreach (WorkloadSQL lSQL in lGen.SQLs)
-            lCopy.SQLs.Add(WorkloadStore.ListSQL(lSQL));
-          lStream.Add(lCopy);
+          lStream.Add(WorkloadStore.GenSummary(lGen, true));
         }
         Send(r, lSet, SetState.GAFillingIndexes, new Progress { Type = "GA", Stage = "Searching", Percent = (int)Math.Round(lOriginal <= 0 ? 0 : (lOriginal - lTotal) * 100 / lOriginal) }, lStream);
       }
