@@ -442,7 +442,7 @@ namespace DevExpress.XtraGrid.Views.Grid
       base.RaiseMouseDown(e);
       if ((e as DXMouseEventArgs)?.Handled == true) return;
       var lHit = CalcHitInfo(e.Location);
-      if (e.Button == MouseButtons.Left && lHit.HitTest == GridHitTest.ColumnEdge && OptionsCustomization.AllowColumnResizing && lHit.Column.OptionsColumn.AllowSize && !OptionsView.ColumnAutoWidth)
+      if (e.Button == MouseButtons.Left && lHit.HitTest == GridHitTest.ColumnEdge && OptionsCustomization.AllowColumnResizing && lHit.Column.OptionsColumn.AllowSize && CanResize(lHit.Column))
       {
         FResizeColumn = lHit.Column;
         FResizeStartX = e.X;
@@ -529,13 +529,42 @@ namespace DevExpress.XtraGrid.Views.Grid
     {
       if (FResizeColumn != null)
       {
-        FResizeColumn.Width = Math.Max(FResizeColumn.MinWidth, FResizeStartWidth + e.X - FResizeStartX);
+        Resize(FResizeStartWidth + e.X - FResizeStartX);
         GridControl.UpdateScrollBars();
       }
-      else if (GridControl != null && OptionsCustomization.AllowColumnResizing && !OptionsView.ColumnAutoWidth)
+      else if (GridControl != null && OptionsCustomization.AllowColumnResizing)
         GridControl.Cursor = CalcHitInfo(e.Location).HitTest == GridHitTest.ColumnEdge ? Cursors.VSplit : Cursors.Default;
       base.RaiseMouseMove(e);
     }
+
+    #region Column borders dragged with ColumnAutoWidth
+    private GridColumn FResizeNext;
+    private int FResizeNextStartWidth;
+
+    /// <summary>
+    /// Whether aColumn's right border can be dragged. With ColumnAutoWidth the shown widths become the columns' widths
+    /// and the column right of aColumn gives or takes what it gains (the last column's border stays).
+    /// </summary>
+    private bool CanResize(GridColumn aColumn)
+    {
+      FResizeNext = null;
+      if (!OptionsView.ColumnAutoWidth) return true;
+      var lColumns = CalcLayout(GridControl.ViewBounds).Columns;
+      var lIndex = lColumns.FindIndex(p => p.Key == aColumn);
+      if (lIndex < 0 || lIndex == lColumns.Count - 1) return false;
+      foreach (var lPair in lColumns) lPair.Key.Width = lPair.Value.Width;
+      FResizeNext = lColumns[lIndex + 1].Key;
+      FResizeNextStartWidth = FResizeNext.Width;
+      return true;
+    }
+
+    private void Resize(int aWidth)
+    {
+      if (FResizeNext != null) aWidth = Math.Min(aWidth, FResizeStartWidth + FResizeNextStartWidth - FResizeNext.MinWidth);
+      FResizeColumn.Width = Math.Max(FResizeColumn.MinWidth, aWidth);
+      if (FResizeNext != null) FResizeNext.Width = FResizeStartWidth + FResizeNextStartWidth - FResizeColumn.Width;
+    }
+    #endregion
 
     protected internal override void RaiseMouseWheel(MouseEventArgs e)
     {
