@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using System.Xml.Linq;
 using DevExpress.XtraEditors;
@@ -22,8 +24,8 @@ namespace OptimizeIndexes.Tests
 {
   /// <summary>
   /// The figures a workload keeps and reports as the main window joins them: its stored data-warehouse share through an
-  /// edit of its advanced options after a restart, its result summary's elapsed-time columns, and the usage entries of
-  /// its deletion from Home.
+  /// edit of its advanced options after a restart, its result summary's elapsed-time columns and recommended indexes,
+  /// and the usage entries of its deletion from Home.
   /// </summary>
   [Collection("Controller")]
   public class ModuleFiguresTests : IDisposable
@@ -102,6 +104,22 @@ namespace OptimizeIndexes.Tests
           GridColumn lActual = lSQLView.Columns.ColumnByFieldName("Unbound_ActualStatListELAPSED_TIME");
           Assert.Equal(lSQLView.Columns.ColumnByName("grdColEstimatedElapsedTime").VisibleIndex + 1, lActual.VisibleIndex);
           Assert.True(lActual.Width > TextRenderer.MeasureText(lActual.Caption, lSQLView.GridControl.Font).Width, lActual.Caption);
+          // At the default split the recommended indexes' names and tables show whole, and a border drags wider.
+          GridControl lIndexGrid = TestWorld.Find<GridControl>(lWindow, g => g.Name == "gridIndex");
+          GridView lIndexView = (GridView)lIndexGrid.MainView;
+          Func<string, int[]> lShown = n => Enumerable.Range(0, lIndexGrid.Width).Where(x => lIndexView.CalcHitInfo(new Point(x, 5)).Column?.Name == n).ToArray();
+          using (Graphics g = lIndexGrid.CreateGraphics())
+            foreach (string lName in new[] { "grdColIndexName", "grdColTableName" })
+              for (int i = 0; i < lIndexView.RowCount; i++)
+              {
+                string lText = lIndexView.GetRowCellDisplayText(i, lIndexView.Columns.ColumnByName(lName));
+                Assert.True(lShown(lName).Length > g.MeasureString(lText, lIndexGrid.Font).Width + 6, lText);
+              }
+          int[] lIndexColumn = lShown("grdColIndexName");
+          foreach (KeyValuePair<string, int> lMouse in new[] { new KeyValuePair<string, int>("OnMouseDown", 0), new KeyValuePair<string, int>("OnMouseMove", 30), new KeyValuePair<string, int>("OnMouseUp", 30) })
+            typeof(Control).GetMethod(lMouse.Key, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(lIndexGrid, new object[] { new MouseEventArgs(MouseButtons.Left, 1, lIndexColumn.Last() + lMouse.Value, 5, 0) });
+          Assert.Equal(lIndexColumn.Length + 30, lShown("grdColIndexName").Length);
+          Assert.True(TestWorld.Find<Control>(lWindow, c => c.Name == "hypPlanOrActual").Width > TextRenderer.MeasureText(rcUIA.ProjectedActualStatistics, lIndexGrid.Font).Width);
 
           // Home deletes it, once the user confirms.
           TestWorld.Click(TestWorld.Find<LinkLabel>(lHeader, l => l.Text == "Home"));
