@@ -104,12 +104,12 @@ namespace OptimizeIndexes.Tests
           GridColumn lActual = lSQLView.Columns.ColumnByFieldName("Unbound_ActualStatListELAPSED_TIME");
           Assert.Equal(lSQLView.Columns.ColumnByName("grdColEstimatedElapsedTime").VisibleIndex + 1, lActual.VisibleIndex);
           Assert.True(lActual.Width > TextRenderer.MeasureText(lActual.Caption, lSQLView.GridControl.Font).Width, lActual.Caption);
-          // At the default split the recommended indexes' names and tables show whole, and a border drags wider.
+          // At the default split the recommended indexes' names, tables and types show whole, and a border drags wider.
           GridControl lIndexGrid = TestWorld.Find<GridControl>(lWindow, g => g.Name == "gridIndex");
           GridView lIndexView = (GridView)lIndexGrid.MainView;
           Func<string, int[]> lShown = n => Enumerable.Range(0, lIndexGrid.Width).Where(x => lIndexView.CalcHitInfo(new Point(x, 5)).Column?.Name == n).ToArray();
           using (Graphics g = lIndexGrid.CreateGraphics())
-            foreach (string lName in new[] { "grdColIndexName", "grdColTableName" })
+            foreach (string lName in new[] { "grdColIndexName", "grdColTableName", "grdColIndexType" })
               for (int i = 0; i < lIndexView.RowCount; i++)
               {
                 string lText = lIndexView.GetRowCellDisplayText(i, lIndexView.Columns.ColumnByName(lName));
