@@ -60,6 +60,8 @@ namespace Quest.Tuning.Common
       FAllColumns.CheckedChanged += (s, e) => RefreshPlanPanel();
       FSteps.DoubleClick += (s, e) => ShowPlanStep?.Invoke((int)HelpTopics.UIP_ViewingSqlExecutionPlan);
       FSteps.SelectedIndexChanged += (s, e) => SelectInComparePlan();
+      // Mono leaves the header of a list filled while hidden undrawn until the list is laid out again.
+      FSteps.VisibleChanged += (s, e) => { if (FSteps.Visible) { FSteps.BeginUpdate(); FSteps.EndUpdate(); } };
       KeyDown += OnHelpKey;
       FSteps.KeyDown += OnHelpKey;
       FText.KeyDown += OnHelpKey;

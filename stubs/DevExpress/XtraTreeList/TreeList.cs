@@ -30,6 +30,8 @@ namespace DevExpress.XtraTreeList
       FList.DoubleClick += (s, e) => OnDoubleClick(e);
       FList.KeyDown += (s, e) => OnKeyDown(e);
       FList.KeyUp += (s, e) => OnKeyUp(e);
+      // Mono leaves the header of a list filled while hidden undrawn until the list is laid out again.
+      FList.VisibleChanged += (s, e) => { if (FList.Visible) { FList.BeginUpdate(); FList.EndUpdate(); } };
       Appearance.Row.Changed += (s, e) => { if (Appearance.Row.HasFont) FList.Font = Appearance.Row.Font; };
       Size = new Size(200, 150);
     }
