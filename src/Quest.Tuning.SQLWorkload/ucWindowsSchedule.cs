@@ -252,8 +252,23 @@ namespace Quest.Tuning.SQLWorkload
         return lDays;
       }
 
+      /// <summary>
+      /// Takes the typed numbers into the boxes' values: Mono's NumericUpDown does not take the first text typed into
+      /// a box whose value was never changed, and reads its old value.
+      /// </summary>
+      private void TakeTyped()
+      {
+        foreach (NumericUpDown lBox in new[] { FHours, FMinutes, FEvery })
+        {
+          decimal lValue;
+          if (decimal.TryParse(lBox.Text, out lValue))
+            lBox.Value = Math.Max(lBox.Minimum, Math.Min(lBox.Maximum, lValue));
+        }
+      }
+
       private bool IsValid()
       {
+        TakeTyped();
         if (FNow.Checked)
           return true;
         string lError = null;
@@ -280,6 +295,7 @@ namespace Quest.Tuning.SQLWorkload
         {
           if (FNow.Checked)
             return new WindowsSchedule { Blank = true };
+          TakeTyped();
           WindowsScheduleMode lMode = FModes[FMode.SelectedIndex];
           WindowsSchedule s = new WindowsSchedule();
           s.Mode = lMode;
