@@ -31,14 +31,13 @@ namespace Quest.Tuning.SQLWorkload
     public static Font FontUnderlined = new Font(SystemFonts.DefaultFont, FontStyle.Underline);
 
     /// <summary>
-    /// Draws a cell that leads to a detail page as a link: its text blue and underlined.
+    /// Shows a cell that leads to a detail page as a link: its text blue and underlined. Only the cell's appearance is
+    /// set; the grid draws the text, so a caller may still change the appearance after this.
     /// </summary>
     public static void DrawNavigateColumn(GridView aView, RowCellCustomDrawEventArgs e)
     {
-      Rectangle lBounds = Rectangle.Inflate(e.Bounds, -3, -1);
-      TextRenderer.DrawText(e.Graphics, e.DisplayText, FontUnderlined, lBounds, Color.Blue,
-        TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis | TextFormatFlags.NoPrefix);
-      e.Handled = true;
+      e.Appearance.ForeColor = Color.Blue;
+      e.Appearance.Font = FontUnderlined;
     }
 
     /// <summary>
