@@ -491,6 +491,9 @@ namespace UIALib
         s.SQLInfoList = g.Info;
         s.ActualStatList = new TimeslotStat<Dictionary<string, double>> { Total = g.Total };
         s.NumOfExecution = new TimeslotStat<double> { Total = g.Total.ContainsKey("REF") ? g.Total["REF"] : g.Total.ContainsKey("EXECUTIONS") ? g.Total["EXECUTIONS"] : g.Total["EXECUTIONS_DELTA"] };
+        // The executions are the statement's count (NumOfExecution), which the pages show beside its other statistics.
+        g.Total.Remove("EXECUTIONS");
+        g.Total.Remove("EXECUTIONS_DELTA");
         foreach (KeyValuePair<string, Dictionary<string, double>> lSlot in g.Slots)
         {
           s.ActualStatList.Timeslots[lSlot.Key] = lSlot.Value;
