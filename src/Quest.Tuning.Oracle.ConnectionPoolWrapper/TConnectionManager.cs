@@ -252,7 +252,9 @@ namespace Quest.Tuning.Oracle.ConnectionPoolWrapper
             {
               lForm.SavePassword = true;
             }
-            if (lForm.ShowDialog() != DialogResult.OK)
+            // Centred on the main window: without an owner Mono shows each dialog 22 px further than the one before.
+            Form lOwner = MainChildForm.Form;
+            if (lForm.ShowDialog(lOwner != null && lOwner.Visible ? lOwner : null) != DialogResult.OK)
             {
               return false;
             }
