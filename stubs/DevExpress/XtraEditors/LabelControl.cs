@@ -1,4 +1,5 @@
 // Stand-in for DevExpress XtraEditors' LabelControl: a WinForms Label that sizes to its text and takes its Appearance.
+using System;
 using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.LookAndFeel;
@@ -33,6 +34,18 @@ namespace DevExpress.XtraEditors
     {
       get { return FAutoSizeMode; }
       set { FAutoSizeMode = value; AutoSize = value != LabelAutoSizeMode.None; }
+    }
+
+    /// <summary>
+    /// A label that cuts its text with an ellipsis keeps it on one line, as wide as MaximumSize lets it (unless it sizes
+    /// vertically); other labels wrap at MaximumSize, as the layouts expect.
+    /// </summary>
+    public override Size GetPreferredSize(Size aProposedSize)
+    {
+      if (!AutoEllipsis || FAutoSizeMode == LabelAutoSizeMode.Vertical)
+        return base.GetPreferredSize(aProposedSize);
+      Size lSize = base.GetPreferredSize(Size.Empty);
+      return new Size(MaximumSize.Width > 0 ? Math.Min(lSize.Width, MaximumSize.Width) : lSize.Width, lSize.Height);
     }
 
     private void ApplyTextOptions()
