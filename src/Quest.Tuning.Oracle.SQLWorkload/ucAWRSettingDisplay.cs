@@ -18,6 +18,9 @@ namespace Quest.Tuning.Oracle.SQLWorkload
     private readonly Label FText = new Label { Dock = DockStyle.Fill, AutoEllipsis = true, ForeColor = Color.DimGray, TextAlign = ContentAlignment.MiddleLeft };
     private int FTopNSQL;
     private int FRetention;
+    // Stored criteria keep no snapshot interval: the one last read is shown again with the settings it was read with.
+    private string FInterval;
+    private string FIntervalOf;
 
     public ucAWRSettingDisplay()
     {
@@ -40,7 +43,7 @@ namespace Quest.Tuning.Oracle.SQLWorkload
     {
       FTopNSQL = aTopNSQL;
       FRetention = aRetention;
-      FText.Text = aRetention <= 0 && aTopNSQL <= 0 ? string.Empty : Describe(null);
+      FText.Text = aRetention <= 0 && aTopNSQL <= 0 ? string.Empty : Describe(Describe(null) == FIntervalOf ? FInterval : null);
     }
 
     private string Describe(string aInterval)
@@ -85,6 +88,8 @@ namespace Quest.Tuning.Oracle.SQLWorkload
         lInterval = string.Format(", taken every {0:0} minutes", lMinutes[lMinutes.Length / 2]);
       }
       FText.Text = Describe(lInterval);
+      FInterval = lInterval;
+      FIntervalOf = Describe(null);
     }
   }
 }
