@@ -127,6 +127,17 @@ namespace Quest.Tuning.Common
       lblWait.Update();
     }
 
+    /// <summary>
+    /// Shows the stored options again after they were changed elsewhere (the preferences dialog); a report on screen
+    /// is made again from them (one out of sight is made again when it is shown).
+    /// </summary>
+    public void ReloadOptions()
+    {
+      LoadOptions();
+      if (FReport != null && Visible && OnRegChange != null)
+        OnRegChange(this, EventArgs.Empty);
+    }
+
     private void AddCommand(ToolStrip aBar, string aText, PrintingSystemCommand aCommand)
     {
       aBar.Items.Add(aText, null, (s, e) =>

@@ -84,9 +84,23 @@ namespace Quest.Tuning.Oracle.UIA
     {
       using (frmPreferences lDialog = CreatePreferences())
       {
-        // The graphs read their colours as they draw.
+        // The graphs read their colours as they draw; an open report and its options follow the stored settings.
         if (lDialog.ShowDialog(FForm) == DialogResult.OK)
+        {
           FBaseUI.Invalidate(true);
+          ReloadReportOptions(FBaseUI);
+        }
+      }
+    }
+
+    private static void ReloadReportOptions(Control aParent)
+    {
+      foreach (Control lChild in aParent.Controls)
+      {
+        if (lChild is ucPrintControl)
+          ((ucPrintControl)lChild).ReloadOptions();
+        else
+          ReloadReportOptions(lChild);
       }
     }
 
