@@ -157,5 +157,33 @@ namespace OptimizeIndexes.Tests
         Assert.Equal(lNames.Count, lNames.Distinct().Count());
       }
     }
+
+    [Fact]
+    public void APopupLeftOpenOnADialogClosesWithIt()
+    {
+      TestWorld.InUI(() =>
+      {
+        // As the second connection's Details: a popup that only its own link closes, left open when the dialog ends.
+        DevExpressPopupContainerEdit lEdit = new DevExpressPopupContainerEdit { Location = new System.Drawing.Point(10, 10) };
+        lEdit.Properties.CloseOnLostFocus = lEdit.Properties.CloseOnOuterMouseClick = false;
+        DevExpress.XtraEditors.PopupContainerControl lDetails = new DevExpress.XtraEditors.PopupContainerControl { Size = new System.Drawing.Size(300, 60) };
+        lEdit.Properties.PopupControl = lDetails;
+        using (Form lDialog = new Form())
+        {
+          lDialog.Controls.Add(lDetails);
+          lDialog.Controls.Add(lEdit);
+          lDialog.Shown += (s, e) => lDialog.BeginInvoke((Action)(() =>
+          {
+            lEdit.ShowPopup();
+            TestWorld.Pump(() => lEdit.IsPopupOpen && lDetails.Visible);
+            lDialog.DialogResult = DialogResult.OK;
+          }));
+          lDialog.ShowDialog();
+          TestWorld.Pump(() => !lDialog.Visible);
+          Assert.False(lEdit.IsPopupOpen);
+          Assert.False(lDetails.Parent != null && lDetails.Parent.Visible, "the details stay on the screen");
+        }
+      });
+    }
   }
 }

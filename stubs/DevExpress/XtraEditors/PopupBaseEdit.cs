@@ -14,6 +14,7 @@ namespace DevExpress.XtraEditors
     private ToolStripDropDown FDropDown;
     private ToolStripControlHost FHost;
     private PopupCloseMode FCloseMode;
+    private Form FOwnerForm;
 
     public PopupBaseEdit()
     {
@@ -84,11 +85,22 @@ namespace DevExpress.XtraEditors
       FDropDown.Items.Add(FHost);
       FCloseMode = PopupCloseMode.Normal;
       FPopup = FDropDown;
+      FOwnerForm = FindForm();
+      if (FOwnerForm != null) FOwnerForm.FormClosed += OwnerFormClosed;
       lContent.KeyDown += PopupContentKeyDown;
       FDropDown.Show(this, new Point(0, Height));
       lContent.Focus();
       Popup?.Invoke(this, EventArgs.Empty);
     }
+
+    // A hidden editor, or one on a dialog that ends, takes its drop-down with it.
+    protected override void OnVisibleChanged(EventArgs e)
+    {
+      base.OnVisibleChanged(e);
+      if (!Visible) CancelPopup();
+    }
+
+    private void OwnerFormClosed(object aSender, FormClosedEventArgs e) { CancelPopup(); }
 
     private void PopupContentKeyDown(object aSender, KeyEventArgs e)
     {
@@ -110,6 +122,8 @@ namespace DevExpress.XtraEditors
     {
       if (FPopup == null) return;
       FPopup = null;
+      if (FOwnerForm != null) FOwnerForm.FormClosed -= OwnerFormClosed;
+      FOwnerForm = null;
       var lContent = aHost.Control;
       lContent.KeyDown -= PopupContentKeyDown;
       OnPopupClosed(FCloseMode);
