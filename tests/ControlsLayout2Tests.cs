@@ -185,5 +185,30 @@ namespace OptimizeIndexes.Tests
         }
       });
     }
+
+    [Fact]
+    public void APopupClosesWhenThePageItIsOnIsHidden()
+    {
+      TestWorld.InUI(() =>
+      {
+        // As the Advanced Options on the Process page: the Home tab hides the page's parent panel, not the editor.
+        DevExpressPopupContainerEdit lEdit = new DevExpressPopupContainerEdit { Location = new System.Drawing.Point(10, 10) };
+        DevExpress.XtraEditors.PopupContainerControl lOptions = new DevExpress.XtraEditors.PopupContainerControl { Size = new System.Drawing.Size(300, 60) };
+        lEdit.Properties.PopupControl = lOptions;
+        using (Form lForm = new Form())
+        {
+          Panel lPage = new Panel { Dock = DockStyle.Fill };
+          lPage.Controls.Add(lOptions);
+          lPage.Controls.Add(lEdit);
+          lForm.Controls.Add(lPage);
+          lForm.Show();
+          lEdit.ShowPopup();
+          TestWorld.Pump(() => lEdit.IsPopupOpen && lOptions.Visible);
+          lPage.Visible = false;
+          Assert.True(TestWorld.Wait(() => !lEdit.IsPopupOpen), "the popup outlives its page");
+          lForm.Close();
+        }
+      });
+    }
   }
 }

@@ -87,18 +87,22 @@ namespace DevExpress.XtraEditors
       FPopup = FDropDown;
       FOwnerForm = FindForm();
       if (FOwnerForm != null) FOwnerForm.FormClosed += OwnerFormClosed;
+      WatchParents(true);
       lContent.KeyDown += PopupContentKeyDown;
       FDropDown.Show(this, new Point(0, Height));
       lContent.Focus();
       Popup?.Invoke(this, EventArgs.Empty);
     }
 
-    // A hidden editor, or one on a dialog that ends, takes its drop-down with it.
-    protected override void OnVisibleChanged(EventArgs e)
+    // A hidden editor, or one on a hidden page or a dialog that ends, takes its drop-down with it.
+    // Mono does not tell the controls inside that their parent was hidden, so each parent is watched while it is open.
+    private void WatchParents(bool aWatch)
     {
-      base.OnVisibleChanged(e);
-      if (!Visible) CancelPopup();
+      for (Control lParent = this; lParent != null; lParent = lParent.Parent)
+        if (aWatch) lParent.VisibleChanged += ParentVisibleChanged; else lParent.VisibleChanged -= ParentVisibleChanged;
     }
+
+    private void ParentVisibleChanged(object aSender, EventArgs e) { if (!Visible) CancelPopup(); }
 
     private void OwnerFormClosed(object aSender, FormClosedEventArgs e) { CancelPopup(); }
 
@@ -124,6 +128,7 @@ namespace DevExpress.XtraEditors
       FPopup = null;
       if (FOwnerForm != null) FOwnerForm.FormClosed -= OwnerFormClosed;
       FOwnerForm = null;
+      WatchParents(false);
       var lContent = aHost.Control;
       lContent.KeyDown -= PopupContentKeyDown;
       OnPopupClosed(FCloseMode);
@@ -131,6 +136,10 @@ namespace DevExpress.XtraEditors
       BeginInvokeIfPossible(() =>
       {
         FDropDown.Items.Remove(aHost);
+        // Mono takes the grab from a drop-down this editor sits in once ours closes; showing it again gives it back, so an outside click still closes it.
+        Control lTop = this;
+        while (lTop.Parent != null) lTop = lTop.Parent;
+        if (lTop is ToolStripDropDown lOuter && lOuter.Visible) lOuter.Show(lOuter.Location);
         if (!DisposePopupContent) { lContent.Visible = false; OnPopupContentReleased(lContent); }
         else aHost.Dispose();
       });
