@@ -38,12 +38,6 @@ namespace OptimizeIndexes.Tests
       return TestWorld.Find<T>(aParent, c => c.Visible && (aWhich == null || aWhich(c)));
     }
 
-    private bool Answered(UIACommand aCommand, ReturnType aType)
-    {
-      lock (FWorld.Answers)
-        return FWorld.Answers.Any(a => a.ActionCommand is CommandReturn r && r.Command == aCommand && r.Type == aType);
-    }
-
     /// <summary>The user's left click at aPoint of aControl.</summary>
     private static void MouseDown(Control aControl, Point aPoint)
     {
@@ -102,7 +96,7 @@ namespace OptimizeIndexes.Tests
 
           // The search's result, and its index script: the user picks another schema for the first index.
           TestWorld.Click(Shown<Control>(lProcess, c => c.Name == "btnStart"));
-          TestWorld.Pump(() => Answered(UIACommand.StartIndex, ReturnType.Return));
+          TestWorld.Pump(() => FWorld.Answered(UIACommand.StartIndex, ReturnType.Return));
           ucThirdPageTabControl lHeader = TestWorld.Find<ucThirdPageTabControl>(lWindow, t => true);
           lHeader.SelectedTabPage = lHeader.PageThird;
           TestWorld.Pump(() => Shown<Button>(lWindow, b => b.Name == "btnIndexScript" && b.Enabled) != null);

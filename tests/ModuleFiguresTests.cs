@@ -37,12 +37,6 @@ namespace OptimizeIndexes.Tests
       FWorld.Dispose();
     }
 
-    private bool Answered(UIACommand aCommand, int aFrom)
-    {
-      lock (FWorld.Answers)
-        return FWorld.Answers.Skip(aFrom).Any(a => a.ActionCommand is CommandReturn r && r.Command == aCommand && r.Type == ReturnType.Return);
-    }
-
     private int AnswerCount()
     {
       lock (FWorld.Answers)
@@ -83,7 +77,7 @@ namespace OptimizeIndexes.Tests
           lEdit.ShowPopup();
           int lFrom = AnswerCount();
           TestWorld.Click(TestWorld.Find<CheckBox>(TestWorld.Find<Control>(lOptions, c => c.Name == "checkEditFunctionIndex"), c => true));
-          TestWorld.Pump(() => Answered(UIACommand.ModifyAdviseCriteria, lFrom));
+          TestWorld.Pump(() => FWorld.Answered(UIACommand.ModifyAdviseCriteria, ReturnType.Return, lFrom));
           XElement lStored = XElement.Load(lFile).Element(UIAXMLConsts.XML_AdvancedOption);
           Assert.Equal(new[] { "true", "50" }, new[] { (string)lStored.Attribute("FunctionalIndex"), (string)lStored.Attribute(UIAXMLConsts.XML_DWDegreePct) });
           TestWorld.Find<ImageComboBoxEdit>(lOptions, c => c.Name == "imageComboBoxEditBitmap").EditValue = BitmapProbabilityType.User;
@@ -95,10 +89,10 @@ namespace OptimizeIndexes.Tests
           // caption whole.
           lFrom = AnswerCount();
           TestWorld.Click(TestWorld.Find<Control>(lWindow, c => c.Name == "btnStart"));
-          TestWorld.Pump(() => Answered(UIACommand.StartIndex, lFrom));
+          TestWorld.Pump(() => FWorld.Answered(UIACommand.StartIndex, ReturnType.Return, lFrom));
           lFrom = AnswerCount();
           lHeader.SelectedTabPage = lHeader.PageThird;
-          TestWorld.Pump(() => Answered(UIACommand.LoadGenSummary, lFrom));
+          TestWorld.Pump(() => FWorld.Answered(UIACommand.LoadGenSummary, ReturnType.Return, lFrom));
           FWorld.Settle();
           GridView lSQLView = (GridView)TestWorld.Find<GridControl>(lWindow, g => g.Name == "gridSQL").MainView;
           GridColumn lActual = lSQLView.Columns.ColumnByFieldName("Unbound_ActualStatListELAPSED_TIME");

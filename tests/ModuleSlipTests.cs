@@ -60,13 +60,6 @@ namespace OptimizeIndexes.Tests
       TestWorld.Find<XtraTabControl>(TestWorld.Find<ucThirdPageTabControl>(aWindow, t => true), t => true).SelectedTabPageIndex = aIndex;
     }
 
-    /// <summary>Whether the controller has delivered aCommand's answer of aType since its aFrom-th delivery.</summary>
-    private bool Answered(UIACommand aCommand, ReturnType aType, int aFrom = 0)
-    {
-      lock (FWorld.Answers)
-        return FWorld.Answers.Skip(aFrom).Any(a => a.ActionCommand is CommandReturn r && r.Command == aCommand && r.Type == aType);
-    }
-
     [Fact]
     public void ASearchIsSummarisedOnHomeItsViewedResultIsReportedWithoutStatisticsAndTheWorkloadDeleted()
     {
@@ -111,14 +104,14 @@ namespace OptimizeIndexes.Tests
           lGoOn.Set();
 
           // The finished search's result summary, and its report.
-          TestWorld.Pump(() => Answered(UIACommand.StartIndex, ReturnType.Return));
+          TestWorld.Pump(() => FWorld.Answered(UIACommand.StartIndex, ReturnType.Return));
           int lSeen;
           lock (FWorld.Answers)
             lSeen = FWorld.Answers.Count;
           TestWorld.Click(Row(lWindow, "Order entry").Controls["name"]);
-          TestWorld.Pump(() => Answered(UIACommand.LoadSet, ReturnType.Return, lSeen));
+          TestWorld.Pump(() => FWorld.Answered(UIACommand.LoadSet, ReturnType.Return, lSeen));
           ShowTab(lWindow, 2);
-          TestWorld.Pump(() => Answered(UIACommand.LoadGenSummary, ReturnType.Return));
+          TestWorld.Pump(() => FWorld.Answered(UIACommand.LoadGenSummary, ReturnType.Return));
           GridView lIndexView = (GridView)TestWorld.Find<GridControl>(lWindow, g => g.Name == "gridIndex").MainView;
           List<string> lIndexNames = Enumerable.Range(0, lIndexView.RowCount).Select(i => ((RecommendedIndex)lIndexView.GetRow(i)).Name).ToList();
           Assert.NotEmpty(lIndexNames);

@@ -9,6 +9,7 @@ using System.Threading;
 using System.Windows.Forms;
 using Quest.Tuning.Common;
 using Quest.Tuning.MessageBox;
+using Quest.Tuning.Oracle.Common;
 using Quest.Tuning.Oracle.ConnectionPoolWrapper;
 using Quest.Tuning.Oracle.UIA;
 using Quest.Tuning.Preferences;
@@ -80,6 +81,13 @@ namespace OptimizeIndexes.Tests
       DataTable lTable = new DataTable();
       string[] lVersions = new string[1];
       return TConnectionManager.CheckAndGetProfile(ref lProfiles, ref lTable, ref lVersions);
+    }
+
+    /// <summary>Whether the controller has delivered aCommand's answer of aType since its aFrom-th delivery.</summary>
+    public bool Answered(UIACommand aCommand, ReturnType aType, int aFrom = 0)
+    {
+      lock (Answers)
+        return Answers.Skip(aFrom).Any(a => a.ActionCommand is CommandReturn r && r.Command == aCommand && r.Type == aType);
     }
 
     public object Run(UIACommand aCommand, object aMessage)
