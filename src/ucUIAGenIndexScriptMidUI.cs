@@ -50,15 +50,16 @@ namespace Quest.Tuning.Oracle.UIA
       grdIndexes.Columns.Add(new DataGridViewTextBoxColumn { HeaderText = "Columns", ReadOnly = true });
       grdIndexes.Columns.AddRange(new DataGridViewColumn[] { colSchema, colName, colTablespace });
       grdIndexes.CellValueChanged += grdIndexes_CellValueChanged;
-      // A pick in a list is committed at once, so it reaches the script without leaving the cell (Mono's list does not
-      // mark the cell dirty). Both lists share one editing control.
+      // A pick in a list, with the mouse or the keys, is committed at once, so it reaches the script without leaving the
+      // cell (Mono's list does not mark the cell dirty, and tells only of a mouse pick as committed). Both lists share one
+      // editing control.
       grdIndexes.EditingControlShowing += (s, e) =>
       {
         ComboBox lList = e.Control as ComboBox;
         if (lList == null)
           return;
-        lList.SelectionChangeCommitted -= List_SelectionChangeCommitted;
-        lList.SelectionChangeCommitted += List_SelectionChangeCommitted;
+        lList.SelectedIndexChanged -= List_SelectedIndexChanged;
+        lList.SelectedIndexChanged += List_SelectedIndexChanged;
       };
       txtScript = new TextBox
       {
@@ -70,7 +71,7 @@ namespace Quest.Tuning.Oracle.UIA
       Controls.Add(splitContainerControl1);
     }
 
-    private void List_SelectionChangeCommitted(object sender, EventArgs e)
+    private void List_SelectedIndexChanged(object sender, EventArgs e)
     {
       grdIndexes.CommitEdit(DataGridViewDataErrorContexts.Commit);
     }

@@ -113,7 +113,6 @@ namespace OptimizeIndexes.Tests
           ComboBox lList = (ComboBox)lIndexes.EditingControl;
           lPicked = lSchemas.First(s => s != (string)lSchema.Value);
           lList.SelectedItem = lPicked;
-          typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", cAny).Invoke(lList, new object[] { EventArgs.Empty });
           lScript = TestWorld.Find<TextBox>(lScriptPage, c => true).Text;
           FWorld.Settle();
         }
