@@ -37,6 +37,7 @@ namespace DevExpress.XtraEditors
     }
 
     public override string Text { get { return FSpin.Text; } set { decimal lValue; if (decimal.TryParse(value, out lValue)) Value = lValue; } }
+    public override void SelectAll() { FSpin.Select(0, FSpin.Text.Length); }
 
     private decimal Clamp(decimal aValue)
     {

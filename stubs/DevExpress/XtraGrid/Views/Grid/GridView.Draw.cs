@@ -543,6 +543,7 @@ namespace DevExpress.XtraGrid.Views.Grid
       lEditor.Leave += (s, e) => lClose(true);
       GridControl.Controls.Add(lEditor);
       lEditor.Focus();
+      lEditor.SelectAll();
     }
 
     protected internal override void RaiseMouseUp(MouseEventArgs e)
