@@ -38,14 +38,15 @@ namespace DevExpress.XtraEditors
 
     /// <summary>
     /// A label that cuts its text with an ellipsis keeps it on one line, as wide as MaximumSize lets it (unless it sizes
-    /// vertically); other labels wrap at MaximumSize, as the layouts expect.
+    /// vertically), and a pixel higher than Mono measures the line, which would clip the underscores below it; other
+    /// labels wrap at MaximumSize, as the layouts expect.
     /// </summary>
     public override Size GetPreferredSize(Size aProposedSize)
     {
       if (!AutoEllipsis || FAutoSizeMode == LabelAutoSizeMode.Vertical)
         return base.GetPreferredSize(aProposedSize);
       Size lSize = base.GetPreferredSize(Size.Empty);
-      return new Size(MaximumSize.Width > 0 ? Math.Min(lSize.Width, MaximumSize.Width) : lSize.Width, lSize.Height);
+      return new Size(MaximumSize.Width > 0 ? Math.Min(lSize.Width, MaximumSize.Width) : lSize.Width, lSize.Height + 1);
     }
 
     private void ApplyTextOptions()
