@@ -64,6 +64,8 @@ namespace Quest.Tuning.SQLWorkload
     public void DisplaySchedule()
     {
       FLink.Text = Describe(Schedule) + (IsSettingInEffect ? " (active)" : string.Empty);
+      // Mono sizes a label to one line whatever its MaximumSize: the link is made as high as its text wrapped at that width.
+      FLink.MinimumSize = new Size(0, FLink.GetPreferredSize(new Size(FLink.MaximumSize.Width, 0)).Height);
       // A shorter text shrinks the link; the panel paints again what the longer one covered.
       pnlWindowSchedulePanel.Invalidate();
     }
@@ -74,6 +76,7 @@ namespace Quest.Tuning.SQLWorkload
       {
         Width = Math.Max(80, OnGetWidth());
         FLink.MaximumSize = new Size(Width - 8, 0);
+        DisplaySchedule();
       }
     }
 
