@@ -10,6 +10,7 @@ namespace DevExpress.XtraEditors
 {
   public class PopupBaseEdit : ButtonEdit
   {
+    private static readonly System.Reflection.PropertyInfo FKeyboardActive = typeof(ToolStrip).GetProperty("KeyboardActive", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
     private ToolStripDropDown FPopup;
     private ToolStripDropDown FDropDown;
     private ToolStripControlHost FHost;
@@ -125,6 +126,9 @@ namespace DevExpress.XtraEditors
     private void OnPopupClosed(ToolStripControlHost aHost)
     {
       if (FPopup == null) return;
+      // Mono's drop-down keeps the keyboard after Close() (only its own dismissal lets it go), dropping every key for
+      // another window until a click lands outside where it was; it lets go before Closed, so a dialog shown from it takes typing.
+      FKeyboardActive?.SetValue(FPopup, false, null);
       FPopup = null;
       if (FOwnerForm != null) FOwnerForm.FormClosed -= OwnerFormClosed;
       FOwnerForm = null;
