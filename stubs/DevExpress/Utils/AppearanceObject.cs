@@ -65,7 +65,22 @@ namespace DevExpress.Utils
       using (var lFormat = TextOptions.ToStringFormat())
       using (var lBrush = new SolidBrush(GetForeColor(aDefaultFore)))
       {
-        g.DrawString(aText ?? "", GetFont(aDefaultFont), lBrush, aBounds, lFormat);
+        var lFont = GetFont(aDefaultFont);
+        var lText = aText ?? "";
+        // libgdiplus trims no line it does not wrap, so a one-line text too wide for aBounds is cut here, to the longest
+        // start that fits with the ellipsis after it.
+        Func<string, bool> lFits = t => g.MeasureString(t, lFont, PointF.Empty, lFormat).Width <= aBounds.Width;
+        if (lFormat.Trimming != StringTrimming.None && (lFormat.FormatFlags & StringFormatFlags.NoWrap) != 0 && !lFits(lText))
+        {
+          int lLow = 0, lHigh = lText.Length - 1;
+          while (lLow < lHigh)
+          {
+            int lMid = (lLow + lHigh + 1) / 2;
+            if (lFits(lText.Substring(0, lMid) + "\u2026")) lLow = lMid; else lHigh = lMid - 1;
+          }
+          lText = lText.Substring(0, lLow) + "\u2026";
+        }
+        g.DrawString(lText, lFont, lBrush, aBounds, lFormat);
       }
     }
 
