@@ -388,7 +388,7 @@ namespace UIALib
       Set lSet = Store.Create(r.Set != null && !string.IsNullOrEmpty(r.Set.Name) ? r.Set.Name : "SQL workload");
       string lDoc;
       lock (lSet)
-        lDoc = Doc(WorkloadStore.Base(lSet));
+        lDoc = Doc(WorkloadStore.Base(lSet, true));
       r.Send(lDoc);
     }
 
@@ -405,7 +405,7 @@ namespace UIALib
           lSet.Info.RecentSorting = DateTime.Now;
           Store.Save(lSet);
         }
-        Set lReply = WorkloadStore.Base(lSet);
+        Set lReply = WorkloadStore.Base(lSet, true);
         if (lTypes.Contains(Datatype.CollectCriteria)) lReply.CollectCriteria = lSet.CollectCriteria;
         if (lTypes.Contains(Datatype.Goal)) lReply.Goal = lSet.Goal;
         if (lTypes.Contains(Datatype.AdvancedOption)) lReply.AdvancedOption = lSet.AdvancedOption;

@@ -127,13 +127,19 @@ namespace UIALib
     }
 
     #region copies for replies
-    /// <summary>The fields every set reply carries.</summary>
-    public static Set Base(Set aSet)
+    /// <summary>
+    /// The fields every set reply carries; the name only with aName, for the replies the program takes a set's name
+    /// from (the program shows any name a reply carries as the name of the set on screen).
+    /// </summary>
+    public static Set Base(Set aSet, bool aName = false)
     {
       Set lSet = new Set();
       lSet.ID = aSet.ID;
-      lSet.Name = aSet.Name;
-      lSet.IsUserDefinedName = aSet.IsUserDefinedName;
+      if (aName)
+      {
+        lSet.Name = aSet.Name;
+        lSet.IsUserDefinedName = aSet.IsUserDefinedName;
+      }
       lSet.State = aSet.State;
       lSet.RunMode = aSet.RunMode;
       lSet.ConnectionProfile = aSet.ConnectionProfile;
@@ -153,7 +159,7 @@ namespace UIALib
     /// <summary>The set list's entry: base fields, goal, source and date, the best generation's summary.</summary>
     public static Set ListItem(Set aSet)
     {
-      Set lSet = Base(aSet);
+      Set lSet = Base(aSet, true);
       lSet.Goal = aSet.Goal;
       if (aSet.CollectCriteria != null)
         lSet.CollectCriteria = new Quest.Tuning.Oracle.SQLWorkload.CollectCriteria { Source = aSet.CollectCriteria.Source, Date = aSet.CollectCriteria.Date };
