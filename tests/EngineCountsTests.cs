@@ -116,6 +116,52 @@ namespace OptimizeIndexes.Tests
     }
 
     [Fact]
+    public void EmbeddedSqlCollectedForOneWorkloadWhileAnotherIsOpenLeavesTheHeaderOnTheOpenOne()
+    {
+      string lID = RunSet(UIACommand.NewSet, new Set { Name = "Embedded" })[0].ID;
+      RunSet(UIACommand.NewSet, new Set { Name = "Other" });
+      // A ';' in a literal, a PL/SQL block, a COBOL line commented out in column 7: each statement as the source holds it.
+      ScannedSQLs lScanned = new ScannedSQLs();
+      foreach (string[] lSource in new[]
+      {
+        new[] { "status.pc", "  EXEC SQL UPDATE sales.orders SET status = 'A;B' WHERE order_id = :id;\n  EXEC SQL EXECUTE\n    BEGIN\n"
+          + "      UPDATE sales.customers SET status = 'X' WHERE customer_id = :id;\n      DELETE FROM sales.order_items WHERE order_id = :id;\n    END;\n  END-EXEC;\n" },
+        new[] { "purge.cob", "      *    EXEC SQL DELETE FROM SALES.CUSTOMERS END-EXEC.\n      /    EXEC SQL DELETE FROM SALES.ORDERS END-EXEC.\n"
+          + "           EXEC SQL DELETE FROM SALES.PRODUCTS WHERE STATUS = 'OLD' END-EXEC.\n" }
+      })
+      {
+        string lFile = Path.Combine(FWorld.Folder, lSource[0]);
+        File.WriteAllText(lFile, lSource[1]);
+        ScanCriteria lScan = ScanCriteria.NewFile(lFile, 2);
+        lScan.Options = new ScanOptions { SkipComment = true, SkipDual = true, MatchKeyWord = true };
+        lScanned.AddRange(RunSet(UIACommand.Scan, new Set { ID = lID, ConnectionProfile = TestWorld.Profile, ScanCriteria = lScan })
+          .Where(s => s.CollectCriteria != null).SelectMany(s => s.CollectCriteria.ScannedSQLs));
+      }
+      Assert.Equal(new[]
+      {
+        "UPDATE sales.orders SET status = 'A;B' WHERE order_id = :id", "UPDATE sales.customers SET status = 'X' WHERE customer_id = :id",
+        "DELETE FROM sales.order_items WHERE order_id = :id", "DELETE FROM SALES.PRODUCTS WHERE STATUS = 'OLD'"
+      }, lScanned.Select(s => s.SQLText).ToArray());
+
+      // Collected while "Other" is open: the collection's progress leaves the tab header on "Other".
+      Set lCriteria = Criteria(lID, TestWorld.Profile, "SYSTEM", new CollectCriteria { Source = CollectSource.Manual, ScannedSQLs = lScanned });
+      FWorld.Run(UIACommand.ModifyCollectCriteria, lCriteria);
+      TestWorld.InUI(() =>
+      {
+        using (Form lWindow = FWorld.ShowMainWindow())
+        {
+          TestWorld.Click(TestWorld.FindAll<Panel>(TestWorld.Find<ucRecentBrowser>(lWindow, r => true), p => p.Tag is Set).First(p => p.Controls["name"].Text == "Other").Controls["name"]);
+          ucThirdPageTabControl lHeader = TestWorld.Find<ucThirdPageTabControl>(lWindow, t => true);
+          TestWorld.Pump(() => lHeader.SessionName == "Other");
+          FWorld.Controller.ExecuteInController_Dispatcher(new TCommandWithCallerID(UIACommand.StartCollect, UIAControl.Collect), lCriteria);
+          FWorld.Settle(() => FWorld.Answered(UIACommand.StartCollect, ReturnType.Return));
+          Assert.Equal("Other", lHeader.SessionName);
+        }
+      });
+      Assert.Equal(4, RunSet(UIACommand.LoadSet, new Set { ID = lID }).Last(s => s.SQLCounters != null).SQLCounters.UsedSQL);
+    }
+
+    [Fact]
     public void ACollectionStoppedWhileItsStatementsAreSentHoldsTheSentOnesEverywhere()
     {
       // A database whose SQL area holds 100 more statements of SALES, in the test's own folder.

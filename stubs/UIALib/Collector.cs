@@ -243,17 +243,19 @@ namespace UIALib
           lSource = "Clipboard";
           break;
       }
+      // A program source's SQL stands in its string literals; any other text is read as a script.
+      bool lProgram = s.Type == ScanType.File && SqlReader.IsProgramSource(s.FileName);
       // Columns of each line before NumOfSkipChar are not program text; a line ending in ContinChar goes on.
       string[] lLines = (lText ?? "").Replace("\r\n", "\n").Split('\n');
       for (int i = 0; i < lLines.Length; i++)
       {
+        if (lProgram && o.SkipComment && SqlReader.IsCommentLine(s.FileName, lLines[i]))
+          lLines[i] = "";
         lLines[i] = lLines[i].Length > o.NumOfSkipChar ? lLines[i].Substring(o.NumOfSkipChar) : "";
         if (!string.IsNullOrEmpty(o.ContinChar) && lLines[i].TrimEnd().EndsWith(o.ContinChar))
           lLines[i] = lLines[i].TrimEnd().Substring(0, lLines[i].TrimEnd().Length - o.ContinChar.Length) + " ";
       }
       string lBody = string.Join("\n", lLines);
-      // A program source's SQL stands in its string literals; any other text is read as a script.
-      bool lProgram = s.Type == ScanType.File && SqlReader.IsProgramSource(s.FileName);
       if (!o.SkipComment && !lProgram)
         lBody = System.Text.RegularExpressions.Regex.Replace(lBody, @"--|/\*|\*/", m => new string(' ', m.Length));
       List<Tuple<int, string>> lFound = lProgram ? SqlReader.SplitSource(lBody, s.FileName, o.SkipComment, o.MatchKeyWord) : SqlReader.Split(lBody, o.MatchKeyWord);

@@ -152,6 +152,8 @@ namespace UIALib
       public string[] Joins = { "+" };
       /// <summary>What ends embedded SQL ("EXEC SQL ... ;" in Pro*C, "EXEC SQL ... END-EXEC" in COBOL); null when there is none.</summary>
       public string Exec;
+      /// <summary>Whether a '*' or '/' in column 7 makes the line a comment (fixed-format COBOL).</summary>
+      public bool Column7;
     }
 
     private static readonly Language FC = new Language { Triple = true };
@@ -162,14 +164,22 @@ namespace UIALib
       { ".py", new Language { Line = new[] { "#" }, Block = new string[0][], Triple = true } },
       { ".vb", new Language { Line = new[] { "'" }, Block = new string[0][], Quotes = "\"", Backslash = false, Joins = new[] { "&", "+", "_" } } },
       { ".pas", new Language { Block = new[] { new[] { "{", "}" }, new[] { "(*", "*)" } }, Quotes = "'", Backslash = false } },
-      { ".cob", new Language { Line = new[] { "*>" }, Block = new string[0][], Backslash = false, Joins = new[] { "&" }, Exec = "END-EXEC" } }
+      { ".cob", new Language { Line = new[] { "*>" }, Block = new string[0][], Backslash = false, Joins = new[] { "&" }, Exec = "END-EXEC", Column7 = true } }
     };
     private static readonly Regex FExec = new Regex(@"\GEXEC\s+SQL\b", RegexOptions.IgnoreCase);
+    /// <summary>A PL/SQL block embedded in Pro*C: "EXEC SQL EXECUTE BEGIN ... END; END-EXEC;".</summary>
+    private static readonly Regex FExecute = new Regex(@"\G\s*EXECUTE\s+(BEGIN|DECLARE)\b", RegexOptions.IgnoreCase);
 
     /// <summary>Whether aFileName is a program source (by its extension), whose SQL stands in its string literals or embedded SQL.</summary>
     public static bool IsProgramSource(string aFileName)
     {
       return FLanguages.ContainsKey(System.IO.Path.GetExtension(aFileName ?? ""));
+    }
+
+    /// <summary>Whether aLine of the program source aFileName is a comment line as a whole.</summary>
+    public static bool IsCommentLine(string aFileName, string aLine)
+    {
+      return FLanguages[System.IO.Path.GetExtension(aFileName)].Column7 && aLine.Length > 6 && (aLine[6] == '*' || aLine[6] == '/');
     }
 
     private static bool At(string aText, int aPos, string aWhat)
@@ -207,12 +217,16 @@ namespace UIALib
           i = aText.IndexOf(lBlock[1], i + lBlock[0].Length) < 0 ? aText.Length : aText.IndexOf(lBlock[1], i + lBlock[0].Length) + lBlock[1].Length;
         else if (lExec != null && lExec.Success)
         {
-          // Embedded SQL up to its end is read as a script.
+          // Embedded SQL up to its end (outside its literals) is read as a script.
           lEnd();
           int lFrom = i + lExec.Length;
-          int lTo = aText.IndexOf(l.Exec, lFrom, StringComparison.OrdinalIgnoreCase) < 0 ? aText.Length : aText.IndexOf(l.Exec, lFrom, StringComparison.OrdinalIgnoreCase);
+          string lClose = l.Exec == ";" && FExecute.IsMatch(aText, lFrom) ? "END-EXEC" : l.Exec;
+          int lTo = aText.Length;
+          for (Match m = FToken.Match(aText, lFrom); m.Success && lTo == aText.Length; m = m.NextMatch())
+            if (string.Compare(aText, m.Index, lClose, 0, lClose.Length, StringComparison.OrdinalIgnoreCase) == 0)
+              lTo = m.Index;
           lResult.AddRange(Split(aText.Substring(lFrom, lTo - lFrom), aWholeWord).Select(x => Tuple.Create(lFrom + x.Item1, x.Item2)));
-          i = Math.Min(aText.Length, lTo + l.Exec.Length);
+          i = Math.Min(aText.Length, lTo + lClose.Length);
         }
         else if (l.Quotes.IndexOf(aText[i]) >= 0)
         {
