@@ -111,6 +111,8 @@ namespace Quest.Tuning.Oracle.SQLWorkload
 
     public void GrabInputValues(CollectCriteria aCriteria)
     {
+      // The SQL area holds the statements of now: they are collected on the day they are read.
+      aCriteria.Date = DateTime.Today;
       aCriteria.SQLSchema = FSchemaValue;
       aCriteria.Module = FModuleValue;
       aCriteria.Action = FActionValue;
