@@ -464,7 +464,11 @@ namespace UIALib
       {
         if (r.Set.State != SetState.None)
           lSet.State = r.Set.State;
+        DateTime lRead = lSet.CollectCriteria == null ? default(DateTime) : lSet.CollectCriteria.Date;
         lSet.CollectCriteria = r.Set.CollectCriteria ?? lSet.CollectCriteria;
+        // An SQL-area set is dated only by its collection (the day the SQL area is read), not by the page's copy.
+        if (r.Set.CollectCriteria != null && r.Set.CollectCriteria.Source == CollectSource.SGA)
+          lSet.CollectCriteria.Date = lRead;
         lSet.ConnectionProfile = r.Set.ConnectionProfile ?? lSet.ConnectionProfile;
         lSet.ParsingSchema = r.Set.ParsingSchema ?? lSet.ParsingSchema;
         lSet.SourceConnectionProfile = r.Set.SourceConnectionProfile ?? lSet.SourceConnectionProfile;
