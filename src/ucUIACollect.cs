@@ -1300,6 +1300,10 @@ namespace Quest.Tuning.Oracle.UIA
 
 		private void ReturnLoadSet(CommandReturn aResult, Set aSet)
 		{
+			// The load's end ends its marker even when the set is no longer shown (the load waits
+			// for a running search of the set).
+			if (aResult.Type == ReturnType.Return)
+				ConcurrentRemove(aSet.ID, Processing.LoadSet);
 			if (IsCurrent(aSet))
 			{
 				switch (aResult.Type)
@@ -1312,7 +1316,6 @@ namespace Quest.Tuning.Oracle.UIA
 						}
 						break;
 					case ReturnType.Return:
-						ConcurrentRemove(aSet.ID, Processing.LoadSet);
 						// Details are loaded only if the earlier delivery did not already show
 						// them.
 						if (!HasDetail())

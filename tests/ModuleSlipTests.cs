@@ -137,6 +137,62 @@ namespace OptimizeIndexes.Tests
     }
 
     [Fact]
+    public void AWorkloadLeftWhileItsStatementsWaitForItsSearchIsDeletedOnceTheSearchEnds()
+    {
+      Set lCriteria = new Set
+      {
+        ID = ((List<Set>)FWorld.Run(UIACommand.NewSet, new Set { Name = "Order entry" }))[0].ID, State = SetState.SetupCriteria, ConnectionProfile = TestWorld.Profile,
+        ParsingSchema = "SALES", SourceConnectionProfile = TestWorld.Profile, SourceParsingSchema = "SALES",
+        CollectCriteria = new CollectCriteria { Source = CollectSource.SQLArea, SQLSchema = "SALES", Module = "OrderEntry" }
+      };
+      FWorld.Run(UIACommand.ModifyCollectCriteria, lCriteria);
+      FWorld.Run(UIACommand.StartCollect, lCriteria);
+      FWorld.Run(UIACommand.NewSet, new Set { Name = "Monday" });
+      ManualResetEvent lHeld = new ManualResetEvent(false), lGoOn = new ManualResetEvent(false);
+      ControllerTestEngine.Handler = (c, r) => FWorld.Engine.Execute(c, x =>
+      {
+        r(x);
+        if (x.Contains("<" + UIAXMLConsts.XML_Gen + " ") && ControllerTestEngine.NameOf(c) == UIAString.From(UIACommand.StartIndex))
+          lGoOn.WaitOne(lHeld.Set() ? 20000 : 0);
+      });
+      List<string> lSaid = new List<string>();
+      TestWorld.InUI(() =>
+      {
+        using (Form lWindow = FWorld.ShowMainWindow())
+        {
+          TestWorld.Click(Row(lWindow, "Order entry").Controls["name"]);
+          ShowTab(lWindow, 1);
+          TestWorld.Pump(() => Shown<ucUIAAdvise>(lWindow) != null && TestWorld.Find<Control>(lWindow, c => c.Name == "btnStart").Enabled);
+          TestWorld.Click(TestWorld.Find<Control>(lWindow, c => c.Name == "btnStart"));
+
+          // While it searches its statements are shown (their load waits for the search), and another workload is opened.
+          TestWorld.Pump(() => lHeld.WaitOne(0));
+          TestWorld.Click(TestWorld.Find<Control>(lWindow, c => c.Name == "hypViewSQL"));
+          TestWorld.Pump(() => Shown<ucUIACollect>(lWindow) != null);
+          TestWorld.Click(TestWorld.Find<LinkLabel>(lWindow, l => l.Text == "Home"));
+          TestWorld.Click(Row(lWindow, "Monday").Controls["name"]);
+          TestWorld.Pump(() => Shown<ucUIAChooseSource>(lWindow) != null);
+          int lSeen;
+          lock (FWorld.Answers)
+            lSeen = FWorld.Answers.Count;
+          lGoOn.Set();
+          TestWorld.Pump(() => FWorld.Answered(UIACommand.LoadSet, ReturnType.Return, lSeen));
+
+          // The search over, Home deletes it once the user confirms.
+          TestWorld.Click(TestWorld.Find<LinkLabel>(lWindow, l => l.Text == "Home"));
+          TestWorld.WhenShown(f => f.GetType().Name == "MessageBoxForm", f =>
+          {
+            f.FormClosed += (s, e) => TestWorld.AnswerMessage(DialogResult.OK, lSaid);
+            f.DialogResult = DialogResult.Yes;
+          });
+          TestWorld.Click(Command(Row(lWindow, "Order entry"), "Delete"));
+          Assert.Empty(lSaid);
+          TestWorld.Pump(() => Row(lWindow, "Order entry") == null);
+        }
+      });
+    }
+
+    [Fact]
     public void ANameGivenOnHomeStaysWhenASourceIsChosen()
     {
       string lID = ((List<Set>)FWorld.Run(UIACommand.NewSet, new Set { Name = "Monday" }))[0].ID;
