@@ -63,40 +63,20 @@ namespace OptimizeIndexes.Tests
     [Fact]
     public void ASearchIsSummarisedOnHomeItsViewedResultIsReportedWithoutStatisticsAndTheWorkloadDeleted()
     {
-      // A workload of the statements SALES ran for the OrderEntry module, collected from the SQL area.
-      string lID = ((List<Set>)FWorld.Run(UIACommand.NewSet, new Set { Name = "Order entry" }))[0].ID;
-      Set lCriteria = new Set
-      {
-        ID = lID, State = SetState.SetupCriteria, ConnectionProfile = TestWorld.Profile, ParsingSchema = "SALES", SourceConnectionProfile = TestWorld.Profile,
-        SourceParsingSchema = "SALES", CollectCriteria = new CollectCriteria { Source = CollectSource.SQLArea, SQLSchema = "SALES", Module = "OrderEntry" }
-      };
-      FWorld.Run(UIACommand.ModifyCollectCriteria, lCriteria);
-      FWorld.Run(UIACommand.StartCollect, lCriteria);
+      ManualResetEvent lHeld = new ManualResetEvent(false), lGoOn = new ManualResetEvent(false);
+      string lID = CollectOrderEntryAndHoldItsSearch(lHeld, lGoOn);
       // The report's sections: recommended indexes without the statements' statistics.
       foreach (TParaBase.ParameterKey lKey in new[] { TParaBase.ParameterKey.UIAWorkloadReport_ShowWorkloadSummary, TParaBase.ParameterKey.UIAWorkloadReport_ShowIndexScripts,
         TParaBase.ParameterKey.UIAWorkloadReport_ShowImpactedSQL, TParaBase.ParameterKey.UIAWorkloadReport_ShowImpactedSQLDetails_Stat })
         TConnectionManager.SetParameterValue(lKey, "F");
       TConnectionManager.SetParameterValue(TParaBase.ParameterKey.UIAWorkloadReport_ShowRecommendedIndexes, "T");
-      // The engine holds the search after its first result until the test lets it go on.
-      ManualResetEvent lHeld = new ManualResetEvent(false), lGoOn = new ManualResetEvent(false);
-      ControllerTestEngine.Handler = (c, r) => FWorld.Engine.Execute(c, x =>
-      {
-        r(x);
-        if (x.Contains("<" + UIAXMLConsts.XML_Gen + " ") && ControllerTestEngine.NameOf(c) == UIAString.From(UIACommand.StartIndex))
-          lGoOn.WaitOne(lHeld.Set() ? 20000 : 0);
-      });
-      List<string> lSaid = new List<string>();
       TestWorld.InUI(() =>
       {
         using (Form lWindow = FWorld.ShowMainWindow())
         {
-          TestWorld.Click(Row(lWindow, "Order entry").Controls["name"]);
-          ShowTab(lWindow, 1);
-          TestWorld.Pump(() => Shown<ucUIAAdvise>(lWindow) != null && TestWorld.Find<Control>(lWindow, c => c.Name == "btnStart").Enabled);
-          TestWorld.Click(TestWorld.Find<Control>(lWindow, c => c.Name == "btnStart"));
+          StartSearch(lWindow, lHeld);
 
           // While it searches, Home's summary of the active workload shows its best result so far.
-          TestWorld.Pump(() => lHeld.WaitOne(0));
           TestWorld.Click(TestWorld.Find<LinkLabel>(lWindow, l => l.Text == "Home"));
           ucUIAHomeMidUI lHome = Shown<ucUIAHomeMidUI>(lWindow);
           Control lIndexes = TestWorld.Find<Control>(lHome, c => c.Name == "lblNumIndex");
@@ -122,15 +102,7 @@ namespace OptimizeIndexes.Tests
           Assert.All(lIndexNames, n => Assert.Contains(n, lTexts));
 
           // Home deletes the workload whose result was viewed, once the user confirms.
-          TestWorld.Click(TestWorld.Find<LinkLabel>(lWindow, l => l.Text == "Home"));
-          TestWorld.WhenShown(f => f.GetType().Name == "MessageBoxForm", f =>
-          {
-            f.FormClosed += (s, e) => TestWorld.AnswerMessage(DialogResult.OK, lSaid);
-            f.DialogResult = DialogResult.Yes;
-          });
-          TestWorld.Click(Command(Row(lWindow, "Order entry"), "Delete"));
-          Assert.Empty(lSaid);
-          TestWorld.Pump(() => Row(lWindow, "Order entry") == null);
+          DeleteOnHome(lWindow);
         }
       });
       Assert.DoesNotContain((List<Set>)FWorld.Run(UIACommand.LoadSetList, true), s => s.ID == lID);
@@ -139,34 +111,16 @@ namespace OptimizeIndexes.Tests
     [Fact]
     public void AWorkloadLeftWhileItsStatementsWaitForItsSearchIsDeletedOnceTheSearchEnds()
     {
-      Set lCriteria = new Set
-      {
-        ID = ((List<Set>)FWorld.Run(UIACommand.NewSet, new Set { Name = "Order entry" }))[0].ID, State = SetState.SetupCriteria, ConnectionProfile = TestWorld.Profile,
-        ParsingSchema = "SALES", SourceConnectionProfile = TestWorld.Profile, SourceParsingSchema = "SALES",
-        CollectCriteria = new CollectCriteria { Source = CollectSource.SQLArea, SQLSchema = "SALES", Module = "OrderEntry" }
-      };
-      FWorld.Run(UIACommand.ModifyCollectCriteria, lCriteria);
-      FWorld.Run(UIACommand.StartCollect, lCriteria);
-      FWorld.Run(UIACommand.NewSet, new Set { Name = "Monday" });
       ManualResetEvent lHeld = new ManualResetEvent(false), lGoOn = new ManualResetEvent(false);
-      ControllerTestEngine.Handler = (c, r) => FWorld.Engine.Execute(c, x =>
-      {
-        r(x);
-        if (x.Contains("<" + UIAXMLConsts.XML_Gen + " ") && ControllerTestEngine.NameOf(c) == UIAString.From(UIACommand.StartIndex))
-          lGoOn.WaitOne(lHeld.Set() ? 20000 : 0);
-      });
-      List<string> lSaid = new List<string>();
+      CollectOrderEntryAndHoldItsSearch(lHeld, lGoOn);
+      FWorld.Run(UIACommand.NewSet, new Set { Name = "Monday" });
       TestWorld.InUI(() =>
       {
         using (Form lWindow = FWorld.ShowMainWindow())
         {
-          TestWorld.Click(Row(lWindow, "Order entry").Controls["name"]);
-          ShowTab(lWindow, 1);
-          TestWorld.Pump(() => Shown<ucUIAAdvise>(lWindow) != null && TestWorld.Find<Control>(lWindow, c => c.Name == "btnStart").Enabled);
-          TestWorld.Click(TestWorld.Find<Control>(lWindow, c => c.Name == "btnStart"));
+          StartSearch(lWindow, lHeld);
 
           // While it searches its statements are shown (their load waits for the search), and another workload is opened.
-          TestWorld.Pump(() => lHeld.WaitOne(0));
           TestWorld.Click(TestWorld.Find<Control>(lWindow, c => c.Name == "hypViewSQL"));
           TestWorld.Pump(() => Shown<ucUIACollect>(lWindow) != null);
           TestWorld.Click(TestWorld.Find<LinkLabel>(lWindow, l => l.Text == "Home"));
@@ -179,17 +133,57 @@ namespace OptimizeIndexes.Tests
           TestWorld.Pump(() => FWorld.Answered(UIACommand.LoadSet, ReturnType.Return, lSeen));
 
           // The search over, Home deletes it once the user confirms.
-          TestWorld.Click(TestWorld.Find<LinkLabel>(lWindow, l => l.Text == "Home"));
-          TestWorld.WhenShown(f => f.GetType().Name == "MessageBoxForm", f =>
-          {
-            f.FormClosed += (s, e) => TestWorld.AnswerMessage(DialogResult.OK, lSaid);
-            f.DialogResult = DialogResult.Yes;
-          });
-          TestWorld.Click(Command(Row(lWindow, "Order entry"), "Delete"));
-          Assert.Empty(lSaid);
-          TestWorld.Pump(() => Row(lWindow, "Order entry") == null);
+          DeleteOnHome(lWindow);
         }
       });
+    }
+
+    /// <summary>
+    /// A workload "Order entry" of the statements SALES ran for the OrderEntry module, collected from the SQL area. The
+    /// engine holds its search after the first result (aHeld is set) until aGoOn is set.
+    /// </summary>
+    private string CollectOrderEntryAndHoldItsSearch(ManualResetEvent aHeld, ManualResetEvent aGoOn)
+    {
+      string lID = ((List<Set>)FWorld.Run(UIACommand.NewSet, new Set { Name = "Order entry" }))[0].ID;
+      Set lCriteria = new Set
+      {
+        ID = lID, State = SetState.SetupCriteria, ConnectionProfile = TestWorld.Profile, ParsingSchema = "SALES", SourceConnectionProfile = TestWorld.Profile,
+        SourceParsingSchema = "SALES", CollectCriteria = new CollectCriteria { Source = CollectSource.SQLArea, SQLSchema = "SALES", Module = "OrderEntry" }
+      };
+      FWorld.Run(UIACommand.ModifyCollectCriteria, lCriteria);
+      FWorld.Run(UIACommand.StartCollect, lCriteria);
+      ControllerTestEngine.Handler = (c, r) => FWorld.Engine.Execute(c, x =>
+      {
+        r(x);
+        if (x.Contains("<" + UIAXMLConsts.XML_Gen + " ") && ControllerTestEngine.NameOf(c) == UIAString.From(UIACommand.StartIndex))
+          aGoOn.WaitOne(aHeld.Set() ? 20000 : 0);
+      });
+      return lID;
+    }
+
+    /// <summary>Opens "Order entry" from Home, starts its search on the Process tab and waits for the engine to hold it.</summary>
+    private void StartSearch(Form aWindow, ManualResetEvent aHeld)
+    {
+      TestWorld.Click(Row(aWindow, "Order entry").Controls["name"]);
+      ShowTab(aWindow, 1);
+      TestWorld.Pump(() => Shown<ucUIAAdvise>(aWindow) != null && TestWorld.Find<Control>(aWindow, c => c.Name == "btnStart").Enabled);
+      TestWorld.Click(TestWorld.Find<Control>(aWindow, c => c.Name == "btnStart"));
+      TestWorld.Pump(() => aHeld.WaitOne(0));
+    }
+
+    /// <summary>Home deletes "Order entry" once the user confirms, with no other message.</summary>
+    private void DeleteOnHome(Form aWindow)
+    {
+      List<string> lSaid = new List<string>();
+      TestWorld.Click(TestWorld.Find<LinkLabel>(aWindow, l => l.Text == "Home"));
+      TestWorld.WhenShown(f => f.GetType().Name == "MessageBoxForm", f =>
+      {
+        f.FormClosed += (s, e) => TestWorld.AnswerMessage(DialogResult.OK, lSaid);
+        f.DialogResult = DialogResult.Yes;
+      });
+      TestWorld.Click(Command(Row(aWindow, "Order entry"), "Delete"));
+      Assert.Empty(lSaid);
+      TestWorld.Pump(() => Row(aWindow, "Order entry") == null);
     }
 
     [Fact]
