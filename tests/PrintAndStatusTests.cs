@@ -112,13 +112,19 @@ namespace OptimizeIndexes.Tests
       return TestWorld.Find<StatusStrip>(aWindow, s => true).Items.OfType<ToolStripStatusLabel>().Where(l => l.Available && l.Text.Length > 0).Select(l => l.Text).ToList();
     }
 
-    /// <summary>The next (Mono) dialog titled aTitle is answered with its button aButton, its combo box aText given first.</summary>
+    /// <summary>
+    /// The next (Mono) dialog titled aTitle is answered with its button aButton, its combo box aText given first, from
+    /// the Personal folder: the dialog refuses to save from the folder it last showed once that is gone.
+    /// </summary>
     private static void AnswerDialog(string aTitle, string aButton, string aText = null)
     {
       TestWorld.WhenShown(f => f.Text == aTitle, f =>
       {
         if (aText != null)
+        {
+          TestWorld.Click(TestWorld.Find<Control>(f, c => c.Text == "Personal"));
           TestWorld.FindAll<ComboBox>(f, c => c.Visible && c.DropDownStyle == ComboBoxStyle.DropDown).Last().Text = aText;
+        }
         TestWorld.Find<Button>(f, b => b.Text == aButton).PerformClick();
       });
     }
