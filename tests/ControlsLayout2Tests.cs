@@ -11,7 +11,6 @@ using Quest.Tuning.Oracle.UIA;
 using Quest.Tuning.Preferences;
 using Quest.Tuning.SQLWorkload;
 using Xunit;
-using CollectCriteria = Quest.Tuning.Oracle.SQLWorkload.CollectCriteria;
 using Set = Quest.Tuning.Oracle.UIA.Set;
 
 namespace OptimizeIndexes.Tests
@@ -37,17 +36,12 @@ namespace OptimizeIndexes.Tests
     }
 
     /// <summary>A workload of the sample's SALES OrderEntry statements from the SQL area, collected, then searched when aSearch.</summary>
-    private Set Collected(bool aSearch)
+    private string Collected(bool aSearch)
     {
-      Set lSet = new Set { ID = ((List<Set>)FWorld.Run(UIACommand.NewSet, new Set { Name = "Done" }))[0].ID, State = SetState.SetupCriteria };
-      lSet.ConnectionProfile = lSet.SourceConnectionProfile = TestWorld.Profile;
-      lSet.ParsingSchema = lSet.SourceParsingSchema = "SALES";
-      lSet.CollectCriteria = new CollectCriteria { Source = CollectSource.SQLArea, SQLSchema = "SALES", Module = "OrderEntry" };
-      FWorld.Run(UIACommand.ModifyCollectCriteria, lSet);
-      FWorld.Run(UIACommand.StartCollect, lSet);
+      string lID = FWorld.CollectOrderEntry("Done");
       if (aSearch)
-        FWorld.Run(UIACommand.StartIndex, new Set { ID = lSet.ID, ConnectionProfile = TestWorld.Profile, ParsingSchema = "SALES" });
-      return lSet;
+        FWorld.Run(UIACommand.StartIndex, new Set { ID = lID, ConnectionProfile = TestWorld.Profile, ParsingSchema = "SALES" });
+      return lID;
     }
 
     private static T Shown<T>(Form aWindow) where T : Control
@@ -146,7 +140,7 @@ namespace OptimizeIndexes.Tests
       });
 
       // The statistics list shows a statement's executions in a row of its own beside its statistics' rows.
-      Set lAsk = new Set { ID = Collected(false).ID, Datatypes = new List<Datatype> { Datatype.SQLs } };
+      Set lAsk = new Set { ID = Collected(false), Datatypes = new List<Datatype> { Datatype.SQLs } };
       List<WorkloadSQL> lSQLs = ((List<Set>)FWorld.Run(UIACommand.LoadSet, lAsk)).Where(s => s.SQLs != null).SelectMany(s => s.SQLs).ToList();
       Assert.NotEmpty(lSQLs);
       foreach (WorkloadSQL lSQL in lSQLs)

@@ -12,12 +12,10 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using Quest.Tuning.Common.TabComponent;
 using Quest.Tuning.Oracle.Common;
-using Quest.Tuning.Oracle.SQLWorkload;
 using Quest.Tuning.Oracle.UIA;
 using Quest.Tuning.Preferences;
 using Quest.Tuning.SQLWorkload;
 using Xunit;
-using CollectCriteria = Quest.Tuning.Oracle.SQLWorkload.CollectCriteria;
 using Set = Quest.Tuning.Oracle.UIA.Set;
 
 namespace OptimizeIndexes.Tests
@@ -47,14 +45,7 @@ namespace OptimizeIndexes.Tests
     public void AReopenedWorkloadKeepsItsDataWarehouseShareAndItsDeletionLogsItsFigures()
     {
       // The statements SALES ran for OrderEntry, kept with bitmap indexes auto-detected and a stored share of 50.
-      string lID = ((List<Set>)FWorld.Run(UIACommand.NewSet, new Set { Name = "Order entry" }))[0].ID;
-      Set lCriteria = new Set
-      {
-        ID = lID, State = SetState.SetupCriteria, ConnectionProfile = TestWorld.Profile, ParsingSchema = "SALES", SourceConnectionProfile = TestWorld.Profile,
-        SourceParsingSchema = "SALES", CollectCriteria = new CollectCriteria { Source = CollectSource.SQLArea, SQLSchema = "SALES", Module = "OrderEntry" }
-      };
-      FWorld.Run(UIACommand.ModifyCollectCriteria, lCriteria);
-      FWorld.Run(UIACommand.StartCollect, lCriteria);
+      string lID = FWorld.CollectOrderEntry("Order entry");
       AdvancedOption lOption = new AdvancedOption { MaxLenCompositeIndex = 4, MaxNumIndex = 50, BitmapProbabilityType = BitmapProbabilityType.Auto, DWDegreePercent = 50 };
       FWorld.Run(UIACommand.ModifyAdviseCriteria, new Set { ID = lID, Goal = Goal.Cost, AdvancedOption = lOption, Datatypes = new List<Datatype> { Datatype.Goal, Datatype.AdvancedOption } });
       string lFile = Path.Combine(FWorld.Folder, "Workloads", lID + ".xml");

@@ -19,7 +19,6 @@ using Quest.Tuning.Oracle.UIA;
 using Quest.Tuning.Preferences;
 using Quest.Tuning.SQLWorkload;
 using Xunit;
-using CollectCriteria = Quest.Tuning.Oracle.SQLWorkload.CollectCriteria;
 using Set = Quest.Tuning.Oracle.UIA.Set;
 
 namespace OptimizeIndexes.Tests
@@ -144,14 +143,7 @@ namespace OptimizeIndexes.Tests
     /// </summary>
     private string CollectOrderEntryAndHoldItsSearch(ManualResetEvent aHeld, ManualResetEvent aGoOn)
     {
-      string lID = ((List<Set>)FWorld.Run(UIACommand.NewSet, new Set { Name = "Order entry" }))[0].ID;
-      Set lCriteria = new Set
-      {
-        ID = lID, State = SetState.SetupCriteria, ConnectionProfile = TestWorld.Profile, ParsingSchema = "SALES", SourceConnectionProfile = TestWorld.Profile,
-        SourceParsingSchema = "SALES", CollectCriteria = new CollectCriteria { Source = CollectSource.SQLArea, SQLSchema = "SALES", Module = "OrderEntry" }
-      };
-      FWorld.Run(UIACommand.ModifyCollectCriteria, lCriteria);
-      FWorld.Run(UIACommand.StartCollect, lCriteria);
+      string lID = FWorld.CollectOrderEntry("Order entry");
       ControllerTestEngine.Handler = (c, r) => FWorld.Engine.Execute(c, x =>
       {
         r(x);

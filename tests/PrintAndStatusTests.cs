@@ -6,12 +6,9 @@ using System.Reflection;
 using System.Windows.Forms;
 using Quest.Tuning.Common;
 using Quest.Tuning.Common.TabComponent;
-using Quest.Tuning.Oracle.SQLWorkload;
 using Quest.Tuning.Oracle.UIA;
 using Quest.Tuning.Preferences;
-using Quest.Tuning.SQLWorkload;
 using Xunit;
-using CollectCriteria = Quest.Tuning.Oracle.SQLWorkload.CollectCriteria;
 using Set = Quest.Tuning.Oracle.UIA.Set;
 
 namespace OptimizeIndexes.Tests
@@ -34,13 +31,7 @@ namespace OptimizeIndexes.Tests
     /// <summary>A workload named aName, collected, then searched on the connection aProfile (one not connected fails the search).</summary>
     private void Searched(string aName, string aProfile)
     {
-      Set lSet = new Set { ID = ((List<Set>)FWorld.Run(UIACommand.NewSet, new Set { Name = aName }))[0].ID, State = SetState.SetupCriteria };
-      lSet.ConnectionProfile = lSet.SourceConnectionProfile = TestWorld.Profile;
-      lSet.ParsingSchema = lSet.SourceParsingSchema = "SALES";
-      lSet.CollectCriteria = new CollectCriteria { Source = CollectSource.SQLArea, SQLSchema = "SALES", Module = "OrderEntry" };
-      FWorld.Run(UIACommand.ModifyCollectCriteria, lSet);
-      FWorld.Run(UIACommand.StartCollect, lSet);
-      FWorld.Run(UIACommand.StartIndex, new Set { ID = lSet.ID, ConnectionProfile = aProfile, ParsingSchema = "SALES" });
+      FWorld.Run(UIACommand.StartIndex, new Set { ID = FWorld.CollectOrderEntry(aName), ConnectionProfile = aProfile, ParsingSchema = "SALES" });
     }
 
     /// <summary>

@@ -11,9 +11,13 @@ using Quest.Tuning.Common;
 using Quest.Tuning.MessageBox;
 using Quest.Tuning.Oracle.Common;
 using Quest.Tuning.Oracle.ConnectionPoolWrapper;
+using Quest.Tuning.Oracle.SQLWorkload;
 using Quest.Tuning.Oracle.UIA;
 using Quest.Tuning.Preferences;
+using Quest.Tuning.SQLWorkload;
 using Xunit;
+using CollectCriteria = Quest.Tuning.Oracle.SQLWorkload.CollectCriteria;
+using Set = Quest.Tuning.Oracle.UIA.Set;
 using Timer = System.Windows.Forms.Timer;
 
 namespace OptimizeIndexes.Tests
@@ -93,6 +97,20 @@ namespace OptimizeIndexes.Tests
     public object Run(UIACommand aCommand, object aMessage)
     {
       return Controller.ExecuteInController(new TCommandWithCallerID(aCommand, UIAControl.Desc), aMessage);
+    }
+
+    /// <summary>A workload aName of the statements SALES ran for the OrderEntry module, collected from the SQL area; its ID.</summary>
+    public string CollectOrderEntry(string aName)
+    {
+      Set lSet = new Set
+      {
+        ID = ((List<Set>)Run(UIACommand.NewSet, new Set { Name = aName }))[0].ID, State = SetState.SetupCriteria, ConnectionProfile = Profile,
+        ParsingSchema = "SALES", SourceConnectionProfile = Profile, SourceParsingSchema = "SALES",
+        CollectCriteria = new CollectCriteria { Source = CollectSource.SQLArea, SQLSchema = "SALES", Module = "OrderEntry" }
+      };
+      Run(UIACommand.ModifyCollectCriteria, lSet);
+      Run(UIACommand.StartCollect, lSet);
+      return lSet.ID;
     }
 
     /// <summary>
