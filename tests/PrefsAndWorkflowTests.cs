@@ -15,7 +15,6 @@ using Quest.Tuning.Oracle.UIA;
 using Quest.Tuning.Preferences;
 using Quest.Tuning.SQLWorkload;
 using Xunit;
-using CollectCriteria = Quest.Tuning.Oracle.SQLWorkload.CollectCriteria;
 using Set = Quest.Tuning.Oracle.UIA.Set;
 
 namespace OptimizeIndexes.Tests
@@ -110,14 +109,7 @@ namespace OptimizeIndexes.Tests
     /// <summary>A workload of the statements SALES ran for the OrderEntry module, collected from the SQL area.</summary>
     private Set Collect()
     {
-      string lID = ((List<Set>)Run(UIACommand.NewSet, new Set { Name = "Order entry" }))[0].ID;
-      Set lCriteria = new Set
-      {
-        ID = lID, State = SetState.SetupCriteria, ConnectionProfile = cProfile, ParsingSchema = "SALES", SourceConnectionProfile = cProfile,
-        SourceParsingSchema = "SALES", CollectCriteria = new CollectCriteria { Source = CollectSource.SQLArea, SQLSchema = "SALES", Module = "OrderEntry" }
-      };
-      Run(UIACommand.ModifyCollectCriteria, lCriteria);
-      Run(UIACommand.StartCollect, lCriteria);
+      string lID = FWorld.CollectOrderEntry("Order entry");
       Set lSet = new Set { ID = lID, Name = "Order entry", ConnectionProfile = cProfile, ParsingSchema = "SALES", SQLs = new WorkloadSQLs() };
       foreach (Set lPart in (List<Set>)Run(UIACommand.LoadSet, new Set { ID = lID, Datatypes = new List<Datatype> { Datatype.CollectCriteria, Datatype.SQLs } }))
       {
