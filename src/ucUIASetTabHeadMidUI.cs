@@ -128,11 +128,11 @@ namespace Quest.Tuning.Oracle.UIA
                         return CloseAll();
 						
                     case ControllerAction.UpdateSetName:
-                        // Whether the name is shown depends on CurrentSet, not on aSet. The listed
-                        // entry is renamed only if it is held here.
+                        // Only the current set's name is shown; whether it is shown depends on
+                        // CurrentSet. The listed entry is renamed only if it is held here.
                         if (aSet != null)
 						{
-							ucTabControl.SessionName = aSet.Name;
+							if (IsCurrent(aSet)) ucTabControl.SessionName = aSet.Name;
                             if (CurrentSet != null)
                                 ucTabControl.SessionNameVisible = true;
                             else

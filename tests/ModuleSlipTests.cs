@@ -108,7 +108,7 @@ namespace OptimizeIndexes.Tests
     }
 
     [Fact]
-    public void AWorkloadLeftWhileItsStatementsWaitForItsSearchIsDeletedOnceTheSearchEnds()
+    public void AWorkloadLeftWhileItsStatementsWaitForItsSearchLeavesTheHeaderToTheOneShownAndIsDeletedOnceTheSearchEnds()
     {
       ManualResetEvent lHeld = new ManualResetEvent(false), lGoOn = new ManualResetEvent(false);
       CollectOrderEntryAndHoldItsSearch(lHeld, lGoOn);
@@ -130,6 +130,8 @@ namespace OptimizeIndexes.Tests
             lSeen = FWorld.Answers.Count;
           lGoOn.Set();
           TestWorld.Pump(() => FWorld.Answered(UIACommand.LoadSet, ReturnType.Return, lSeen));
+          // The load answered for the workload no longer on screen leaves the header's name alone.
+          Assert.Equal("Monday", TestWorld.Find<ucThirdPageTabControl>(lWindow, t => true).SessionName);
 
           // The search over, Home deletes it once the user confirms.
           DeleteOnHome(lWindow);
