@@ -6,6 +6,7 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using Quest.Tuning.Common;
 using Quest.Tuning.Common.TabComponent;
+using Quest.Tuning.Oracle.Common;
 using Quest.Tuning.Oracle.UIA;
 using Xunit;
 using Set = Quest.Tuning.Oracle.UIA.Set;
@@ -174,6 +175,31 @@ namespace OptimizeIndexes.Tests
         }
       });
       Assert.Equal("Monday", Stored().Single(s => s.ID == lID).Name);
+    }
+
+    [Fact]
+    public void TheOpenedListKeepsItsLinksWhileASearchReportsItsProgress()
+    {
+      Assert.Equal(0, TestWorld.Connect(TestWorld.Profile, "manager", false));
+      FWorld.CollectOrderEntry("Order entry");
+      TestWorld.InUI(() =>
+      {
+        using (Form lWindow = FWorld.ShowMainWindow())
+        {
+          TestWorld.Click(Row(lWindow, "Order entry").Controls["name"]);
+          Header(lWindow).SelectedTabPage = Header(lWindow).PageSecond;
+          TestWorld.Pump(() => TestWorld.Find<Control>(lWindow, c => c.Name == "btnStart" && c.Visible && c.Enabled) != null);
+          ucViewSession lOpened = TestWorld.Find<ucViewSession>(lWindow, v => true);
+          LinkLabel lLink = TestWorld.Find<LinkLabel>(lOpened, l => l.Text == "Order entry");
+
+          // Each of the search's replies sets the workload's values again, its name unchanged: the link the user points at stays.
+          TestWorld.Click(TestWorld.Find<Control>(lWindow, c => c.Name == "btnStart"));
+          TestWorld.Pump(() => FWorld.Answered(UIACommand.StartIndex, ReturnType.Return));
+          FWorld.Settle();
+          TestWorld.Click(Command(Header(lWindow), "Home"));
+          Assert.Same(lLink, TestWorld.Find<LinkLabel>(lOpened, l => l.Text == "Order entry"));
+        }
+      });
     }
 
     [Fact]

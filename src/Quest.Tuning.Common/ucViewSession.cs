@@ -113,16 +113,16 @@ namespace Quest.Tuning.Common
     }
 
     /// <summary>
-    /// A session's name (or other shown value) changed.
+    /// A value of a session changed (its name among others).
     /// </summary>
     public void ucViewSession_PropertyChanged(object sender, PropertyChangedEventArgs e)
     {
       if (IsDisposed)
         return;
       if (InvokeRequired)
-        BeginInvoke(new Action(Rebuild));
+        BeginInvoke(new Action(RebuildIfChanged));
       else
-        Rebuild();
+        RebuildIfChanged();
     }
 
     private void Hook(object aList, bool aHook)
@@ -145,7 +145,30 @@ namespace Quest.Tuning.Common
     {
       // Items added since are watched too; Hook does not watch an item twice.
       Hook(FDataSource, true);
-      Rebuild();
+      RebuildIfChanged();
+    }
+
+    /// <summary>
+    /// Rebuilds the items unless they show the sessions already, in order, each under its name: a search's progress
+    /// sets its session's values every second, and a link made anew under the pointer loses the click on it.
+    /// </summary>
+    private void RebuildIfChanged()
+    {
+      int lShown = 0;
+      IEnumerable lItems = FDataSource as IEnumerable;
+      if (lItems != null)
+        foreach (object lItem in lItems)
+          if (lItem != null)
+          {
+            if (lShown >= FItems.Controls.Count || FItems.Controls[lShown].Tag != lItem || FItems.Controls[lShown].Controls[0].Text != NameOf(lItem))
+            {
+              Rebuild();
+              return;
+            }
+            lShown++;
+          }
+      if (lShown != FItems.Controls.Count)
+        Rebuild();
     }
 
     private static string NameOf(object aItem)
