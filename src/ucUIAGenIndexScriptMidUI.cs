@@ -78,15 +78,32 @@ namespace Quest.Tuning.Oracle.UIA
 
     #region Content
     /// <summary>
-    /// Shows the indexes of aGen with the user's changes, loading those first when the result does not hold them.
+    /// Shows the indexes of aGen with the user's changes, loading them first when the result does not hold them.
     /// </summary>
     public void Set(Gen aGen)
     {
       FGen = aGen;
       if (aGen != null)
+      {
+        EnsureIndexes(aGen);
         EnsureUserData(aGen);
+      }
       FillGrid();
       txtScript.Text = GetScriptText(aGen);
+    }
+
+    /// <summary>
+    /// A result shown here before its summary has loaded its indexes (a workload reopened on its index script) has them
+    /// loaded from the engine.
+    /// </summary>
+    private void EnsureIndexes(Gen aGen)
+    {
+      if (aGen.Indexes != null || CurrentSet == null)
+        return;
+      aGen.Indexes = new RecommendedIndexes();
+      foreach (Set lPart in ExecuteInController(UIACommand.LoadGenSummary, GenRequest(aGen)) as List<Set> ?? new List<Set>())
+        if (TCommon.HasElement(lPart.Gens) && lPart.Gens[0].Indexes != null)
+          aGen.Indexes.AddRange(lPart.Gens[0].Indexes);
     }
 
     private void EnsureUserData(Gen aGen)

@@ -14,9 +14,9 @@ using Set = Quest.Tuning.Oracle.UIA.Set;
 namespace OptimizeIndexes.Tests
 {
   /// <summary>
-  /// Printing and exporting a result, the report's options, the usage log and the status bar, in the main window as
-  /// the program builds it, on workloads of the sample database's OrderEntry statements searched by the engine
-  /// stand-in. The test machine has no printer installed.
+  /// Printing and exporting a result, its index script, the report's options, the usage log and the status bar, in the
+  /// main window as the program builds it, on workloads of the sample database's OrderEntry statements searched by the
+  /// engine stand-in. The test machine has no printer installed.
   /// </summary>
   [Collection("Controller")]
   public class PrintAndStatusTests : IDisposable
@@ -85,6 +85,21 @@ namespace OptimizeIndexes.Tests
       TestWorld.Pump(() => Shown<ucPrintControl>(aWindow));
     }
 
+    /// <summary>The summary's Index Script.</summary>
+    private static void Script(Form aWindow)
+    {
+      TestWorld.Pump(() => TestWorld.Find<Button>(aWindow, b => b.Name == "btnIndexScript" && b.Visible && b.Enabled) != null);
+      Click(aWindow, "btnIndexScript");
+      TestWorld.Pump(() => Shown<ucUIAGenIndexScriptMidUI>(aWindow));
+    }
+
+    /// <summary>The CREATE INDEX lines of the index script on screen.</summary>
+    private static List<string> Creates(Form aWindow)
+    {
+      string lScript = TestWorld.Find<TextBox>(TestWorld.Find<ucUIAGenIndexScriptMidUI>(aWindow, p => p.Visible), t => true).Text;
+      return lScript.Split('\n').Select(l => l.Trim()).Where(l => l.StartsWith("CREATE ")).ToList();
+    }
+
     private static void Click(Form aWindow, string aName)
     {
       TestWorld.Click(TestWorld.Find<Control>(aWindow, c => c.Name == aName && c.Visible));
@@ -129,9 +144,7 @@ namespace OptimizeIndexes.Tests
       InWindow(lWindow =>
       {
         Result(lWindow);
-        TestWorld.Pump(() => TestWorld.Find<Button>(lWindow, b => b.Name == "btnIndexScript" && b.Visible && b.Enabled) != null);
-        Click(lWindow, "btnIndexScript");
-        TestWorld.Pump(() => Shown<ucUIAGenIndexScriptMidUI>(lWindow));
+        Script(lWindow);
         AnswerDialog("Print", "OK");
         TestWorld.AnswerMessage(DialogResult.OK, lScript);
         Click(lWindow, "btnPrintScript");
@@ -147,6 +160,28 @@ namespace OptimizeIndexes.Tests
         TestWorld.AnswerMessage(DialogResult.OK, lExport);
         Press(lWindow, "Export to text...");
         Assert.Contains(lExport, t => t.Contains(lMissing));
+      });
+    }
+
+    [Fact]
+    public void AWorkloadReopenedOnItsIndexScriptShowsItsScript()
+    {
+      Searched("Done", TestWorld.Profile);
+      InWindow(lWindow =>
+      {
+        Result(lWindow);
+        Script(lWindow);
+        List<string> lCreates = Creates(lWindow);
+        Assert.NotEmpty(lCreates);
+
+        // Closed with the × of its tab and opened again from Home, its Result tab is on the index script it was left on.
+        TestWorld.Click(TestWorld.Find<Label>(Header(lWindow), l => l.Text == "\u00D7"));
+        FWorld.Settle();
+        Open(lWindow, "Done");
+        Header(lWindow).SelectedTabPage = Header(lWindow).PageThird;
+        TestWorld.Pump(() => Shown<ucUIAGenIndexScriptMidUI>(lWindow));
+        FWorld.Settle();
+        Assert.Equal(lCreates, Creates(lWindow));
       });
     }
 

@@ -67,6 +67,8 @@ namespace OptimizeIndexes.Tests
     {
       FToUIField.SetValue(Controller, FToUI);
       typeof(UIAMidLvl).GetField("FCurrentSet", cAny).SetValue(null, null);
+      // The session's screen state (a result's breadcrumb trail) is kept by set ID, which the next world's sets take again.
+      ((System.Collections.IDictionary)typeof(UIStore).GetField("FStore", cAny).GetValue(null)).Clear();
       MainChildForm.Form = null;
       ShowMessage.OwnerForm = null;
       // A criteria page listens to every connection for its lifetime (one page per program); it is gone with its window.
