@@ -52,7 +52,8 @@ namespace Quest.Tuning.Oracle.UIA
       grdIndexes.CellValueChanged += grdIndexes_CellValueChanged;
       // A pick in a list, with the mouse or the keys, is committed at once, so it reaches the script without leaving the
       // cell (Mono's list does not mark the cell dirty, and tells only of a mouse pick as committed). Both lists share one
-      // editing control.
+      // editing control. An open list takes the keys: Mono's grid keeps them and hands each to its editing control as well
+      // as moving to the next row with it.
       grdIndexes.EditingControlShowing += (s, e) =>
       {
         ComboBox lList = e.Control as ComboBox;
@@ -60,6 +61,8 @@ namespace Quest.Tuning.Oracle.UIA
           return;
         lList.SelectedIndexChanged -= List_SelectedIndexChanged;
         lList.SelectedIndexChanged += List_SelectedIndexChanged;
+        lList.DropDown -= List_DropDown;
+        lList.DropDown += List_DropDown;
       };
       txtScript = new TextBox
       {
@@ -74,6 +77,11 @@ namespace Quest.Tuning.Oracle.UIA
     private void List_SelectedIndexChanged(object sender, EventArgs e)
     {
       grdIndexes.CommitEdit(DataGridViewDataErrorContexts.Commit);
+    }
+
+    private void List_DropDown(object sender, EventArgs e)
+    {
+      ((ComboBox)sender).Focus();
     }
 
     #region Content

@@ -186,6 +186,31 @@ namespace OptimizeIndexes.Tests
     }
 
     [Fact]
+    public void KeysInAnOpenListOfTheIndexScriptMoveInTheListAndChangeOnlyItsCell()
+    {
+      Searched("Done", TestWorld.Profile);
+      InWindow(lWindow =>
+      {
+        Result(lWindow);
+        Script(lWindow);
+        DataGridView lGrid = TestWorld.Find<DataGridView>(lWindow, g => g.Visible);
+        List<object> lTablespaces = lGrid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[4].Value).ToList();
+        // A click on the first row's tablespace: the grid has the keyboard and edits the cell, whose list opens.
+        lGrid.Focus();
+        lGrid.CurrentCell = lGrid.Rows[0].Cells[4];
+        ComboBox lList = (ComboBox)lGrid.EditingControl;
+        lList.DroppedDown = true;
+        int lAt = lList.SelectedIndex;
+        for (int i = 0; i < 4; i++)
+          TestWorld.Key(lWindow, Keys.Down);
+        Assert.True(lList.DroppedDown);
+        Assert.Equal(lList.Items[Math.Min(lAt + 4, lList.Items.Count - 1)], lGrid.Rows[0].Cells[4].Value);
+        Assert.Equal(lTablespaces.Skip(1), lGrid.Rows.Cast<DataGridViewRow>().Skip(1).Select(r => r.Cells[4].Value));
+        Assert.EndsWith(" TABLESPACE " + lGrid.Rows[0].Cells[4].Value + ";", Creates(lWindow)[0]);
+      });
+    }
+
+    [Fact]
     public void TheReportOptionsShowTheSectionsChosenInThePreferences()
     {
       Searched("Done", TestWorld.Profile);

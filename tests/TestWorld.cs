@@ -230,6 +230,13 @@ namespace OptimizeIndexes.Tests
       Raise(aControl, "OnKeyDown", new KeyEventArgs(aKey));
     }
 
+    /// <summary>A key pressed: the control of aWindow that has the keyboard gets its key-down message, as the message loop hands it on.</summary>
+    public static void Key(Form aWindow, Keys aKey)
+    {
+      Control lFocused = Find<Control>(aWindow, c => c.Focused);
+      typeof(Control).GetMethod("WndProc", cAny).Invoke(lFocused, new object[] { Message.Create(lFocused.Handle, 0x0100, (IntPtr)(int)aKey, IntPtr.Zero) });
+    }
+
     /// <summary>The first visible form aWhich takes, once there (checked as the UI thread waits, in a modal loop too), gets aAnswer.</summary>
     public static void WhenShown(Func<Form, bool> aWhich, Action<Form> aAnswer)
     {
