@@ -52,7 +52,8 @@ namespace Quest.Tuning.Oracle.UIA
       grdIndexes.CellValueChanged += grdIndexes_CellValueChanged;
       // A pick in a list, with the mouse or the keys, is committed at once, so it reaches the script without leaving the
       // cell (Mono's list does not mark the cell dirty, and tells only of a mouse pick as committed). Both lists share one
-      // editing control.
+      // editing control. An open list takes the keys: Mono's grid keeps them and hands each to its editing control as well
+      // as moving to the next row with it.
       grdIndexes.EditingControlShowing += (s, e) =>
       {
         ComboBox lList = e.Control as ComboBox;
@@ -60,6 +61,8 @@ namespace Quest.Tuning.Oracle.UIA
           return;
         lList.SelectedIndexChanged -= List_SelectedIndexChanged;
         lList.SelectedIndexChanged += List_SelectedIndexChanged;
+        lList.DropDown -= List_DropDown;
+        lList.DropDown += List_DropDown;
       };
       txtScript = new TextBox
       {
@@ -76,17 +79,39 @@ namespace Quest.Tuning.Oracle.UIA
       grdIndexes.CommitEdit(DataGridViewDataErrorContexts.Commit);
     }
 
+    private void List_DropDown(object sender, EventArgs e)
+    {
+      ((ComboBox)sender).Focus();
+    }
+
     #region Content
     /// <summary>
-    /// Shows the indexes of aGen with the user's changes, loading those first when the result does not hold them.
+    /// Shows the indexes of aGen with the user's changes, loading them first when the result does not hold them.
     /// </summary>
     public void Set(Gen aGen)
     {
       FGen = aGen;
       if (aGen != null)
+      {
+        EnsureIndexes(aGen);
         EnsureUserData(aGen);
+      }
       FillGrid();
       txtScript.Text = GetScriptText(aGen);
+    }
+
+    /// <summary>
+    /// A result shown here before its summary has loaded its indexes (a workload reopened on its index script) has them
+    /// loaded from the engine.
+    /// </summary>
+    private void EnsureIndexes(Gen aGen)
+    {
+      if (aGen.Indexes != null || CurrentSet == null)
+        return;
+      aGen.Indexes = new RecommendedIndexes();
+      foreach (Set lPart in ExecuteInController(UIACommand.LoadGenSummary, GenRequest(aGen)) as List<Set> ?? new List<Set>())
+        if (TCommon.HasElement(lPart.Gens) && lPart.Gens[0].Indexes != null)
+          aGen.Indexes.AddRange(lPart.Gens[0].Indexes);
     }
 
     private void EnsureUserData(Gen aGen)

@@ -67,6 +67,8 @@ namespace OptimizeIndexes.Tests
     {
       FToUIField.SetValue(Controller, FToUI);
       typeof(UIAMidLvl).GetField("FCurrentSet", cAny).SetValue(null, null);
+      // The session's screen state (a result's breadcrumb trail) is kept by set ID, which the next world's sets take again.
+      ((System.Collections.IDictionary)typeof(UIStore).GetField("FStore", cAny).GetValue(null)).Clear();
       MainChildForm.Form = null;
       ShowMessage.OwnerForm = null;
       // A criteria page listens to every connection for its lifetime (one page per program); it is gone with its window.
@@ -226,6 +228,13 @@ namespace OptimizeIndexes.Tests
     public static void Press(Control aControl, Keys aKey)
     {
       Raise(aControl, "OnKeyDown", new KeyEventArgs(aKey));
+    }
+
+    /// <summary>A key pressed: the control of aWindow that has the keyboard gets its key-down message, as the message loop hands it on.</summary>
+    public static void Key(Form aWindow, Keys aKey)
+    {
+      Control lFocused = Find<Control>(aWindow, c => c.Focused);
+      typeof(Control).GetMethod("WndProc", cAny).Invoke(lFocused, new object[] { Message.Create(lFocused.Handle, 0x0100, (IntPtr)(int)aKey, IntPtr.Zero) });
     }
 
     /// <summary>The first visible form aWhich takes, once there (checked as the UI thread waits, in a modal loop too), gets aAnswer.</summary>
