@@ -31,8 +31,8 @@ namespace OptimizeIndexes.Tests
       FWorld.Dispose();
     }
 
-    /// <summary>A workload collected as SALES: from the SQL area, the statements SALES parsed for aModule; else aManual.</summary>
-    private string Collect(string aName, string aModule, string aManual = null)
+    /// <summary>A workload collected as SALES: from the SQL area, the statements SALES parsed for aModule; else the statements aManual.</summary>
+    private string Collect(string aName, string aModule, params string[] aManual)
     {
       string lID = ((List<Set>)FWorld.Run(UIACommand.NewSet, new Set { Name = aName }))[0].ID;
       Set lCriteria = new Set
@@ -40,8 +40,11 @@ namespace OptimizeIndexes.Tests
         ID = lID, State = SetState.SetupCriteria, ConnectionProfile = cProfile, ParsingSchema = "SALES", SourceConnectionProfile = cProfile, SourceParsingSchema = "SALES",
         CollectCriteria = new CollectCriteria { Source = CollectSource.SQLArea, SQLSchema = "SALES", Module = aModule }
       };
-      if (aManual != null)
-        lCriteria.CollectCriteria = new CollectCriteria { Source = CollectSource.Manual, ScannedSQLs = new ScannedSQLs { new ScannedSQL { ID = "1", Selected = true, SQLText = aManual } } };
+      if (aManual.Length > 0)
+      {
+        lCriteria.CollectCriteria = new CollectCriteria { Source = CollectSource.Manual, ScannedSQLs = new ScannedSQLs() };
+        lCriteria.CollectCriteria.ScannedSQLs.AddRange(aManual.Select((t, i) => new ScannedSQL { ID = (i + 1).ToString(), Selected = true, SQLText = t }));
+      }
       FWorld.Run(UIACommand.ModifyCollectCriteria, lCriteria);
       FWorld.Run(UIACommand.StartCollect, lCriteria);
       return lID;
@@ -178,6 +181,31 @@ namespace OptimizeIndexes.Tests
       Assert.True(lHidden);
       Assert.True(lShown);
       Assert.True(lRepainted);
+    }
+
+    [Fact]
+    public void TheStatementTypesTooLongForOneLineShowOnTwo()
+    {
+      Collect("Four types", null, "SELECT order_total FROM orders WHERE order_id = :1", "INSERT INTO orders (order_id) VALUES (:1)",
+        "UPDATE orders SET status = :1 WHERE order_id = :2", "DELETE FROM order_items WHERE order_id = :1");
+      string lText = null;
+      bool lTooLong = false;
+      int lHeight = 0, lLine = 0;
+      TestWorld.InUI(() =>
+      {
+        using (Form lWindow = FWorld.ShowMainWindow())
+        {
+          ucSQLCollectInfo lInfo = TestWorld.Find<ucSQLCollectInfo>(OpenProcessTab(lWindow, "Four types"), c => true);
+          Label lTypes = TestWorld.Find<Label>(lInfo, l => l.Text.StartsWith("SELECT"));
+          lText = lTypes.Text;
+          lTooLong = TextRenderer.MeasureText(lText, lTypes.Font).Width > lTypes.Width;
+          lHeight = lTypes.Height;
+          lLine = lTypes.Font.Height;
+        }
+      });
+      Assert.Contains("DELETE: 1", lText);
+      Assert.True(lTooLong);
+      Assert.True(lHeight >= 2 * lLine);
     }
 
     [Fact]

@@ -84,6 +84,8 @@ namespace Quest.Tuning.SQLWorkload
         lTypes.Append(i < FTypeNames.Count ? FTypeNames[i] : FTypeList[i].ToString()).Append(": ").Append(lCount);
       }
       FTypes.Text = lTypes.ToString();
+      // Mono sizes a label to one line whatever its MaximumSize: the line is made as high as its text wrapped at that width.
+      FTypes.MinimumSize = new Size(0, FTypes.GetPreferredSize(new Size(FTypes.MaximumSize.Width, 0)).Height);
     }
 
     /// <summary>
@@ -112,6 +114,7 @@ namespace Quest.Tuning.SQLWorkload
     {
       base.OnResize(e);
       FTypes.MaximumSize = new Size(Math.Max(1, Width), 0);
+      FTypes.MinimumSize = new Size(0, FTypes.GetPreferredSize(new Size(FTypes.MaximumSize.Width, 0)).Height);
     }
 
     private void RichEdit_LinkClicked(object sender, LinkClickedEventArgs e)
