@@ -147,7 +147,7 @@ namespace OptimizeIndexes.Tests
         Mode = WindowsScheduleMode.Daily, Enable = true, Every = 1, StartDate = DateTime.Today, StartTime = DateTime.Today.AddHours(22), Duration = TimeSpan.FromHours(2)
       };
       FWorld.Run(UIACommand.ModifyAdviseCriteria, new Set { ID = lID, Schedule = lNightly, Datatypes = new List<Datatype> { Datatype.Schedule } });
-      bool lHidden = false, lShown = false, lRepainted = false;
+      bool lHidden = false, lShown = false, lRepainted = false, lBlank = false;
       TestWorld.InUI(() =>
       {
         using (Form lWindow = FWorld.ShowMainWindow())
@@ -176,11 +176,20 @@ namespace OptimizeIndexes.Tests
           lTimer.Dispose();
           FWorld.Settle();
           lShown = lLimit.Visible && lLimit.Created;
+          // Nothing of the longer text shows beside the shorter one.
+          Rectangle lCovered = lRun.pnlWindowSchedulePanel.RectangleToScreen(Rectangle.FromLTRB(lLink.Right, lLink.Top, lLink.Left + lLong, lLink.Bottom));
+          using (Bitmap lShot = new Bitmap(lCovered.Width, lCovered.Height))
+          {
+            using (Graphics lGraphics = Graphics.FromImage(lShot))
+              lGraphics.CopyFromScreen(lCovered.Location, Point.Empty, lCovered.Size);
+            lBlank = Enumerable.Range(0, lShot.Width * lShot.Height).All(i => lShot.GetPixel(i % lShot.Width, i / lShot.Width).ToArgb() == lRun.pnlWindowSchedulePanel.BackColor.ToArgb());
+          }
         }
       });
       Assert.True(lHidden);
       Assert.True(lShown);
       Assert.True(lRepainted);
+      Assert.True(lBlank);
     }
 
     [Fact]

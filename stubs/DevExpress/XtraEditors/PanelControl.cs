@@ -23,9 +23,18 @@ namespace DevExpress.XtraEditors
     public new BorderStyles BorderStyle { get { return FBorderStyle; } set { FBorderStyle = value; UpdateBorder(); } }
     public string ToolTip { get; set; }
 
+    /// <summary>
+    /// Mono gives a shown panel another border by making its window anew, and leaves the old windows of the children
+    /// it holds on the screen (the schedule link set back to a shorter text showed the old text's tail): the children
+    /// are taken out while the border changes.
+    /// </summary>
     protected virtual void UpdateBorder()
     {
+      Control[] lChildren = new Control[Controls.Count];
+      Controls.CopyTo(lChildren, 0);
+      Controls.Clear();
       base.BorderStyle = FBorderStyle == BorderStyles.NoBorder ? System.Windows.Forms.BorderStyle.None : System.Windows.Forms.BorderStyle.FixedSingle;
+      Controls.AddRange(lChildren);
     }
 
     public void BeginInit() { }
