@@ -232,6 +232,8 @@ namespace OptimizeIndexes.Tests
           Field<ComboBox>(lBrowser, "FTypes").SelectedItem = "PROCEDURE";
           ListBox lObjects = Field<ListBox>(lBrowser, "FObjects");
           Assert.Equal(new object[] { "ADD_JOB_HISTORY" }, lObjects.Items.Cast<object>().ToArray());
+          // The row holds the underscores below the line of its text.
+          Assert.True(lObjects.GetItemRectangle(0).Height > TextRenderer.MeasureText("ADD_JOB_HISTORY", lObjects.Font).Height);
           lObjects.SelectedIndex = 0;
           lCriteria = lBrowser.GetScanCriteria();
           lSource = lBrowser.GetDisplayedDDLText();

@@ -58,6 +58,9 @@ namespace Quest.Tuning.Oracle.SQLWorkload
 
       FObjects.Dock = DockStyle.Fill;
       FObjects.IntegralHeight = false;
+      // Mono makes a row as high as a line of text and cuts what is drawn below it, the underscores among it (and its
+      // focus frame covers the row's last pixels): two pixels more show a name as it is.
+      FObjects.ItemHeight += 2;
       FObjects.BackColor = SystemColors.Window;
       FSource.Dock = DockStyle.Fill;
       FSource.ReadOnly = true;
