@@ -133,16 +133,34 @@ namespace OptimizeIndexes.Tests
       lForm.Load += (s, e) => lBaseUI.LoadLayout();
       lBaseUI.Controller = Controller;
       TExecuteInUI lRecorder = FToUI as TExecuteInUI;
+      Thread lUIThread = Thread.CurrentThread;
       FToUIField.SetValue(Controller, new TExecuteInUI((a, m) =>
       {
         lock (Answers)
           Answers.Add((TCommandWithCallerID)a);
         lRecorder?.Invoke(a, m);
-        return lBaseUI.ExecuteInUI(a, m);
+        return DeliverWhileAlive(lBaseUI, lUIThread, a, m);
       }));
       lForm.Show();
       Pump(() => Find<ucUIAHomeMidUI>(lForm, h => h.Visible) != null);
       return lForm;
+    }
+
+    /// <summary>
+    /// The window's ExecuteInUI, on its UI thread; nothing once that thread has ended. Mono's Invoke would wait for
+    /// ever for a thread that no longer handles its messages, and hold the controller's queue for the next tests.
+    /// </summary>
+    private static object DeliverWhileAlive(ucUIABaseUI aBaseUI, Thread aUIThread, object aCommand, object aMessage)
+    {
+      if (!aBaseUI.IsHandleCreated || aBaseUI.IsDisposed || !aBaseUI.InvokeRequired)
+        return aBaseUI.ExecuteInUI(aCommand, aMessage);
+      IAsyncResult lPosted;
+      try { lPosted = aBaseUI.BeginInvoke(new Func<object>(() => aBaseUI.ExecuteInUI(aCommand, aMessage))); }
+      catch (InvalidOperationException) { return null; }
+      while (!lPosted.AsyncWaitHandle.WaitOne(100))
+        if (!aUIThread.IsAlive)
+          return null;
+      return aBaseUI.EndInvoke(lPosted);
     }
 
     #region The user's hand
@@ -165,13 +183,16 @@ namespace OptimizeIndexes.Tests
     /// <summary>The UI thread handles what comes (the controller's deliveries among it) until aCondition holds or 20 s pass.</summary>
     public static bool Wait(Func<bool> aCondition)
     {
+      // aCondition is asked once a turn: Settle's holds only on the turn that finds nothing delivered since the last.
       DateTime lEnd = DateTime.Now.AddSeconds(20);
-      while (!aCondition() && DateTime.Now < lEnd)
+      while (!aCondition())
       {
+        if (DateTime.Now >= lEnd)
+          return false;
         Application.DoEvents();
         Thread.Sleep(10);
       }
-      return aCondition();
+      return true;
     }
 
     public static void Pump(Func<bool> aCondition)
