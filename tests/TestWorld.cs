@@ -183,7 +183,7 @@ namespace OptimizeIndexes.Tests
     /// <summary>The UI thread handles what comes (the controller's deliveries among it) until aCondition holds or 20 s pass.</summary>
     public static bool Wait(Func<bool> aCondition)
     {
-      // aCondition is asked once a turn: Settle's holds only on the turn that finds nothing delivered since the last.
+      // aCondition is asked once a turn, and the turn that finds it holding ends the wait: it need not hold when asked again.
       DateTime lEnd = DateTime.Now.AddSeconds(20);
       while (!aCondition())
       {
@@ -203,16 +203,20 @@ namespace OptimizeIndexes.Tests
     /// <summary>The UI thread handles what comes until the controller has delivered nothing more for a while and aCondition holds.</summary>
     public void Settle(Func<bool> aCondition = null)
     {
+      // The thread handles messages all the while: a delivery waits for it, so one asleep would take a delivery a turn.
       int lSeen = -1;
+      DateTime lSince = DateTime.Now;
       Pump(() =>
       {
         int lNow;
         lock (Answers)
           lNow = Answers.Count;
-        bool lQuiet = lNow == lSeen;
-        lSeen = lNow;
-        Thread.Sleep(300);
-        return lQuiet && (aCondition == null || aCondition());
+        if (lNow != lSeen)
+        {
+          lSeen = lNow;
+          lSince = DateTime.Now;
+        }
+        return DateTime.Now - lSince >= TimeSpan.FromMilliseconds(300) && (aCondition == null || aCondition());
       });
     }
 
