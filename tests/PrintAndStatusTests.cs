@@ -174,8 +174,11 @@ namespace OptimizeIndexes.Tests
         List<string> lCreates = Creates(lWindow);
         Assert.NotEmpty(lCreates);
 
-        // Closed with the × of its tab and opened again from Home, its Result tab is on the index script it was left on.
-        TestWorld.Click(TestWorld.Find<Label>(Header(lWindow), l => l.Text == "\u00D7"));
+        // Closed from Home's Opened list and opened again from its Recent list, its Result tab is on the index script it
+        // was left on.
+        TestWorld.Click(TestWorld.Find<LinkLabel>(lWindow, l => l.Text == "Home" && l.Visible));
+        FWorld.Settle();
+        TestWorld.Click(TestWorld.Find<Label>(TestWorld.Find<ucViewSession>(lWindow, v => true), l => l.Text == "\u00D7"));
         FWorld.Settle();
         Open(lWindow, "Done");
         Header(lWindow).SelectedTabPage = Header(lWindow).PageThird;
