@@ -84,7 +84,14 @@ namespace Quest.Tuning.SQLWorkload
         lTypes.Append(i < FTypeNames.Count ? FTypeNames[i] : FTypeList[i].ToString()).Append(": ").Append(lCount);
       }
       FTypes.Text = lTypes.ToString();
-      // Mono sizes a label to one line whatever its MaximumSize: the line is made as high as its text wrapped at that width.
+      FitTypes();
+    }
+
+    /// <summary>
+    /// Mono sizes a label to one line whatever its MaximumSize: the line is made as high as its text wrapped at that width.
+    /// </summary>
+    private void FitTypes()
+    {
       FTypes.MinimumSize = new Size(0, FTypes.GetPreferredSize(new Size(FTypes.MaximumSize.Width, 0)).Height);
     }
 
@@ -114,7 +121,7 @@ namespace Quest.Tuning.SQLWorkload
     {
       base.OnResize(e);
       FTypes.MaximumSize = new Size(Math.Max(1, Width), 0);
-      FTypes.MinimumSize = new Size(0, FTypes.GetPreferredSize(new Size(FTypes.MaximumSize.Width, 0)).Height);
+      FitTypes();
     }
 
     private void RichEdit_LinkClicked(object sender, LinkClickedEventArgs e)
