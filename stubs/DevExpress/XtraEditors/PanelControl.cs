@@ -30,10 +30,13 @@ namespace DevExpress.XtraEditors
     /// </summary>
     protected virtual void UpdateBorder()
     {
+      System.Windows.Forms.BorderStyle lBorder = FBorderStyle == BorderStyles.NoBorder ? System.Windows.Forms.BorderStyle.None : System.Windows.Forms.BorderStyle.FixedSingle;
+      if (lBorder == base.BorderStyle)
+        return;
       Control[] lChildren = new Control[Controls.Count];
       Controls.CopyTo(lChildren, 0);
       Controls.Clear();
-      base.BorderStyle = FBorderStyle == BorderStyles.NoBorder ? System.Windows.Forms.BorderStyle.None : System.Windows.Forms.BorderStyle.FixedSingle;
+      base.BorderStyle = lBorder;
       Controls.AddRange(lChildren);
     }
 
