@@ -112,7 +112,7 @@ namespace OptimizeIndexes.Tests
     }
 
     /// <summary>What the controller has handed to the UI so far (the recorder ControllerTests gave it).</summary>
-    private static List<Tuple<TCommandWithCallerID, object>> ToUI()
+    internal static List<Tuple<TCommandWithCallerID, object>> ToUI()
     {
       var lList = (List<Tuple<TCommandWithCallerID, object>>)typeof(ControllerTests).GetField("FToUI", cAny).GetValue(null);
       lock (lList)

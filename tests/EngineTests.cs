@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Text.RegularExpressions;
 using System.Xml.Linq;
 using Quest.Tuning.Common;
@@ -74,6 +75,43 @@ namespace OptimizeIndexes.Tests
       Assert.Equal(new[] { SetState.SCFillingSQL, SetState.SCFillingPlan, SetState.SCAllFilled },
         lProgress.Select(s => s.State).Where(s => s != SetState.None).Distinct().ToArray());
       return lID;
+    }
+
+    [Fact]
+    public void AScheduledRunIsNotCutShortByTheSearchTimeTheScheduleHides()
+    {
+      string lID = Collect();
+      // "After searching for" is ticked with a time that is over before the search proper begins, then a run is
+      // scheduled once, a moment ahead; the Process page hides that condition once a schedule is set.
+      DateTime lAt = DateTime.Now.AddSeconds(2);
+      Set lAdvise = new Set { ID = lID, Goal = Goal.Cost, Datatypes = new List<Datatype> { Datatype.Goal, Datatype.StopCondition, Datatype.Schedule } };
+      lAdvise.StopCondition = new StopCondition { Enable = true, EnableProcessDuration = true, ProcessDuration = TimeSpan.FromTicks(1) };
+      lAdvise.Schedule = new WindowsSchedule { Enable = true, Mode = WindowsScheduleMode.Once, StartDate = lAt.Date, StartTime = lAt, Duration = TimeSpan.FromMinutes(2) };
+      RunSet(UIACommand.ModifyAdviseCriteria, lAdvise);
+      Set lTarget = new Set { ID = lID, ConnectionProfile = cProfile, ParsingSchema = "SALES" };
+      Assert.False(RunSet(UIACommand.SetSchedule, lTarget)[0].Schedule.NoNext);
+      Assert.Equal(SetState.SCScheduled, RunSet(UIACommand.StartSchedule, lTarget).Last(s => s.State != SetState.None).State);
+
+      // The engine's timer starts the run when it is due; the program links up and sees it to its end.
+      Assert.Equal(0, Run(UIACommand.UIReady, null));
+      TestWorld.Pump(() => DateTime.Now > lAt);
+      int lSeen = EngineScanTests.ToUI().Count;
+      object lScheduler = typeof(UIALib.Engine).GetField("Scheduler", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(FWorld.Engine);
+      lScheduler.GetType().GetMethod("Tick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(lScheduler, new object[] { null });
+      TestWorld.Pump(() => EngineScanTests.ToUI().Skip(lSeen).Any(t => ControllerAction.PrepareUIAndLinkUpEngine.Equals(t.Item1.ActionCommand)));
+      object lRunning = EngineScanTests.ToUI().Skip(lSeen).Last(t => ControllerAction.PrepareUIAndLinkUpEngine.Equals(t.Item1.ActionCommand)).Item2;
+      TestWorld.InUI(() =>
+      {
+        ucUIABaseUI lBaseUI = new ucUIABaseUI();
+        lBaseUI.Controller = FWorld.Controller;
+        lBaseUI.CallExecuteInUI(new TCommandWithCallerID(ControllerAction.PrepareUIAndLinkUpEngine, UIAControl.Desc), lRunning);
+      });
+      Func<List<Set>> lToProcess = () => EngineScanTests.ToUI().Skip(lSeen).Where(t => UIAControl.Process.Equals(t.Item1.UserControlID) && t.Item1.ActionCommand is CommandReturn r
+        && r.Command == UIACommand.SchedulerStartIndex && t.Item2 is Set s && s.ID == lID).Select(t => (Set)t.Item2).ToList();
+      TestWorld.Pump(() => lToProcess().Any(s => s.State == SetState.GAPausedIndexes && s.RunMode == RunMode.Stopped));
+
+      // The search went on past that time and found its indexes.
+      Assert.Contains(lToProcess(), s => s.Gens != null && s.Gens.HasElement());
     }
 
     [Fact]

@@ -90,7 +90,9 @@ namespace UIALib
 
     /// <summary>
     /// Runs the search: tables (TL), candidates (IC), then the search proper (GA) until no set of candidates does
-    /// better, a stop condition holds, aUntil (a schedule's window) passes or the search is stopped.
+    /// better, a stop condition holds, aUntil (a schedule's window) passes or the search is stopped. The time to search
+    /// for (ProcessDuration) bounds an immediate run only: a scheduled one runs to its window's end, as the Process page
+    /// hides that condition once a schedule is set.
     /// </summary>
     public static void Search(Request r, DateTime aUntil)
     {
@@ -188,7 +190,7 @@ namespace UIALib
           return;
         double lGain = lOriginal <= 0 ? 0 : (lOriginal - lTotal) * 100 / lOriginal;
         TimeSpan lRunning = DateTime.Now - lStart;
-        if ((lStop.EnablePercentGoal && lStop.PercentGoal > 0 && lGain >= lStop.PercentGoal) || (lStop.EnableProcessDuration && lStop.ProcessDuration > TimeSpan.Zero && lRunning >= lStop.ProcessDuration)
+        if ((lStop.EnablePercentGoal && lStop.PercentGoal > 0 && lGain >= lStop.PercentGoal) || (lStop.EnableProcessDuration && !lScheduled && lStop.ProcessDuration > TimeSpan.Zero && lRunning >= lStop.ProcessDuration)
           || (lStop.EnableStagnantDuration && lStop.StagnantDuration > TimeSpan.Zero && DateTime.Now - lLastImprove >= lStop.StagnantDuration) || (lScheduled && DateTime.Now >= aUntil))
           break;
         // A move adds a candidate, or drops a chosen index whose upkeep costs more than it saves.
