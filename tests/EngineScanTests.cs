@@ -203,6 +203,17 @@ namespace OptimizeIndexes.Tests
     }
 
     [Fact]
+    public void ACursorLoopsSelectEndsAtItsClosingParenthesis()
+    {
+      string lFile = Path.Combine(FWorld.Folder, "ship.sql");
+      File.WriteAllText(lFile, "BEGIN\n  FOR r IN (SELECT o.order_id FROM sales.orders o WHERE o.status = 'SHIPPED (late)') LOOP\n    NULL;\n  END LOOP;\nEND;\n/\n");
+
+      List<ScannedSQL> lFound = Scan(RunSet(UIACommand.NewSet, new Set { Name = "Loop" })[0].ID, ScanCriteria.NewFile(lFile, 1));
+
+      Assert.Equal("SELECT o.order_id FROM sales.orders o WHERE o.status = 'SHIPPED (late)'", Assert.Single(lFound).SQLText);
+    }
+
+    [Fact]
     public void AStopWhileTheStatementsAreGatheredAbortsTheCollection()
     {
       Set lCriteria = SalesArea("Stopped");

@@ -73,8 +73,9 @@ namespace UIALib
     #region Statements in a text
     /// <summary>
     /// The statements of aText: split at ';' and at lines holding only '/', each starting at its first
-    /// SELECT/INSERT/UPDATE/DELETE/MERGE/WITH (so SQL inside PL/SQL is found). Item1 is the offset in aText. With
-    /// aWholeWord a keyword counts only as a word of its own; without, also where a longer word ends in it ("xSELECT").
+    /// SELECT/INSERT/UPDATE/DELETE/MERGE/WITH (so SQL inside PL/SQL is found) and ending early at a ')' it did not
+    /// open. Item1 is the offset in aText. With aWholeWord a keyword counts only as a word of its own; without, also
+    /// where a longer word ends in it ("xSELECT").
     /// </summary>
     public static List<Tuple<int, string>> Split(string aText, bool aWholeWord)
     {
@@ -110,9 +111,16 @@ namespace UIALib
         Match lKeyword = FStart.Match(lMatch.Value);
         if (lKeyword.Success && (lKeyword.Index == 0 || (!aWholeWord && (char.IsLetter(lMatch.Value[0]) || lMatch.Value[0] == '_'))))
         {
-          string lSQL = lChunk.Substring(lMatch.Index + lKeyword.Index).Trim();
+          // One begun inside parentheses ("FOR r IN (SELECT ...) LOOP") ends at the ')' that closes them; the rest is read on.
+          int lDepth = 0;
+          Match lEnd = lMatch.NextMatch();
+          while (lEnd.Success && (lDepth += lEnd.Value == "(" ? 1 : lEnd.Value == ")" ? -1 : 0) >= 0)
+            lEnd = lEnd.NextMatch();
+          string lSQL = lChunk.Substring(lMatch.Index + lKeyword.Index, (lEnd.Success ? lEnd.Index : lChunk.Length) - lMatch.Index - lKeyword.Index).Trim();
           if (lSQL.Length > 0)
             aList.Add(Tuple.Create(aFrom + lMatch.Index + lKeyword.Index, lSQL));
+          if (lEnd.Success)
+            Add(aList, aText, aFrom + lEnd.Index + 1, aTo, aWholeWord);
           return;
         }
       }
