@@ -52,8 +52,8 @@ namespace Quest.Tuning.Oracle.UIA
       grdIndexes.CellValueChanged += grdIndexes_CellValueChanged;
       // A pick in a list, with the mouse or the keys, is committed at once, so it reaches the script without leaving the
       // cell (Mono's list does not mark the cell dirty, and tells only of a mouse pick as committed). Both lists share one
-      // editing control. An open list takes the keys: Mono's grid keeps them and hands each to its editing control as well
-      // as moving to the next row with it.
+      // editing control. A list takes the keys as it shows in its cell, closed or open: Mono's grid does not give its editing
+      // control the keyboard, and hands each key it keeps to the list as well as moving to the next row with it.
       grdIndexes.EditingControlShowing += (s, e) =>
       {
         ComboBox lList = e.Control as ComboBox;
@@ -61,8 +61,8 @@ namespace Quest.Tuning.Oracle.UIA
           return;
         lList.SelectedIndexChanged -= List_SelectedIndexChanged;
         lList.SelectedIndexChanged += List_SelectedIndexChanged;
-        lList.DropDown -= List_DropDown;
-        lList.DropDown += List_DropDown;
+        lList.VisibleChanged -= List_VisibleChanged;
+        lList.VisibleChanged += List_VisibleChanged;
       };
       txtScript = new TextBox
       {
@@ -79,7 +79,7 @@ namespace Quest.Tuning.Oracle.UIA
       grdIndexes.CommitEdit(DataGridViewDataErrorContexts.Commit);
     }
 
-    private void List_DropDown(object sender, EventArgs e)
+    private void List_VisibleChanged(object sender, EventArgs e)
     {
       ((ComboBox)sender).Focus();
     }

@@ -153,6 +153,39 @@ namespace OptimizeIndexes.Tests
       }
     }
 
+    [Fact]
+    public void DownInAClosedListOfTheScriptChangesOnlyItsCellAndStaysInIt()
+    {
+      TestWorld.InUI(() =>
+      {
+        // The window has a binding context, as the program's has by the time a script shows (Mono's grid, made to ask for
+        // one by its first list in a cell, rebinds and leaves the cell).
+        using (Form lForm = new Form { Size = new System.Drawing.Size(900, 500), BindingContext = new BindingContext() })
+        using (ScriptPage lPage = NewScriptPage())
+        {
+          lPage.Dock = DockStyle.Fill;
+          lForm.Controls.Add(lPage);
+          lForm.Show();
+          lPage.Set(FGen);
+          DataGridView lGrid = Find<DataGridView>(lPage);
+          List<object> lTablespaces = lGrid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[4].Value).ToList();
+          // A click on the first row's index name, then Tab into its tablespace, whose list stays closed, and Down twice.
+          lGrid.Focus();
+          lGrid.CurrentCell = lGrid.Rows[0].Cells[3];
+          lGrid.CurrentCell = lGrid.Rows[0].Cells[4];
+          ComboBox lList = (ComboBox)lGrid.EditingControl;
+          int lAt = lList.SelectedIndex;
+          TestWorld.Key(lForm, Keys.Down);
+          TestWorld.Key(lForm, Keys.Down);
+          Assert.Same(lGrid.Rows[0].Cells[4], lGrid.CurrentCell);
+          Assert.False(lList.DroppedDown);
+          Assert.Equal(lList.Items[lAt + 2], lGrid.Rows[0].Cells[4].Value);
+          Assert.Equal(lTablespaces.Skip(1), lGrid.Rows.Cast<DataGridViewRow>().Skip(1).Select(r => r.Cells[4].Value));
+          Assert.Contains(" TABLESPACE " + lList.Items[lAt + 2] + ";", Find<TextBox>(lPage).Text);
+        }
+      });
+    }
+
     /// <summary>
     /// The report of the result as text. The summary and script pages answer it as they do through the module's top
     /// control.
