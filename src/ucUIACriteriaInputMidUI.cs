@@ -585,6 +585,9 @@ namespace Quest.Tuning.Oracle.UIA
     }
     void cc_OnProfileUpdated()
     {
+      // Recorded as for a pick from the popup, so leaving the Connect button does not run
+      // UseConnection a second time and clear the chart just loaded.
+      prevConn = GetSourceConnectionProfile();
       UseConnection();
     }
 

@@ -230,6 +230,51 @@ namespace OptimizeIndexes.Tests
     }
 
     [Fact]
+    public void TheFirstClickOnTheSchemaChartAfterTheConnectDialogPicksTheSchema()
+    {
+      TestWorld.InUI(() =>
+      {
+        using (Form lWindow = FWorld.ShowMainWindow())
+        {
+          // Home > New SQL Workload > SQL Area, Connect... (pressed and let go) > SYSTEM/manager/ORCL > Connect.
+          ucRecentBrowser lHome = TestWorld.Find<ucRecentBrowser>(lWindow, r => true);
+          TestWorld.Click(TestWorld.Find<Label>(lHome, l => l.Text == lHome.HeadButtons[0].Text));
+          TestWorld.Pump(() => TestWorld.Find<Control>(lWindow, c => c.Name == "btnSQLArea" && c.Visible) != null);
+          TestWorld.Click(TestWorld.Find<Control>(lWindow, c => c.Name == "btnSQLArea"));
+          ucUIACriteriaInputMidUI lPage = null;
+          TestWorld.Pump(() => (lPage = TestWorld.Find<ucUIACriteriaInputMidUI>(lWindow, c => c.Visible)) != null);
+          TestWorld.WhenShown(f => f.GetType().Name == "frmConnect", f =>
+          {
+            TextBox[] lEdits = TestWorld.FindAll<TextBox>(f, t => true).ToArray();
+            lEdits[0].Text = "SYSTEM";
+            lEdits[1].Text = "manager";
+            TestWorld.Find<ComboBox>(f, c => true).Text = "ORCL";
+            ((Button)f.AcceptButton).PerformClick();
+          });
+          PressAndLetGo(TestWorld.Find<Button>(lPage, b => b.Text == "Connect..."), new System.Drawing.Point(10, 10));
+          Control lChart = TestWorld.Find<ucWorkloadChartItem>(lPage, c => true).Controls[0];
+          FieldInfo lData = lChart.GetType().GetField("Data");
+          FWorld.Settle(() => lData.GetValue(lChart) != null);
+
+          // One click on SALES's bars (their group's middle) picks SALES.
+          List<SnapshotStat> lShown = (List<SnapshotStat>)lData.GetValue(lChart);
+          int lSales = lShown.FindIndex(s => s.ID == "SALES");
+          PressAndLetGo(lChart, new System.Drawing.Point(8 + (2 * lSales + 1) * (lChart.ClientSize.Width - 16) / (2 * lShown.Count), lChart.ClientSize.Height / 2));
+          FWorld.Settle();
+          Assert.Equal("SALES", TestWorld.Find<ucCriteriaSGA>(lPage, c => true).Schema);
+        }
+      });
+    }
+
+    /// <summary>The left button pressed and let go at aAt, as the message loop hands them to aControl.</summary>
+    private static void PressAndLetGo(Control aControl, System.Drawing.Point aAt)
+    {
+      MethodInfo lWndProc = typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic);
+      foreach (int lMsg in new[] { 0x0201, 0x0202 })
+        lWndProc.Invoke(aControl, new object[] { Message.Create(aControl.Handle, lMsg, (IntPtr)(lMsg == 0x0201 ? 1 : 0), (IntPtr)(aAt.Y << 16 | aAt.X)) });
+    }
+
+    [Fact]
     public void AnEmptyWorkloadNameIsRefusedWithItsMessage()
     {
       CriteriaPage lPage = new CriteriaPage { TheSet = new Set { ID = NewSet("Named"), Name = "Named", State = SetState.SetupCriteria } };
