@@ -275,6 +275,29 @@ namespace OptimizeIndexes.Tests
     }
 
     [Fact]
+    public void TheScanDialogShowsTheStartOfTheFocusedStatement()
+    {
+      string lQuery = "SELECT " + string.Join(", ", Enumerable.Range(1, 25).Select(i => "c.column_" + i)) + " FROM sales.customers c";
+      string lCode = "class Dao {\n  void find() {\n    run(\"" + lQuery + "\");\n  }\n}\n";
+      TestWorld.InUI(() =>
+      {
+        using (Form lForm = new Form { Size = new System.Drawing.Size(800, 600) })
+        {
+          ucUIAScanMidUI lPage = new ucUIAScanMidUI { Dock = DockStyle.Fill };
+          lForm.Controls.Add(lPage);
+          lForm.Show();
+          lPage.ucScanUI1.sqlTextEditorCtrl1.SQLText = lCode;
+          // The scan's statement comes in, and the grid focuses its row.
+          Field<List<ScannedSQL>>(lPage, "scannedSQLs").Add(new ScannedSQL { ID = "1", Line = 3, Column = 10, SQLText = lQuery, Selected = true });
+          lPage.ucScanUI1.gridControl1.RefreshDataSource();
+          TextBox lBox = lPage.ucScanUI1.sqlTextEditorCtrl1.syeSQLText;
+          Assert.Equal(lQuery, lBox.SelectedText);
+          Assert.InRange(lBox.GetPositionFromCharIndex(lBox.SelectionStart).X, 0, lBox.ClientSize.Width / 2);
+        }
+      });
+    }
+
+    [Fact]
     public void AnEmptyWorkloadNameIsRefusedWithItsMessage()
     {
       CriteriaPage lPage = new CriteriaPage { TheSet = new Set { ID = NewSet("Named"), Name = "Named", State = SetState.SetupCriteria } };

@@ -292,7 +292,7 @@ namespace Quest.Tuning.Oracle.SQLWorkload
 
     /// <summary>
     /// Selects the focused scanned SQL in the editor's text: Line and Column (1-based) give its
-    /// start, its text its length. Needs an editor built on a text box.
+    /// start, its text its length; the editor scrolls to its start. Needs an editor built on a text box.
     /// </summary>
     public static void ScanUISQLHighlight(GridView aView, SQLTextEditorCtrl aEditor, FocusedRowChangedEventArgs e)
     {
@@ -311,8 +311,9 @@ namespace Quest.Tuning.Oracle.SQLWorkload
         return;
       lStart = Math.Min(lText.Length, lStart + Math.Max(0, lSQL.Column - 1));
       int lLength = Math.Min(lText.Length - lStart, (lSQL.SQLText ?? "").Length);
-      lBox.Select(lStart, lLength);
+      lBox.Select(lStart, 0);
       lBox.ScrollToCaret();
+      lBox.Select(lStart, lLength);
     }
 
     private static XElement Find(string aXML, string aName)
