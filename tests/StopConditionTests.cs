@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
+using Quest.Tuning.Common;
 using Quest.Tuning.Common.TabComponent;
 using Quest.Tuning.Oracle.Common;
 using Quest.Tuning.Oracle.SQLWorkload;
@@ -260,6 +261,47 @@ namespace OptimizeIndexes.Tests
       List<string> lIndexes = Search(lKept);
       Assert.Contains(lIndexes, i => i.EndsWith("BITMAP"));
       Assert.Equal(lIndexes, Search(lChanged));
+    }
+
+    [Fact]
+    public void AWorkloadBackOnItsResultTabShowsItsOwnSourceOnTheProcessTab()
+    {
+      string lOwn = Collect("Own", null, "SELECT order_total FROM orders WHERE customer_id = :1");
+      FWorld.Run(UIACommand.ModifyAdviseCriteria, new Set { ID = lOwn, Goal = Goal.Cost, Datatypes = new List<Datatype> { Datatype.Goal } });
+      Search(lOwn);
+      Collect("Other", "OrderEntry");
+      string lOther = null, lShown = null;
+      TestWorld.InUI(() =>
+      {
+        using (Form lWindow = FWorld.ShowMainWindow())
+        {
+          ucThirdPageTabControl lHeader = TestWorld.Find<ucThirdPageTabControl>(lWindow, t => true);
+          Func<string> lSource = () => TestWorld.Find<RichTextBox>(TestWorld.Find<ucSQLCollectInfo>(lWindow, c => true), r => r.Text.StartsWith("Source")).Text;
+          // Home > Opened: the workload comes back on the tab it was left on.
+          Action<string> lOpened = n =>
+          {
+            TestWorld.Click(TestWorld.Find<LinkLabel>(lHeader, l => l.Text == "Home"));
+            TestWorld.Click(TestWorld.Find<LinkLabel>(TestWorld.Find<ucViewSession>(lWindow, v => true), l => l.Text == n));
+            TestWorld.Pump(() => lHeader.Visible && lHeader.SessionName == n);
+            FWorld.Settle();
+          };
+          // Other is left on its Process tab, Own (searched) on its Result tab.
+          OpenProcessTab(lWindow, "Other");
+          TestWorld.Click(TestWorld.Find<LinkLabel>(lHeader, l => l.Text == "Home"));
+          TestWorld.Click(TestWorld.Find<Label>(lWindow, l => l.Visible && l.Name == "name" && l.Text == "Own"));
+          TestWorld.Pump(() => lHeader.Visible && lHeader.SessionName == "Own");
+          lHeader.SelectedTabPage = lHeader.PageThird;
+          FWorld.Settle();
+          lOpened("Other");
+          lOther = lSource();
+          lOpened("Own");
+          lHeader.SelectedTabPage = lHeader.PageSecond;
+          FWorld.Settle();
+          lShown = lSource();
+        }
+      });
+      Assert.Equal("Source: SQL Area (SYSTEM@ORCL)", lOther);
+      Assert.Equal("Source: Manual (SYSTEM@ORCL)", lShown);
     }
   }
 }

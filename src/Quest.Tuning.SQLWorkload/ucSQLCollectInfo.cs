@@ -112,8 +112,9 @@ namespace Quest.Tuning.SQLWorkload
 
     private void ShowSource()
     {
+      // Visible reads false while the page is hidden (another tab shown): the text, not Visible, says whether to write it.
       FSource.Visible = FLinkText.Length > 0;
-      if (FSource.Visible)
+      if (FLinkText.Length > 0)
         FSource.RtfFormatWithLink(RTF.WrapInHeader("Source: {0} {1}"), new RichEditLink(FLinkText, Z_LinkCriteria), FConnectionText);
     }
 
