@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Quest.Tuning.Common;
 using Quest.Tuning.Common.TabComponent;
@@ -191,6 +192,32 @@ namespace OptimizeIndexes.Tests
       Assert.True(lShown);
       Assert.True(lRepainted);
       Assert.True(lBlank);
+    }
+
+    [Fact]
+    public void TheHoursTypedIntoTheSearchTimeEditorAreKept()
+    {
+      string lID = Collect("Orders", "OrderEntry");
+      TestWorld.InUI(() =>
+      {
+        using (Form lWindow = FWorld.ShowMainWindow())
+        {
+          ucUIAAdvise lPage = OpenProcessTab(lWindow, "Orders");
+          RichTextBox lLink = TestWorld.Find<ucCheckRichEdit>(lPage, c => c.Name == "chkRchEdtTotalDuration").RichEdit;
+          typeof(RichTextBox).GetMethod("OnLinkClicked", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(lLink, new object[] { new QLinkClickedEventArgs("0:00:00", "") });
+          DevExpressPopupContainerControl lPopup = (DevExpressPopupContainerControl)typeof(ucUIAAdvise).GetField("popupCtrlStopCondition", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(lPage);
+          // The user types 2 into Hours, tabs on, types 10 into Minutes and clicks outside.
+          TextBox[] lBoxes = TestWorld.FindAll<NumericUpDown>((Control)lPopup.Tag, n => true).Select(n => n.Controls.OfType<TextBox>().Single()).ToArray();
+          lBoxes[0].Focus();
+          lBoxes[0].Text = "2";
+          lBoxes[1].Focus();
+          lBoxes[1].Text = "1";
+          lBoxes[1].Text = "10";
+          lPopup.ClosePopupByOwnerEdit();
+          FWorld.Settle();
+        }
+      });
+      Assert.Equal(new TimeSpan(2, 10, 0), Stored(lID).ProcessDuration);
     }
 
     [Fact]

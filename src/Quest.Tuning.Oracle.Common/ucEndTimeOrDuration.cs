@@ -35,8 +35,8 @@ namespace Quest.Tuning.Oracle.Common
       FEndTime.SetBounds(86, 50, 140, 20);
       FEndTime.Format = DateTimePickerFormat.Custom;
       FEndTime.CustomFormat = "yyyy-MM-dd HH:mm";
-      FHours.ValueChanged += (s, e) => TakeDuration((int)FHours.Value, (int)FMinutes.Value);
-      FMinutes.ValueChanged += (s, e) => TakeDuration((int)FHours.Value, (int)FMinutes.Value);
+      // Taken from the texts shown (a spin's value change shows its text too): Mono takes a box's first keystroke after
+      // it set the text itself for its own change and never commits that value, so a commit of one box read the other's old value.
       FHours.TextChanged += (s, e) => TakeDuration(Typed(FHours), Typed(FMinutes));
       FMinutes.TextChanged += (s, e) => TakeDuration(Typed(FHours), Typed(FMinutes));
       FEndTime.ValueChanged += (s, e) => TakeEndTime();
