@@ -221,6 +221,31 @@ namespace OptimizeIndexes.Tests
     }
 
     [Fact]
+    public void AScheduleTextOfThreeLinesShowsWhole()
+    {
+      string lID = Collect("Quarterly", "OrderEntry");
+      WindowsSchedule lWeekly = new WindowsSchedule
+      {
+        Mode = WindowsScheduleMode.Weekly, Enable = true, Every = 12, WeekDays = Enum.GetValues(typeof(DayOfWeek)).Cast<DayOfWeek>().ToList(), StartDate = DateTime.Today,
+        StartTime = DateTime.Today.AddHours(22), Duration = TimeSpan.FromHours(2), EnableEndDate = true, EndDate = DateTime.Today.AddMonths(6)
+      };
+      FWorld.Run(UIACommand.ModifyAdviseCriteria, new Set { ID = lID, Schedule = lWeekly, Datatypes = new List<Datatype> { Datatype.Schedule } });
+      int lLines = 0, lBelow = 0;
+      TestWorld.InUI(() =>
+      {
+        using (Form lWindow = FWorld.ShowMainWindow())
+        {
+          ucWindowsSchedule lRun = TestWorld.Find<ucWindowsSchedule>(OpenProcessTab(lWindow, "Quarterly"), c => true);
+          Label lLink = TestWorld.Find<Label>(lRun, l => l.Text.StartsWith("Every 12 weeks"));
+          lLines = lLink.Height / lLink.Font.Height;
+          lBelow = lLink.Bottom - lRun.pnlWindowSchedulePanel.ClientSize.Height;
+        }
+      });
+      Assert.Equal(3, lLines);
+      Assert.True(lBelow <= 0);
+    }
+
+    [Fact]
     public void TheStatementTypesTooLongForOneLineShowOnTwo()
     {
       Collect("Four types", null, "SELECT order_total FROM orders WHERE order_id = :1", "INSERT INTO orders (order_id) VALUES (:1)",

@@ -17,6 +17,8 @@ namespace Quest.Tuning.SQLWorkload
   /// </summary>
   public class ucWindowsSchedule : BaseXtraUserControl
   {
+    private const int cHeight = 48;
+
     public delegate int GetWidthHandler();
     public delegate void SetScheduleHandler(DialogResult aResult);
 
@@ -43,7 +45,7 @@ namespace Quest.Tuning.SQLWorkload
       pnlWindowSchedulePanel.Controls.Add(FLink);
       pnlWindowSchedulePanel.Controls.Add(FTitle);
       Controls.Add(pnlWindowSchedulePanel);
-      Size = new Size(220, 48);
+      Size = new Size(220, cHeight);
       DisplaySchedule();
     }
 
@@ -66,6 +68,8 @@ namespace Quest.Tuning.SQLWorkload
       FLink.Text = Describe(Schedule) + (IsSettingInEffect ? " (active)" : string.Empty);
       // Mono sizes a label to one line whatever its MaximumSize: the link is made as high as its text wrapped at that width.
       FLink.MinimumSize = new Size(0, FLink.GetPreferredSize(new Size(FLink.MaximumSize.Width, 0)).Height);
+      // The control grows with it (three lines did not fit in the height it is made with), never below that height.
+      Height = Math.Max(cHeight, pnlWindowSchedulePanel.Padding.Vertical + FTitle.Height + FLink.MinimumSize.Height);
       // A shorter text shrinks the link; the panel paints again what the longer one covered.
       pnlWindowSchedulePanel.Invalidate();
     }
