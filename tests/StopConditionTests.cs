@@ -2,7 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
+using Quest.Tuning.Common;
 using Quest.Tuning.Common.TabComponent;
 using Quest.Tuning.Oracle.Common;
 using Quest.Tuning.Oracle.SQLWorkload;
@@ -193,6 +195,57 @@ namespace OptimizeIndexes.Tests
     }
 
     [Fact]
+    public void TheHoursTypedIntoTheSearchTimeEditorAreKept()
+    {
+      string lID = Collect("Orders", "OrderEntry");
+      TestWorld.InUI(() =>
+      {
+        using (Form lWindow = FWorld.ShowMainWindow())
+        {
+          ucUIAAdvise lPage = OpenProcessTab(lWindow, "Orders");
+          RichTextBox lLink = TestWorld.Find<ucCheckRichEdit>(lPage, c => c.Name == "chkRchEdtTotalDuration").RichEdit;
+          typeof(RichTextBox).GetMethod("OnLinkClicked", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(lLink, new object[] { new QLinkClickedEventArgs("0:00:00", "") });
+          DevExpressPopupContainerControl lPopup = (DevExpressPopupContainerControl)typeof(ucUIAAdvise).GetField("popupCtrlStopCondition", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(lPage);
+          // The user types 2 into Hours, tabs on, types 10 into Minutes and clicks outside.
+          TextBox[] lBoxes = TestWorld.FindAll<NumericUpDown>((Control)lPopup.Tag, n => true).Select(n => n.Controls.OfType<TextBox>().Single()).ToArray();
+          lBoxes[0].Focus();
+          lBoxes[0].Text = "2";
+          lBoxes[1].Focus();
+          lBoxes[1].Text = "1";
+          lBoxes[1].Text = "10";
+          lPopup.ClosePopupByOwnerEdit();
+          FWorld.Settle();
+        }
+      });
+      Assert.Equal(new TimeSpan(2, 10, 0), Stored(lID).ProcessDuration);
+    }
+
+    [Fact]
+    public void AScheduleTextOfThreeLinesShowsWhole()
+    {
+      string lID = Collect("Quarterly", "OrderEntry");
+      WindowsSchedule lWeekly = new WindowsSchedule
+      {
+        Mode = WindowsScheduleMode.Weekly, Enable = true, Every = 12, WeekDays = Enum.GetValues(typeof(DayOfWeek)).Cast<DayOfWeek>().ToList(), StartDate = DateTime.Today,
+        StartTime = DateTime.Today.AddHours(22), Duration = TimeSpan.FromHours(2), EnableEndDate = true, EndDate = DateTime.Today.AddMonths(6)
+      };
+      FWorld.Run(UIACommand.ModifyAdviseCriteria, new Set { ID = lID, Schedule = lWeekly, Datatypes = new List<Datatype> { Datatype.Schedule } });
+      int lLines = 0, lBelow = 0;
+      TestWorld.InUI(() =>
+      {
+        using (Form lWindow = FWorld.ShowMainWindow())
+        {
+          ucWindowsSchedule lRun = TestWorld.Find<ucWindowsSchedule>(OpenProcessTab(lWindow, "Quarterly"), c => true);
+          Label lLink = TestWorld.Find<Label>(lRun, l => l.Text.StartsWith("Every 12 weeks"));
+          lLines = lLink.Height / lLink.Font.Height;
+          lBelow = lLink.Bottom - lRun.pnlWindowSchedulePanel.ClientSize.Height;
+        }
+      });
+      Assert.Equal(3, lLines);
+      Assert.True(lBelow <= 0);
+    }
+
+    [Fact]
     public void TheStatementTypesTooLongForOneLineShowOnTwo()
     {
       Collect("Four types", null, "SELECT order_total FROM orders WHERE order_id = :1", "INSERT INTO orders (order_id) VALUES (:1)",
@@ -260,6 +313,47 @@ namespace OptimizeIndexes.Tests
       List<string> lIndexes = Search(lKept);
       Assert.Contains(lIndexes, i => i.EndsWith("BITMAP"));
       Assert.Equal(lIndexes, Search(lChanged));
+    }
+
+    [Fact]
+    public void AWorkloadBackOnItsResultTabShowsItsOwnSourceOnTheProcessTab()
+    {
+      string lOwn = Collect("Own", null, "SELECT order_total FROM orders WHERE customer_id = :1");
+      FWorld.Run(UIACommand.ModifyAdviseCriteria, new Set { ID = lOwn, Goal = Goal.Cost, Datatypes = new List<Datatype> { Datatype.Goal } });
+      Search(lOwn);
+      Collect("Other", "OrderEntry");
+      string lOther = null, lShown = null;
+      TestWorld.InUI(() =>
+      {
+        using (Form lWindow = FWorld.ShowMainWindow())
+        {
+          ucThirdPageTabControl lHeader = TestWorld.Find<ucThirdPageTabControl>(lWindow, t => true);
+          Func<string> lSource = () => TestWorld.Find<RichTextBox>(TestWorld.Find<ucSQLCollectInfo>(lWindow, c => true), r => r.Text.StartsWith("Source")).Text;
+          // Home > Opened: the workload comes back on the tab it was left on.
+          Action<string> lOpened = n =>
+          {
+            TestWorld.Click(TestWorld.Find<LinkLabel>(lHeader, l => l.Text == "Home"));
+            TestWorld.Click(TestWorld.Find<LinkLabel>(TestWorld.Find<ucViewSession>(lWindow, v => true), l => l.Text == n));
+            TestWorld.Pump(() => lHeader.Visible && lHeader.SessionName == n);
+            FWorld.Settle();
+          };
+          // Other is left on its Process tab, Own (searched) on its Result tab.
+          OpenProcessTab(lWindow, "Other");
+          TestWorld.Click(TestWorld.Find<LinkLabel>(lHeader, l => l.Text == "Home"));
+          TestWorld.Click(TestWorld.Find<Label>(lWindow, l => l.Visible && l.Name == "name" && l.Text == "Own"));
+          TestWorld.Pump(() => lHeader.Visible && lHeader.SessionName == "Own");
+          lHeader.SelectedTabPage = lHeader.PageThird;
+          FWorld.Settle();
+          lOpened("Other");
+          lOther = lSource();
+          lOpened("Own");
+          lHeader.SelectedTabPage = lHeader.PageSecond;
+          FWorld.Settle();
+          lShown = lSource();
+        }
+      });
+      Assert.Equal("Source: SQL Area (SYSTEM@ORCL)", lOther);
+      Assert.Equal("Source: Manual (SYSTEM@ORCL)", lShown);
     }
   }
 }
