@@ -238,5 +238,38 @@ namespace OptimizeIndexes.Tests
         }
       });
     }
+
+    [Fact]
+    public void TheOpenedStripShowsTheLinksThatFitOnceTheMoreButtonGoes()
+    {
+      NewSet("Old");
+      NewSet("Shop");
+      NewSet("Sales");
+      TestWorld.InUI(() =>
+      {
+        using (Form lWindow = FWorld.ShowMainWindow())
+        {
+          foreach (string lName in new[] { "Old", "Shop", "Sales" })
+          {
+            TestWorld.Click(Row(lWindow, lName).Controls["name"]);
+            TestWorld.Pump(() => Header(lWindow).SessionName == lName);
+            TestWorld.Click(Command(Header(lWindow), "Home"));
+            TestWorld.Pump(() => Row(lWindow, lName) != null);
+          }
+          ucViewSession lOpened = TestWorld.Find<ucViewSession>(lWindow, v => true);
+          List<FlowLayoutPanel> lItems = TestWorld.FindAll<FlowLayoutPanel>(lOpened, p => p.Tag is Set).ToList();
+          Label lMore = TestWorld.Find<Label>(lOpened, l => l.Text == "\u00BB");
+          // The strip is made as wide as Shop and Sales need and a little more, less than the "more" button takes.
+          int lNeeded = lItems.Skip(1).Sum(p => p.PreferredSize.Width + p.Margin.Horizontal);
+          lOpened.Parent.Width += lNeeded + 4 - lItems[0].Parent.Width - (lMore.Visible ? lMore.Width : 0);
+          Assert.True(lMore.Visible);
+
+          TestWorld.Click(TestWorld.Find<Label>(lItems[0], l => l.Text == "\u00D7"));
+          TestWorld.Pump(() => TestWorld.FindAll<FlowLayoutPanel>(lOpened, p => p.Tag is Set).Count() == 2);
+          Assert.Equal(new[] { "Shop", "Sales" }, TestWorld.FindAll<LinkLabel>(lOpened, l => l.Visible).Select(l => l.Text));
+          Assert.False(lMore.Visible);
+        }
+      });
+    }
   }
 }

@@ -216,27 +216,37 @@ namespace Quest.Tuning.Common
 
     /// <summary>
     /// Shows the sessions that fit (the first always, its name cut short if need be) and offers the others through
-    /// the "more" button.
+    /// the "more" button: all are tried in the strip's whole width, and only when some do not fit in the width the
+    /// button leaves.
     /// </summary>
     private void FitItems()
+    {
+      int lWidth = DisplayRectangle.Right - FItems.Left;
+      FMore.Visible = FitItems(lWidth) && FitItems(lWidth - FMore.Width);
+    }
+
+    /// <summary>
+    /// Shows the sessions that fit in aWidth; whether any is hidden.
+    /// </summary>
+    private bool FitItems(int aWidth)
     {
       int lRight = 0;
       bool lHidden = false;
       for (int i = 0; i < FItems.Controls.Count; i++)
       {
         Control lItem = FItems.Controls[i];
-        int lLimit = i == 0 ? Math.Max(30, FItems.ClientSize.Width - 24) : int.MaxValue;
+        int lLimit = i == 0 ? Math.Max(30, aWidth - 24) : int.MaxValue;
         if (ItemMaxWidth > 0)
           lLimit = Math.Min(lLimit, ItemMaxWidth);
         Control lName = lItem.Controls[0];
         lName.MaximumSize = lLimit == int.MaxValue ? Size.Empty : new Size(lLimit, lName.Font.Height + 2);
         lRight += lItem.PreferredSize.Width + lItem.Margin.Horizontal;
         // Visible reads false while the strip itself is hidden, so the decision is kept apart.
-        bool lFits = i == 0 || (!lHidden && lRight <= FItems.ClientSize.Width);
+        bool lFits = i == 0 || (!lHidden && lRight <= aWidth);
         lItem.Visible = lFits;
         lHidden |= !lFits;
       }
-      FMore.Visible = lHidden;
+      return lHidden;
     }
 
     /// <summary>
