@@ -267,6 +267,8 @@ namespace Quest.Tuning.Common
         lName.VisibleIndex = 0;
         lTime.VisibleIndex = 1;
         FPopupView.OptionsBehavior.Editable = false;
+        // An unknown time (a workload opened from the Open dialog has none) is left blank, as the Recent list does.
+        FPopupView.CustomColumnDisplayText += (s, e) => { if (e.Column == lTime && DateTime.MinValue.Equals(e.Value)) e.DisplayText = string.Empty; };
         if (lUseLayout)
           SaveLoadLayout.LoadCommonGridView(FPopupEditLayout.LayoutResourceManager, FPopupView, FPopupEditLayout.LayoutFileName);
         ToolStripControlHost lHost = new ToolStripControlHost(FPopupGrid) { Margin = Padding.Empty, Padding = Padding.Empty, AutoSize = false, Size = FPopupGrid.Size };
