@@ -250,6 +250,16 @@ namespace Quest.Tuning.Common
     }
 
     /// <summary>
+    /// The drop-down is no child of the strip, so it (and its grid) goes with the strip.
+    /// </summary>
+    protected override void Dispose(bool disposing)
+    {
+      if (disposing && FPopup != null)
+        FPopup.Dispose();
+      base.Dispose(disposing);
+    }
+
+    /// <summary>
     /// Drops down the list of all sessions (made once; Mono keeps closed drop-downs in use, so they are reused).
     /// </summary>
     private void ShowPopup()
