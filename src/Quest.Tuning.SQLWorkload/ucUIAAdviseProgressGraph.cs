@@ -417,7 +417,9 @@ namespace Quest.Tuning.SQLWorkload
     {
       g.SmoothingMode = SmoothingMode.AntiAlias;
       Rectangle lClient = FChart.ClientRectangle;
-      FPlot = new Rectangle(lClient.Left + 48, lClient.Top + 10, Math.Max(10, lClient.Width - 60), Math.Max(10, lClient.Height - 34));
+      // The compact chart's legend has its own line above the plot, so it covers no line or point.
+      int lLegend = FOptions.Visible ? 0 : Font.Height + 4;
+      FPlot = new Rectangle(lClient.Left + 48, lClient.Top + 10 + lLegend, Math.Max(10, lClient.Width - 60), Math.Max(10, lClient.Height - 34 - lLegend));
       List<Goal> lGoals = VisibleGoals();
       CalcRanges(lGoals);
       Font lFont = Font;
@@ -501,9 +503,9 @@ namespace Quest.Tuning.SQLWorkload
       foreach (Goal lGoal in aGoals.OrderBy(l => l == FPrimaryGoal ? 0 : 1))
       {
         using (SolidBrush lBrush = new SolidBrush(GoalColor(lGoal)))
-          g.FillRectangle(lBrush, x, FPlot.Top + 6, 10, 10);
+          g.FillRectangle(lBrush, x, FPlot.Top - Font.Height - 2, 10, 10);
         string lText = lGoal.ToDisplayText();
-        g.DrawString(lText, Font, Brushes.Black, x + 12, FPlot.Top + 4);
+        g.DrawString(lText, Font, Brushes.Black, x + 12, FPlot.Top - Font.Height - 4);
         x += 20 + g.MeasureString(lText, Font).Width;
       }
     }
