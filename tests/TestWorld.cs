@@ -262,13 +262,17 @@ namespace OptimizeIndexes.Tests
       typeof(Control).GetMethod("WndProc", cAny).Invoke(lFocused, new object[] { Message.Create(lFocused.Handle, 0x0100, (IntPtr)(int)aKey, IntPtr.Zero) });
     }
 
-    /// <summary>The first visible form aWhich takes, once there (checked as the UI thread waits, in a modal loop too), gets aAnswer.</summary>
+    /// <summary>
+    /// The first visible form of this UI thread that aWhich takes, once there (checked as the UI thread waits, in a modal
+    /// loop too), gets aAnswer. Application.OpenForms holds the forms of every thread, and a dialog whose modal loop an
+    /// exception left stays visible in it after its test's thread has ended.
+    /// </summary>
     public static void WhenShown(Func<Form, bool> aWhich, Action<Form> aAnswer)
     {
       Timer lTimer = new Timer { Interval = 50 };
       lTimer.Tick += (s, e) =>
       {
-        Form lForm = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && aWhich(f));
+        Form lForm = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && !f.InvokeRequired && aWhich(f));
         if (lForm == null)
           return;
         lTimer.Stop();
