@@ -198,6 +198,7 @@ namespace OptimizeIndexes.Tests
           FWorld.Settle();
           TestWorld.Click(Command(Header(lWindow), "Home"));
           Assert.Same(lLink, TestWorld.Find<LinkLabel>(lOpened, l => l.Text == "Order entry"));
+          FWorld.Settle();
         }
       });
     }
@@ -268,6 +269,7 @@ namespace OptimizeIndexes.Tests
           TestWorld.Pump(() => TestWorld.FindAll<FlowLayoutPanel>(lOpened, p => p.Tag is Set).Count() == 2);
           Assert.Equal(new[] { "Shop", "Sales" }, TestWorld.FindAll<LinkLabel>(lOpened, l => l.Visible).Select(l => l.Text));
           Assert.False(lMore.Visible);
+          FWorld.Settle();
         }
       });
     }
