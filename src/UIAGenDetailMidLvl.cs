@@ -167,6 +167,33 @@ namespace Quest.Tuning.Oracle.UIA
         }
 
         /// <summary>
+        /// A result shown before its summary has loaded its indexes (a workload reopened on its index script or on an
+        /// index page) has them loaded from the engine.
+        /// </summary>
+        protected void EnsureIndexes(Gen aGen)
+        {
+            if(aGen.Indexes != null || CurrentSet == null)
+                return;
+            aGen.Indexes = new RecommendedIndexes();
+            foreach(Set lPart in ExecuteInController(UIACommand.LoadGenSummary, GenRequest(aGen)) as List<Set> ?? new List<Set>())
+                if(TCommon.HasElement(lPart.Gens) && lPart.Gens[0].Indexes != null)
+                    aGen.Indexes.AddRange(lPart.Gens[0].Indexes);
+        }
+
+        /// <summary>
+        /// The current set by ID, holding only aGen by ID (with its user data when given).
+        /// </summary>
+        protected Set GenRequest(Gen aGen)
+        {
+            Set lSet = CurrentSet.IDCopy();
+            Gen lGen = aGen.IDCopy();
+            lGen.ScriptUserData = aGen.ScriptUserData;
+            lSet.Gens = new Gens();
+            lSet.Gens.Add(lGen);
+            return lSet;
+        }
+
+        /// <summary>
         /// A counter rather than a flag, so calls can nest. Two Begin calls need two End calls
         /// before IsLoadingMainList turns false.
         /// </summary>

@@ -26,6 +26,7 @@ namespace Quest.Tuning.Oracle.UIA{
 
         void rptOptimzeIndexesReport_BeforePrint(object sender, PrintEventArgs e){
             this.dtlSummary.Visible = this.ghWorkloadSummary.Visible = TParaUIA.Instance.UIAWorkloadReport_ShowWorkloadSummary;
+            this.dtlWorkloadInformation.Visible = TParaUIA.Instance.UIAWorkloadReport_ShowWorkloadInformation;
             this.dtlImpactSQL.Visible = TParaUIA.Instance.UIAWorkloadReport_ShowImpactedSQL;
             this.dtlRecommendedIndexScript.Visible = TParaUIA.Instance.UIAWorkloadReport_ShowIndexScripts;
             this.dtlRecommendedIndex.Visible = TParaUIA.Instance.UIAWorkloadReport_ShowRecommendedIndexes;

@@ -506,6 +506,7 @@ namespace Quest.Tuning.Oracle.UIA
         {
             //Only support one gen, one index at a time
             Gen reply = aSet.Gens[0].IDCopy();
+            EnsureIndexes(CurrentGen);
             if (CurrentGen.Indexes != null && aSet.Gens != null && aSet.Gens.Count > 0
                 && aSet.Gens[0].Indexes != null && aSet.Gens[0].Indexes.Count > 0)
             {

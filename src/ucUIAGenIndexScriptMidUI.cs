@@ -100,20 +100,6 @@ namespace Quest.Tuning.Oracle.UIA
       txtScript.Text = GetScriptText(aGen);
     }
 
-    /// <summary>
-    /// A result shown here before its summary has loaded its indexes (a workload reopened on its index script) has them
-    /// loaded from the engine.
-    /// </summary>
-    private void EnsureIndexes(Gen aGen)
-    {
-      if (aGen.Indexes != null || CurrentSet == null)
-        return;
-      aGen.Indexes = new RecommendedIndexes();
-      foreach (Set lPart in ExecuteInController(UIACommand.LoadGenSummary, GenRequest(aGen)) as List<Set> ?? new List<Set>())
-        if (TCommon.HasElement(lPart.Gens) && lPart.Gens[0].Indexes != null)
-          aGen.Indexes.AddRange(lPart.Gens[0].Indexes);
-    }
-
     private void EnsureUserData(Gen aGen)
     {
       if (aGen.ScriptUserData != null || CurrentSet == null)
@@ -123,19 +109,6 @@ namespace Quest.Tuning.Oracle.UIA
         aGen.ScriptUserData = lReply[0].Gens[0].ScriptUserData;
       if (aGen.ScriptUserData == null)
         aGen.ScriptUserData = new ScriptUserData();
-    }
-
-    /// <summary>
-    /// The current set by ID, holding only aGen by ID (with its user data when given).
-    /// </summary>
-    private Set GenRequest(Gen aGen)
-    {
-      Set lSet = CurrentSet.IDCopy();
-      Gen lGen = aGen.IDCopy();
-      lGen.ScriptUserData = aGen.ScriptUserData;
-      lSet.Gens = new Gens();
-      lSet.Gens.Add(lGen);
-      return lSet;
     }
 
     /// <summary>

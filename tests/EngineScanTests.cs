@@ -214,6 +214,18 @@ namespace OptimizeIndexes.Tests
     }
 
     [Fact]
+    public void AUnionOfQueriesInParenthesesIsOneStatement()
+    {
+      string lFile = Path.Combine(FWorld.Folder, "union.sql");
+      const string cUnion = "(SELECT order_id FROM orders WHERE channel = 'WEB') UNION (SELECT order_id FROM order_items WHERE product_id = 9)";
+      File.WriteAllText(lFile, cUnion + ";\n");
+
+      List<ScannedSQL> lFound = Scan(RunSet(UIACommand.NewSet, new Set { Name = "Union" })[0].ID, ScanCriteria.NewFile(lFile, 1));
+
+      Assert.Equal(cUnion, Assert.Single(lFound).SQLText);
+    }
+
+    [Fact]
     public void AStopWhileTheStatementsAreGatheredAbortsTheCollection()
     {
       Set lCriteria = SalesArea("Stopped");

@@ -127,6 +127,18 @@ namespace OptimizeIndexes.Tests
           FWorld.Settle(() => Enumerable.Range(0, lOtherView.RowCount).Any(h => (string)lOtherView.GetRowCellValue(h, "IndexName") == lOther.Name));
           ClickCell(lOthers, Enumerable.Range(0, lOtherView.RowCount).First(h => (string)lOtherView.GetRowCellValue(h, "IndexName") == lOther.Name), "grdColIndexName");
           TestWorld.Pump(() => lTrail.CurrentItem.Caption == lOther.Name);
+          // Closed from Home's Opened strip and opened again from Recent, it is back on that index, whose pane lists the first.
+          FWorld.Settle();
+          TestWorld.Click(Command(lHeader, "Home"));
+          FWorld.Settle();
+          TestWorld.Click(TestWorld.Find<Label>(TestWorld.Find<ucViewSession>(lWindow, v => true), l => l.Text == "\u00D7"));
+          FWorld.Settle();
+          TestWorld.Click(Shown<Label>(lWindow, "name"));
+          FWorld.Settle();
+          lTabs.SelectedTabPage = lTabs.TabPages.Cast<XtraTabPage>().Single(p => p.Text == "Result");
+          lOtherView = (GridView)Shown<GridControl>(Shown<ucUIAGenDetailIndexMidUI>(lWindow), "grdOtherIndexInformation").MainView;
+          FWorld.Settle();
+          Assert.Contains(lShown.Name, Enumerable.Range(0, lOtherView.RowCount).Select(h => (string)lOtherView.GetRowCellValue(h, "IndexName")));
 
           // Home > New SQL Workload > SQL Area: the stored connection picked in the look-up is the source's at once.
           TestWorld.Click(Command(lHeader, "Home"));

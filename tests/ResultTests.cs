@@ -28,7 +28,8 @@ namespace OptimizeIndexes.Tests
       TParaBase.ParameterKey.UIAWorkloadReport_ShowWorkloadSummary, TParaBase.ParameterKey.UIAWorkloadReport_ShowRecommendedIndexes,
       TParaBase.ParameterKey.UIAWorkloadReport_ShowIndexScripts, TParaBase.ParameterKey.UIAWorkloadReport_ShowImpactedSQL,
       TParaBase.ParameterKey.UIAWorkloadReport_ShowImpactedSQLDetails_Stat, TParaBase.ParameterKey.UIAWorkloadReport_ShowImpactedSQLDetails_OtherStats,
-      TParaBase.ParameterKey.UIAWorkloadReport_ShowImpactedSQLDetails_SQLText, TParaBase.ParameterKey.UIAWorkloadReport_ShowImpactedSQLDetails_ExplainPlans
+      TParaBase.ParameterKey.UIAWorkloadReport_ShowImpactedSQLDetails_SQLText, TParaBase.ParameterKey.UIAWorkloadReport_ShowImpactedSQLDetails_ExplainPlans,
+      TParaBase.ParameterKey.UIAWorkloadReport_ShowWorkloadInformation
     };
     private readonly TestWorld FWorld = new TestWorld("result-tests", true);
     private readonly Set FSet;
@@ -232,6 +233,7 @@ namespace OptimizeIndexes.Tests
         }
         foreach (WorkloadSQL lSQL in FGen.SQLs)
           Assert.Contains(SQLText(lSQL), lText);
+        Assert.Contains("About this Report", lText);
 
         // The report options of the print control: unticking a section stores it and asks for a new report.
         int lChanges = 0;
@@ -246,9 +248,12 @@ namespace OptimizeIndexes.Tests
         Assert.Equal(2, lChanges);
         Assert.False(TParaUIA.Instance.UIAWorkloadReport_ShowIndexScripts);
         Assert.False(TParaUIA.Instance.UIAWorkloadReport_ShowImpactedSQL);
+        // "Workload information" unticked in the preferences.
+        TParaUIA.Instance.UIAWorkloadReport_ShowWorkloadInformation = false;
 
         lText = ReportText(lPage, lSummary, lScript);
         Assert.DoesNotContain("CREATE ", lText);
+        Assert.DoesNotContain("About this Report", lText);
         foreach (RecommendedIndex lIndex in FGen.Indexes)
           Assert.Contains(lIndex.Name, lText);
         Assert.DoesNotContain(FGen.SQLs.Cast<WorkloadSQL>(), s => lText.Contains(SQLText(s)));

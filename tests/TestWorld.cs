@@ -67,6 +67,11 @@ namespace OptimizeIndexes.Tests
     {
       FToUIField.SetValue(Controller, FToUI);
       typeof(UIAMidLvl).GetField("FCurrentSet", cAny).SetValue(null, null);
+      // As is the result shown (with its index and statement), kept for all pages: the next world's results take its ID again.
+      typeof(UIAGenDetailMidLvl).GetProperty("CurrentGen", cAny).SetValue(null, null);
+      // The pages that save their state as the set changes (one of each per program) are gone with their window: the
+      // first to answer saves its own and clears the result shown, so the next window's pages would save nothing.
+      typeof(UIAMidLvl).GetField("OnSetChanging", cAny).SetValue(null, null);
       // The session's screen state (a result's breadcrumb trail) is kept by set ID, which the next world's sets take again.
       ((System.Collections.IDictionary)typeof(UIStore).GetField("FStore", cAny).GetValue(null)).Clear();
       MainChildForm.Form = null;

@@ -84,6 +84,7 @@ namespace Quest.Tuning.Oracle.SQLWorkload
       toolTipController1 = new ToolTipController();
 
       FEditor.ReadOnly = true;
+      FEditor.ShowToolBar = false;
       FEditor.Dock = DockStyle.Fill;
       SplitContainer lSplit = new SplitContainer { Dock = DockStyle.Fill, Orientation = Orientation.Horizontal };
       lSplit.Panel1.Controls.Add(FGrid);

@@ -83,7 +83,7 @@ namespace Quest.Tuning.Oracle.SQLWorkload
         }
       };
 
-      sqlTextEditorCtrl1 = new SQLTextEditorCtrl { Dock = DockStyle.Fill, ReadOnly = true };
+      sqlTextEditorCtrl1 = new SQLTextEditorCtrl { Dock = DockStyle.Fill, ReadOnly = true, ShowToolBar = false };
       SplitContainer lSplit = new SplitContainer { Dock = DockStyle.Fill, Orientation = Orientation.Horizontal, SplitterDistance = 160 };
       lSplit.Panel1.Controls.Add(gridControl1);
       lSplit.Panel2.Controls.Add(sqlTextEditorCtrl1);

@@ -66,7 +66,9 @@ namespace Quest.Tuning.SQLWorkload
     public void DisplaySchedule()
     {
       FLink.Text = Describe(Schedule) + (IsSettingInEffect ? " (active)" : string.Empty);
-      // Mono sizes a label to one line whatever its MaximumSize: the link is made as high as its text wrapped at that width.
+      // Mono sizes a label to one line whatever its MaximumSize: the link is made as high as its text wrapped at that width,
+      // measured without the height a longer text gave it (Mono's measure does not go below MinimumSize).
+      FLink.MinimumSize = Size.Empty;
       FLink.MinimumSize = new Size(0, FLink.GetPreferredSize(new Size(FLink.MaximumSize.Width, 0)).Height);
       // The control grows with it (three lines did not fit in the height it is made with), never below that height.
       Height = Math.Max(cHeight, pnlWindowSchedulePanel.Padding.Vertical + FTitle.Height + FLink.MinimumSize.Height);

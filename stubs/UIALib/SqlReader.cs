@@ -105,24 +105,33 @@ namespace UIALib
     private static void Add(List<Tuple<int, string>> aList, string aText, int aFrom, int aTo, bool aWholeWord)
     {
       string lChunk = aText.Substring(aFrom, aTo - aFrom);
+      // The '(' that open the chunk, with only blanks and comments beside them: how many, and where the first stands.
+      int lLeading = 0, lLeadingAt = 0;
       // The statement starts at its first keyword outside comments and strings.
       foreach (Match lMatch in FToken.Matches(lChunk))
       {
         Match lKeyword = FStart.Match(lMatch.Value);
         if (lKeyword.Success && (lKeyword.Index == 0 || (!aWholeWord && (char.IsLetter(lMatch.Value[0]) || lMatch.Value[0] == '_'))))
         {
-          // One begun inside parentheses ("FOR r IN (SELECT ...) LOOP") ends at the ')' that closes them; the rest is read on.
-          int lDepth = 0;
+          // Parentheses that open the chunk are the statement's own ("(SELECT ...) UNION (SELECT ...)"). One begun inside
+          // others ("FOR r IN (SELECT ...) LOOP") ends at the ')' that closes them; the rest is read on.
+          bool lOwn = lLeading > 0 && lKeyword.Index == 0;
+          int lDepth = lOwn ? lLeading : 0;
+          int lBegin = lOwn ? lLeadingAt : lMatch.Index + lKeyword.Index;
           Match lEnd = lMatch.NextMatch();
           while (lEnd.Success && (lDepth += lEnd.Value == "(" ? 1 : lEnd.Value == ")" ? -1 : 0) >= 0)
             lEnd = lEnd.NextMatch();
-          string lSQL = lChunk.Substring(lMatch.Index + lKeyword.Index, (lEnd.Success ? lEnd.Index : lChunk.Length) - lMatch.Index - lKeyword.Index).Trim();
+          string lSQL = lChunk.Substring(lBegin, (lEnd.Success ? lEnd.Index : lChunk.Length) - lBegin).Trim();
           if (lSQL.Length > 0)
-            aList.Add(Tuple.Create(aFrom + lMatch.Index + lKeyword.Index, lSQL));
+            aList.Add(Tuple.Create(aFrom + lBegin, lSQL));
           if (lEnd.Success)
             Add(aList, aText, aFrom + lEnd.Index + 1, aTo, aWholeWord);
           return;
         }
+        if (lMatch.Value == "(" && lLeading >= 0)
+          lLeadingAt = lLeading++ == 0 ? lMatch.Index : lLeadingAt;
+        else if (!char.IsWhiteSpace(lMatch.Value[0]) && !lMatch.Value.StartsWith("--") && !lMatch.Value.StartsWith("/*"))
+          lLeading = -1;
       }
     }
 
