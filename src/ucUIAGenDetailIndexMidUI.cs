@@ -308,6 +308,9 @@ namespace Quest.Tuning.Oracle.UIA
 
         private void AddOtherRecommendedIndex(RecommendedIndex aOtherIndex)
         {
+            // A page shown again gets the table's indexes both from the detail load and from the summary's own load.
+            if (FOtherRecommendedIndexList.ContainsKey(aOtherIndex.ID))
+                return;
             // Values must follow the column order added in the constructor: category, ID, name,
             // table, columns, type, uniqueness. Recommended indexes leave uniqueness blank.
             dtOtherIndexTable.Rows.Add(new object[]{IndexCategory.OtherRecommended,

@@ -138,7 +138,7 @@ namespace OptimizeIndexes.Tests
           lTabs.SelectedTabPage = lTabs.TabPages.Cast<XtraTabPage>().Single(p => p.Text == "Result");
           lOtherView = (GridView)Shown<GridControl>(Shown<ucUIAGenDetailIndexMidUI>(lWindow), "grdOtherIndexInformation").MainView;
           FWorld.Settle();
-          Assert.Contains(lShown.Name, Enumerable.Range(0, lOtherView.RowCount).Select(h => (string)lOtherView.GetRowCellValue(h, "IndexName")));
+          Assert.Single(Enumerable.Range(0, lOtherView.RowCount), h => (string)lOtherView.GetRowCellValue(h, "IndexName") == lShown.Name);
 
           // Home > New SQL Workload > SQL Area: the stored connection picked in the look-up is the source's at once.
           TestWorld.Click(Command(lHeader, "Home"));
