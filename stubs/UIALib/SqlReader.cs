@@ -130,7 +130,7 @@ namespace UIALib
         }
         if (lMatch.Value == "(" && lLeading >= 0)
           lLeadingAt = lLeading++ == 0 ? lMatch.Index : lLeadingAt;
-        else if (!char.IsWhiteSpace(lMatch.Value[0]) && !lMatch.Value.StartsWith("--") && !lMatch.Value.StartsWith("/*"))
+        else if (!IsBlank(lMatch.Value))
           lLeading = -1;
       }
     }
@@ -283,13 +283,19 @@ namespace UIALib
     }
     #endregion
 
+    /// <summary>Whether a token of FToken is blanks or a comment.</summary>
+    private static bool IsBlank(string aToken)
+    {
+      return char.IsWhiteSpace(aToken[0]) || aToken.StartsWith("--") || aToken.StartsWith("/*");
+    }
+
     private static List<Tok> Tokens(string aSQL)
     {
       List<Tok> lTokens = new List<Tok>();
       foreach (Match lMatch in FToken.Matches(aSQL ?? ""))
       {
         string lText = lMatch.Value;
-        if (char.IsWhiteSpace(lText[0]) || lText.StartsWith("--") || lText.StartsWith("/*"))
+        if (IsBlank(lText))
           continue;
         bool lWord = char.IsLetter(lText[0]) || lText[0] == '_';
         if (lText[0] == '"' && lText.Length > 2)
