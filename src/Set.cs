@@ -199,12 +199,12 @@ namespace Quest.Tuning.Oracle.UIA
         }
 
         /// <summary>
-        /// Stays on the base hash although Equals compares by ID, so two copies with the same ID
-        /// may hash apart in hashed collections.
+        /// Hashes by ID to match Equals, so two copies with the same ID hash alike in hashed
+        /// collections.
         /// </summary>
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return ID == null ? 0 : ID.GetHashCode();
         }
 
         public bool HasError()
