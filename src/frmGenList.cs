@@ -169,7 +169,7 @@ namespace Quest.Tuning.Oracle.UIA
             DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitInfo hitInfo = UIAUtil.HitInfo(sender as DevExpress.XtraGrid.Views.Grid.GridView, Control.MousePosition);
 
             // Any row handle is passed on; ViewGen ignores handles that don't resolve to a result.
-            if (hitInfo.Column == this.gridColumnName)
+            if (e.Button == MouseButtons.Left && hitInfo.Column == this.gridColumnName)
                 ViewGen(hitInfo.RowHandle);
         }
 

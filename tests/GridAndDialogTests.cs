@@ -49,8 +49,8 @@ namespace OptimizeIndexes.Tests
       return lFound;
     }
 
-    /// <summary>The user's click on a grid cell: the pointer over it, the left button pressed and let go.</summary>
-    private static void ClickCell(GridControl aGrid, int aRowHandle, string aColumnName)
+    /// <summary>The user's click on a grid cell: the pointer over it, the left button (or aButton) pressed and let go.</summary>
+    private static void ClickCell(GridControl aGrid, int aRowHandle, string aColumnName, MouseButtons aButton = MouseButtons.Left)
     {
       GridView lView = (GridView)aGrid.MainView;
       Point lAt = Enumerable.Range(0, aGrid.Height / 2).SelectMany(y => Enumerable.Range(0, aGrid.Width / 4).Select(x => new Point(x * 4, y * 2))).First(p =>
@@ -60,7 +60,38 @@ namespace OptimizeIndexes.Tests
       });
       Cursor.Position = aGrid.PointToScreen(lAt);
       foreach (string lEvent in new[] { "OnMouseDown", "OnMouseUp" })
-        typeof(Control).GetMethod(lEvent, cAny).Invoke(aGrid, new object[] { new MouseEventArgs(MouseButtons.Left, 1, lAt.X, lAt.Y, 0) });
+        typeof(Control).GetMethod(lEvent, cAny).Invoke(aGrid, new object[] { new MouseEventArgs(aButton, 1, lAt.X, lAt.Y, 0) });
+    }
+
+    [Fact]
+    public void TheListOfAllResultsOpensTheResultWhoseNameIsLeftClickedOnly()
+    {
+      Assert.Equal(0, TestWorld.Connect(TestWorld.Profile, "manager", false));
+      string lID = FWorld.CollectOrderEntry("Done");
+      FWorld.Run(UIACommand.ModifyAdviseCriteria, new Set { ID = lID, Goal = Goal.Cost, Datatypes = new List<Datatype> { Datatype.Goal } });
+      FWorld.Run(UIACommand.StartIndex, new Set { ID = lID, ConnectionProfile = TestWorld.Profile, ParsingSchema = "SALES" });
+      TestWorld.InUI(() =>
+      {
+        using (Form lWindow = FWorld.ShowMainWindow())
+        {
+          TestWorld.Click(Shown<Label>(lWindow, "name"));
+          FWorld.Settle();
+          // The search page's link to all results: a right click on a result's name leaves the list open, a left click opens it.
+          bool lStayedOpen = false;
+          TestWorld.WhenShown(f => f is frmGenList, f =>
+          {
+            GridControl lResults = (GridControl)TestWorld.Find<Control>(f, c => c.Name == "devExpressGridControl1");
+            FWorld.Settle(() => lResults.MainView.RowCount > 0);
+            ClickCell(lResults, 0, "gridColumnName", MouseButtons.Right);
+            lStayedOpen = f.DialogResult == DialogResult.None;
+            ClickCell(lResults, 0, "gridColumnName");
+          });
+          TestWorld.Click(Shown<Control>(lWindow, "hypShowAllGen"));
+          Assert.True(lStayedOpen);
+          Shown<ucUIAGenDetailSummaryMidUI>(lWindow);
+          FWorld.Settle();
+        }
+      });
     }
 
     [Fact]
