@@ -1529,7 +1529,7 @@ namespace Quest.Tuning.Oracle.UIA
                   vlstr = vl.Values[i];
                   // A value that is null, empty or only whitespace is dropped, so the AWR module
                   // and action lists never offer a blank choice.
-                  foreach (var ch in vlstr)
+                  foreach (var ch in vlstr ?? string.Empty)
                   {
                     if (!Char.IsWhiteSpace(ch))
                     {
