@@ -566,10 +566,10 @@ namespace Quest.Tuning.Oracle.UIA
                 string chosenSQLid = aSet.Gens[0].SQLs[0].ID;
 
                 Gen fullGen = CurrentGen;
-                WorkloadSQL chosenSQL = fullGen.SQLs[chosenSQLid];
+                WorkloadSQL chosenSQL = (fullGen != null && fullGen.SQLs != null) ? fullGen.SQLs[chosenSQLid] : null;
 
                 reply.Indexes = new RecommendedIndexes();
-                if (TCommon.HasElement(fullGen.Indexes) && chosenSQL.IndexIDs != null && fullGen.Indexes != null)
+                if (chosenSQL != null && TCommon.HasElement(fullGen.Indexes) && chosenSQL.IndexIDs != null && fullGen.Indexes != null)
                 {
                     foreach (string indexid in chosenSQL.IndexIDs)
                     {
