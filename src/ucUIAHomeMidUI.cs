@@ -811,14 +811,14 @@ namespace Quest.Tuning.Oracle.UIA {
         }
 
         /// <summary>
-        /// Each pass closes FOpenedList[0]. The loop relies on every close removing that first
-        /// item.
+        /// Each opened set is closed once, working from a copy of the list, so a set whose close
+        /// fails stays in the opened list.
         /// </summary>
         private void CloseAllOpenedSet() {
             if (FOpenedList != null && FOpenedList.Count > 0) {
-                do {
-                    CloseSet(FOpenedList[0]);
-                } while (FOpenedList.Count > 0);
+                foreach (Set lSet in FOpenedList.ToList()) {
+                    CloseSet(lSet);
+                }
             }
             UpdateActiveSetSumamry();
         }

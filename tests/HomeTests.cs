@@ -178,6 +178,42 @@ namespace OptimizeIndexes.Tests
     }
 
     [Fact]
+    public void CloseAllWarnsOnceOfANewWorkloadStillBusyAndLeavesItOpened()
+    {
+      int lWarnings = 0;
+      TestWorld.InUI(() =>
+      {
+        using (Form lWindow = FWorld.ShowMainWindow())
+        {
+          TestWorld.Click(Command(Recent(lWindow), Recent(lWindow).HeadButtons[0].Text));
+          TestWorld.Pump(() => OnSourcePage(lWindow));
+          string lName = Header(lWindow).SessionName;
+          TestWorld.Click(Command(Header(lWindow), "Home"));
+          FWorld.Settle();
+          // A scan of the new workload still runs, so it can't be deleted: each try warns. A second warning would come from
+          // a loop that tries again for ever; it ends the scan, so that the loop ends too.
+          ucUIABaseUI lBaseUI = TestWorld.Find<ucUIABaseUI>(lWindow, b => true);
+          string lID = Stored().Single(s => s.Name == lName).ID;
+          lBaseUI.ConcurrentAdd(lID, Processing.ManualScan);
+          Action lAnswer = null;
+          lAnswer = () => TestWorld.WhenShown(f => f.GetType().Name == "MessageBoxForm", f =>
+          {
+            if (++lWarnings > 1)
+              lBaseUI.ConcurrentRemove(lID, Processing.ManualScan);
+            else
+              lAnswer();
+            f.DialogResult = DialogResult.OK;
+          });
+          lAnswer();
+          lWindow.MainMenuStrip.Items.OfType<ToolStripMenuItem>().SelectMany(m => m.DropDownItems.Cast<ToolStripItem>())
+            .First(i => i.Text == "&Close All SQL Workloads").PerformClick();
+          Assert.NotNull(TestWorld.Find<LinkLabel>(TestWorld.Find<ucViewSession>(lWindow, v => true), l => l.Text == lName));
+        }
+      });
+      Assert.Equal(1, lWarnings);
+    }
+
+    [Fact]
     public void TheOpenedListKeepsItsLinksWhileASearchReportsItsProgress()
     {
       Assert.Equal(0, TestWorld.Connect(TestWorld.Profile, "manager", false));
