@@ -228,7 +228,9 @@ namespace Quest.Tuning.Oracle.UIA
                     }
                     catch (Exception ex)
                     {
+                        this.Cursor = Cursors.Default;
                         ShowMessage.Error(ex.Message, MessageBoxButtons.OK);
+                        return;
                     }
 
                     // The enter and exit events share Guid g and bracket only the dialog.
