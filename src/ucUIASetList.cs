@@ -131,7 +131,8 @@ namespace Quest.Tuning.Oracle.UIA
 						}
 						break;
 					case ControllerAction.DeleteSetSQLs:
-						GetSet(aSet.ID).SQLs.Clear();
+						Set sqlSet = GetSet(aSet.ID);
+						if (sqlSet != null) sqlSet.SQLs.Clear();
 						break;
 					// Only the focused row's duration is refreshed. Updates for other sets are
 					// dropped, because the summary pane shows the focused set alone.
