@@ -1,7 +1,7 @@
 namespace Quest.Tuning.Oracle.UIA
 {
   /// <summary>
-  /// Named only by the report's using-alias ucChart (rptOptimzeIndexesReport.4.cs); the report draws no such chart.
+  /// Named only by the report's using-alias ucChart (rptOptimzeIndexesReport.Declarations.cs); the report draws no such chart.
   /// </summary>
   public class ucRecommendedIndexChart
   {
