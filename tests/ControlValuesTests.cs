@@ -20,10 +20,10 @@ namespace OptimizeIndexes.Tests
   /// a typed run length reaches the schedule, the SQL tab's texts keep what they show, on the sample database.
   /// </summary>
   [Collection("Controller")]
-  public class ControlsLayout2Tests : IDisposable
+  public class ControlValuesTests : IDisposable
   {
     private const BindingFlags cAny = BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public;
-    private readonly TestWorld FWorld = new TestWorld("controls-layout2-tests", true);
+    private readonly TestWorld FWorld = new TestWorld("control-values-tests", true);
 
     public void Dispose()
     {
