@@ -883,8 +883,8 @@ namespace Quest.Tuning.Oracle.UIA
       {
         foreach (string lColumn in aIndex.Columns)
         {
-          bool lDesc = lColumn.EndsWith(" DESC", StringComparison.OrdinalIgnoreCase);
-          e.Add(new XElement(Z_Column, new XAttribute(Z_Order, lDesc ? "DESC" : "ASC"), lDesc ? lColumn.Substring(0, lColumn.Length - 5) : lColumn));
+          bool lDesc = lColumn.EndsWith(UIAGenDetailIdxMidUIConsts.DESC, StringComparison.OrdinalIgnoreCase);
+          e.Add(new XElement(Z_Column, new XAttribute(Z_Order, lDesc ? UIAStringConsts.DESC : UIAStringConsts.ASC), lDesc ? lColumn.Substring(0, lColumn.Length - UIAGenDetailIdxMidUIConsts.DESC.Length) : lColumn));
         }
       }
       if (aIndex.SQLIDs != null)
@@ -912,7 +912,7 @@ namespace Quest.Tuning.Oracle.UIA
       {
         lIndex.Columns = new List<string>();
         foreach (XElement lColumn in e.Elements(Z_Column))
-          lIndex.Columns.Add(UIAString.ToColumnOrder(X.GetStr(lColumn, Z_Order)) == TColumnOrder.coDESC ? lColumn.Value + " DESC" : lColumn.Value);
+          lIndex.Columns.Add(UIAString.ToColumnOrder(X.GetStr(lColumn, Z_Order)) == TColumnOrder.coDESC ? lColumn.Value + UIAGenDetailIdxMidUIConsts.DESC : lColumn.Value);
       }
       lIndex.SQLIDs = ReadIDList(e.Element(C.XML_SQLs), C.SQL);
       return lIndex;
