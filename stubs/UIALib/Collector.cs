@@ -307,7 +307,6 @@ namespace UIALib
     /// </summary>
     public static void Collect(Request r)
     {
-      Engine e = r.Engine;
       Set lSet = r.Stored;
       bool lGather;
       lock (lSet)
@@ -346,7 +345,7 @@ namespace UIALib
           lock (lSet)
           {
             lSet.SQLs = new WorkloadSQLs();
-            lSet.UpdatedPlanSQLID = -1;
+            lSet.UpdatedPlanSQLID = TOracleCommon.DEFAULT_NUMBER;
           }
           // The set holds the statements sent so far, so that an aborted collection keeps those the program has.
           for (int i = 0; i < lSQLs.Count && !r.Job.Stopping; i += 20)
