@@ -329,12 +329,12 @@ namespace UIALib
       Dictionary<string, PredKind> lFilters = new Dictionary<string, PredKind>(aTable.Filters);
       if (aProbe != null)
         lFilters[aProbe] = PredKind.Eq;
-      double R = Math.Max(1, t.Rows);
-      double B = t.Blocks > 0 ? t.Blocks : Math.Max(1, R / 50);
-      double lCard = Math.Max(1, lFilters.Aggregate(R, (c, f) => c * Sel(t, f.Key, f.Value)));
+      double lTableRows = Math.Max(1, t.Rows);
+      double lBlocks = t.Blocks > 0 ? t.Blocks : Math.Max(1, lTableRows / 50);
+      double lCard = Math.Max(1, lFilters.Aggregate(lTableRows, (c, f) => c * Sel(t, f.Key, f.Value)));
       Access lBest = new Access
       {
-        IO = Math.Ceiling(B / 8) + 1, Rows = R, Card = lCard,
+        IO = Math.Ceiling(lBlocks / 8) + 1, Rows = lTableRows, Card = lCard,
         Node = new PlanNode { Operation = "TABLE ACCESS", Options = "FULL", Owner = t.Owner, Object = t.Name, Filter = Join(lFilters.Select(f => PredText(aTable, f.Key, f.Value))) }
       };
       double lBestTotal = lBest.IO + SortIO(aOrder, lCard);
@@ -357,10 +357,10 @@ namespace UIALib
         if (lPrefix == 0 && !lOrdered)
           continue;
         bool lUnique = lIndex.Unique && lPrefix == lIndex.Columns.Count && !lRange;
-        double lRows = lUnique ? 1 : Math.Max(1, R * lSel);
+        double lRows = lUnique ? 1 : Math.Max(1, lTableRows * lSel);
         bool lCovering = !aTable.All && aTable.Columns.Count > 0 && aTable.Columns.All(c => lIndex.Columns.Contains(c));
-        double lLeaf = Math.Max(1, Math.Ceiling(R / 250 * lSel)) / (lIndex.Bitmap ? 10 : 1);
-        double lIO = Height(R) + lLeaf + (lCovering ? 0 : Math.Min(B, lRows));
+        double lLeaf = Math.Max(1, Math.Ceiling(lTableRows / 250 * lSel)) / (lIndex.Bitmap ? 10 : 1);
+        double lIO = Height(lTableRows) + lLeaf + (lCovering ? 0 : Math.Min(lBlocks, lRows));
         double lTotal = lIO + (lOrdered ? 0 : SortIO(aOrder, lCard));
         if (lTotal >= lBestTotal)
           continue;
@@ -368,7 +368,7 @@ namespace UIALib
         PlanNode lScan = new PlanNode
         {
           Operation = lIndex.Bitmap ? "BITMAP INDEX" : "INDEX", Options = lIndex.Bitmap ? (lRange ? "RANGE SCAN" : "SINGLE VALUE") : lUnique ? "UNIQUE SCAN" : lPrefix == 0 ? "FULL SCAN" : "RANGE SCAN",
-          Owner = lIndex.Owner, Object = lIndex.Name, Cost = Height(R) + lLeaf, Card = lRows, Access = Join(lUsed.Select(c => PredText(aTable, c, lFilters[c])))
+          Owner = lIndex.Owner, Object = lIndex.Name, Cost = Height(lTableRows) + lLeaf, Card = lRows, Access = Join(lUsed.Select(c => PredText(aTable, c, lFilters[c])))
         };
         if (lIndex.Bitmap)
         {
