@@ -134,9 +134,8 @@ namespace Quest.Tuning.Common
       if (FDataSource != null)
         foreach (BreadCrumbItem lChild in FDataSource)
         {
-          BreadCrumbItem lTarget = lChild;
           ToolStripItem lEntry = lMenu.Items.Add(lChild.Caption);
-          lEntry.Click += (s, e) => FBar.NavigateToChild(lIndex, lTarget);
+          lEntry.Click += (s, e) => FBar.NavigateToChild(lIndex, lChild);
         }
       if (lMenu.Items.Count == 0)
         lMenu.Items.Add("(none)").Enabled = false;

@@ -47,8 +47,7 @@ namespace DevExpress.XtraEditors
           if (!lButton.Visible) continue;
           var lControl = CreateButtonControl(GlyphOf(lButton), lButton.Width);
           lControl.Enabled = lButton.Enabled;
-          var lEditorButton = lButton;
-          lControl.Click += (s, e) => OnEditorButtonClick(lEditorButton);
+          lControl.Click += (s, e) => OnEditorButtonClick(lButton);
           FButtonPanel.Controls.Add(lControl);
         }
       }
