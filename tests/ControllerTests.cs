@@ -18,7 +18,7 @@ namespace OptimizeIndexes.Tests
   /// </summary>
   public class ControllerTestEngine : ISQLTuningEngine
   {
-    public static Func<string, Action<string>, int> Handler = (c, r) => 0;
+    public static Func<string, Action<string>, int> Handler = (c, r) => (int)UIA_RESULT.UIA_RESULT_SUCCESS;
 
     public int Execute(string aCommand, Action<string> aReply)
     {
@@ -101,7 +101,7 @@ namespace OptimizeIndexes.Tests
       {
         lSent = c;
         r(ControllerTestEngine.SetReply("S-NEW", SetState.SetupSource));
-        return 0;
+        return (int)UIA_RESULT.UIA_RESULT_SUCCESS;
       };
       Set lSet = new Set();
       lSet.Name = "Monday's workload";
@@ -132,7 +132,7 @@ namespace OptimizeIndexes.Tests
         if (lID == lA.ID)
           lReleaseA.WaitOne(10000);
         r(ControllerTestEngine.SetReply(lID, SetState.SCFillingSQL));
-        return 0;
+        return (int)UIA_RESULT.UIA_RESULT_SUCCESS;
       };
 
       FController.ExecuteInController_Dispatcher(new TCommandWithCallerID(UIACommand.StartCollect, UIAControl.Collect), lA);
@@ -160,7 +160,7 @@ namespace OptimizeIndexes.Tests
         if (TXMLOperator.RootName(c) == TXMLOperator.Z_Abort)
         {
           lStop[lID].Set();
-          return 0;
+          return (int)UIA_RESULT.UIA_RESULT_SUCCESS;
         }
         lock (lRan)
           lRan.Add(ControllerTestEngine.NameOf(c) + " " + lID);
@@ -169,7 +169,7 @@ namespace OptimizeIndexes.Tests
           lStop[lID].WaitOne(10000);
           r("<" + TXMLOperator.Z_Abort + "/>");
         }
-        return 0;
+        return (int)UIA_RESULT.UIA_RESULT_SUCCESS;
       };
 
       FController.ExecuteInController_Dispatcher(new TCommandWithCallerID(UIACommand.StartIndex, UIAControl.Process), lA);

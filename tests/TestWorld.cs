@@ -81,7 +81,7 @@ namespace OptimizeIndexes.Tests
       foreach (Delegate lHandler in ((Delegate)lConnected.GetValue(null))?.GetInvocationList() ?? new Delegate[0])
         if (lHandler.Target is ucUIACriteriaInputMidUI)
           lConnected.SetValue(null, Delegate.Remove((Delegate)lConnected.GetValue(null), lHandler));
-      ControllerTestEngine.Handler = (c, r) => 0;
+      ControllerTestEngine.Handler = (c, r) => (int)UIA_RESULT.UIA_RESULT_SUCCESS;
       Environment.SetEnvironmentVariable("UIALIB_WORKLOAD_DIR", null);
       try { Directory.Delete(Folder, true); } catch (IOException) { }
     }
