@@ -29,10 +29,10 @@ namespace OptimizeIndexes.Tests
   /// statistics.
   /// </summary>
   [Collection("Controller")]
-  public class ModuleSlipTests : IDisposable
+  public class MainWindowRulesTests : IDisposable
   {
     private const BindingFlags cAny = BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public;
-    private readonly TestWorld FWorld = new TestWorld("slip-tests", true);
+    private readonly TestWorld FWorld = new TestWorld("main-window-rules-tests", true);
 
     public void Dispose()
     {

@@ -23,10 +23,10 @@ namespace OptimizeIndexes.Tests
   /// the program builds it, on the sample database through the engine stand-in.
   /// </summary>
   [Collection("Controller")]
-  public class ControlsLayoutTests : IDisposable
+  public class ScanToScriptTests : IDisposable
   {
     private const BindingFlags cAny = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
-    private readonly TestWorld FWorld = new TestWorld("controls-tests", true);
+    private readonly TestWorld FWorld = new TestWorld("scan-to-script-tests", true);
 
     public void Dispose()
     {
