@@ -207,6 +207,7 @@ namespace OptimizeIndexes.Tests
           lAnswer();
           lWindow.MainMenuStrip.Items.OfType<ToolStripMenuItem>().SelectMany(m => m.DropDownItems.Cast<ToolStripItem>())
             .First(i => i.Text == "&Close All SQL Workloads").PerformClick();
+          FWorld.Settle();
           Assert.NotNull(TestWorld.Find<LinkLabel>(TestWorld.Find<ucViewSession>(lWindow, v => true), l => l.Text == lName));
         }
       });
