@@ -178,7 +178,7 @@ namespace Quest.Tuning.Oracle.UIA{
                 if (TParaUIA.Instance.UIAWorkloadReport_ShowRecommendedIndexes){
                     Set sqlSet = LoadSQLRecommandedIndexList();
 
-                    if (TCommon.HasElement(sqlSet.Gens[0].Indexes)){
+                    if (sqlSet != null && TCommon.HasElement(sqlSet.Gens[0].Indexes)){
                         this.dtlSQLRecommendIndex.Visible = true;
                         this.dtlSQLRecommendIndex.DataSource = sqlSet.Gens[0].Indexes;
                     } else{

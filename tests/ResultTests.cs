@@ -257,6 +257,14 @@ namespace OptimizeIndexes.Tests
         foreach (RecommendedIndex lIndex in FGen.Indexes)
           Assert.Contains(lIndex.Name, lText);
         Assert.DoesNotContain(FGen.SQLs.Cast<WorkloadSQL>(), s => lText.Contains(SQLText(s)));
+
+        // With no handler for each statement's indexes, the report is made without them.
+        TParaUIA.Instance.UIAWorkloadReport_ShowImpactedSQL = true;
+        using (rptOptimzeIndexesReport lReport = new rptOptimzeIndexesReport(FSet, FGen, lPage))
+        {
+          lReport.OnLoadSQLRecommandedIndexList -= lPage.ucPrintControl_LoadSQLRecommandedIndexList;
+          lReport.CreateDocument();
+        }
       }
     }
 
